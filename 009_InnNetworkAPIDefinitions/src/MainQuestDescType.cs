@@ -1,0 +1,27 @@
+namespace Inn.Network.API.Definitions
+{
+	namespace Spec
+	{
+		/// <summary>
+		/// QuestOpen is 1, and the members after it increment from there.
+		/// </summary>
+		public enum MainQuestDescType
+		{
+			None = 0,
+			QuestOpen = 1,
+			QuestStart,
+			QuestComplete,
+			QuestWorldMap,
+			QuestStageStart,
+			QuestStageComplete,
+			QuestConditionComplete,
+			FindBoss,
+			QuestVisitCashShop,
+			QuestVisitPub,
+			QuestVisitBlacksmith,
+			QuestVisitExploration,
+			QuestVisitAlchemy,
+			QuestVisitRestaurant,
+		}
+	}
+}

@@ -1,0 +1,7 @@
+namespace Inn.Network.API.Definitions.PacketInfo
+{
+    public class IncreasedGoldByNoblesseInfo
+    {
+        public int amount; 
+    }
+}

@@ -1,0 +1,7 @@
+namespace Inn.Network.API.Definitions.PacketInfo
+{
+    public class QuestClearRequestInfo
+    {
+        public int QuestId;
+    }
+}

@@ -1,0 +1,7 @@
+namespace Inn.Network.API.Definitions.PacketInfo
+{
+    public class RebirthInfo
+    {
+        public long HeroID;
+    }
+}

@@ -1,0 +1,10 @@
+namespace Inn.Network.API.Definitions.Spec
+{
+	/// <summary>
+	/// One speech line ID.
+	/// </summary>
+	public class ExplorationEventSpeechSpec
+	{
+		public string SpeechId;
+	}
+}
