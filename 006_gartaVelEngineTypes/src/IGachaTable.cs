@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace gartaVel.Engine.Types {
+namespace gartaVel.Engine.Gacha {
     /// <summary>
     /// Items are drawn with a weight given by frequency. FindIndexOfProb performs a binary search
     /// over a subrange, bounded by start and last inclusive, and returns -1 when no index matches.

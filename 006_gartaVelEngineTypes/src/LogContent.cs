@@ -1,3 +1,5 @@
+using gartaVel.Engine.Time;
+
 namespace gartaVel.Engine.Types
 {
     /// <summary>

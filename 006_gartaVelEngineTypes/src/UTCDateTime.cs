@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace gartaVel.Engine.Types
+namespace gartaVel.Engine.Time
 {
     /// <summary>
     /// 모든 시간의 속성을 UTC 타임존으로 맞춰 UTC 시간을 표현할 수 있는 속성입니다.
@@ -250,8 +250,9 @@ namespace gartaVel.Engine.Types
         public int CompareTo(object value)
         {
             this.tryInitialize();
-            // An object that is a UTCDateTime is passed to DateTime.CompareTo, which throws
-            // ArgumentException for anything but a DateTime or null.
+            // A UTCDateTime compares by its value; anything else goes to DateTime.CompareTo.
+            if (value is UTCDateTime)
+                return CompareTo((UTCDateTime)value);
             return datetime.CompareTo(value);
         }
 

@@ -10,6 +10,7 @@ namespace Inn.Network.API.Definitions
 			None,
 			Buff,
 			Debuff,
+			Null = None,
 		}
 	};
 };

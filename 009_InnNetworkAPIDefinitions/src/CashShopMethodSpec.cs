@@ -1,5 +1,4 @@
 using System.Text;
-using OTData.Netowrk.API.Definitions;
 using Inn.Network.API.Definitions.Spec;
 using Inn.Network.API.Definitions.Types;
 

@@ -1,4 +1,3 @@
-using OTData.Netowrk.API.Definitions;
 
 namespace Inn.Network.API.Definitions
 {

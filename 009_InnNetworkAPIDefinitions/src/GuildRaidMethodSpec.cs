@@ -1,5 +1,4 @@
 using Inn.Network.API.Definitions.Types;
-using OTData.Netowrk.API.Definitions;
 using System.Collections.Generic;
 
 namespace Inn.Network.API.Definitions

@@ -25,6 +25,7 @@ namespace Inn.Network.API.Definitions
 			ArcherRelic,
 			MagicianRelic,
 			SupporterRelic,
+			NONE,
 		}
 
 		/// <summary>
@@ -77,12 +78,14 @@ namespace Inn.Network.API.Definitions
 			Essence = 2573,
 			ClearTicket = 2574,
 			Random = 2575,
+			Any,
 		}
 
 		public enum ItemSourceType
 		{
 			Gacha,
 			Modify,
+			NONE,
 		}
 
 		public enum ItemQuestType

@@ -107,6 +107,7 @@ namespace Inn.Network.API.Definitions
 		{
 			Base,
 			Rare,
+			None,
 		}
 
 		public enum AdventRareQuestMissionType
@@ -116,12 +117,14 @@ namespace Inn.Network.API.Definitions
 			Alchemy,
 			Restaurant,
 			Bedroom,
+			None,
 		}
 
 		public enum AdventRareQuestPlayType
 		{
 			DungeonClear,
 			InnSuccess,
+			None,
 		}
 
 		/// <summary>
@@ -336,12 +339,14 @@ namespace Inn.Network.API.Definitions
 			Invalid,
 			Hero,
 			Item,
+			None = Invalid,
 		}
 
 		public enum GuildRaidRewardType
 		{
 			RewardGacha,
 			Gold,
+			None,
 		}
 	}
 }

@@ -1,5 +1,4 @@
 using gartaVel.Engine.Time;
-using Inn.Network.API.Definitions.Spec.Contents;
 using Inn.Network.API.Definitions.Types;
 using System.Collections.Generic;
 

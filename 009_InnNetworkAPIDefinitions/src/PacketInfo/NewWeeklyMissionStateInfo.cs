@@ -1,4 +1,4 @@
-using Inn.Network.API.Definitions.Spec.QuestSpec;
+using static Inn.Network.API.Definitions.Spec.QuestSpec;
 using System.Collections.Generic;
 
 namespace Inn.Network.API.Definitions.PacketInfo

@@ -97,6 +97,7 @@ namespace Inn.Network.API.Definitions.Types
 		Build,      //3
 		Exploration,//4
 		None,       //5
+		NONE = None,
 	}
 
 	public enum InventoryType

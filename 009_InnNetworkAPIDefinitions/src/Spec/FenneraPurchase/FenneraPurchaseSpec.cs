@@ -8,6 +8,6 @@ namespace Inn.Network.API.Definitions.Spec.FenneraPurchase
     /// </summary>
     public class FenneraPurchaseSpec : CashShopSpec
     {
-        public FenneraPurchaseChannelType ChannelType;
+        public FuntownPurchaseChannelType ChannelType;
     }
 }
