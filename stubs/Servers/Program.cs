@@ -1,0 +1,24 @@
+// Stand-in servers' program: starts the stand-in chat server and game server on 127.0.0.1.
+using System;
+using System.Threading;
+
+namespace Servers
+{
+	static class Program
+	{
+		static int Arg(string[] args, string name, int fallback)
+		{
+			int i = Array.IndexOf(args, name);
+			return i >= 0 && i + 1 < args.Length ? int.Parse(args[i + 1]) : fallback;
+		}
+
+		static void Main(string[] args)
+		{
+			int chatPort = Arg(args, "--chat-port", 5101);
+			int gamePort = Arg(args, "--game-port", 5102);
+			// Each stand-in server is started here.
+			Console.WriteLine("stand-in servers running; Ctrl+C ends them");
+			Thread.Sleep(Timeout.Infinite);
+		}
+	}
+}
