@@ -1,0 +1,60 @@
+using System;
+using System.Globalization;
+using gartaVel.Engine.Time;
+using Xunit;
+
+namespace Games.Tests.Library
+{
+	public class TimeTests
+	{
+		static readonly UTCDateTime At = new UTCDateTime(2020, 1, 31, 23, 0, 0);
+
+		[Fact]
+		public void ArithmeticMovesAcrossDaysAndMonths()
+		{
+			Assert.Equal(new UTCDateTime(2020, 2, 1, 1, 0, 0), At.AddHours(2));
+			Assert.Equal(new UTCDateTime(2020, 2, 29, 23, 0, 0), At.AddMonths(1));
+			Assert.Equal(new UTCDateTime(2020, 1, 31, 23, 0, 30), At + TimeSpan.FromSeconds(30));
+			Assert.Equal(TimeSpan.FromMinutes(90), At.AddMinutes(90) - At);
+			Assert.Equal(At, At.AddDays(1).Subtract(TimeSpan.FromDays(1)));
+		}
+
+		[Fact]
+		public void ComparesByValueIncludingBoxedAndDefault()
+		{
+			UTCDateTime later = At.AddSeconds(1);
+			Assert.True(At < later && later >= At);
+			Assert.Equal(-1, At.CompareTo(later));
+			Assert.Equal(1, later.CompareTo((object)At));
+			Assert.Equal(0, At.CompareTo((object)new UTCDateTime(At.Ticks)));
+			Assert.Equal(1, At.CompareTo((object)null));
+			Assert.Throws<ArgumentException>(() => At.CompareTo((object)"x"));
+			Assert.True(default(UTCDateTime).Equals(UTCDateTime.MinValue));
+			Assert.Equal(0, UTCDateTime.CompareBySeconds(At.AddMilliseconds(400), At));
+			Assert.Equal(-1, UTCDateTime.CompareBySeconds(At.AddMilliseconds(-600), At));
+		}
+
+		[Fact]
+		public void ParsesToUtc()
+		{
+			Assert.Equal(new UTCDateTime(2020, 3, 4, 5, 6, 7), UTCDateTime.Parse("2020-03-04T05:06:07Z"));
+			// Without an offset the text is local time.
+			Assert.Equal(new UTCDateTime(new DateTime(2020, 3, 4, 5, 6, 7, DateTimeKind.Local)), UTCDateTime.Parse("2020-03-04 05:06:07", CultureInfo.InvariantCulture));
+			Assert.Equal(new UTCDateTime(2020, 3, 4), UTCDateTime.ParseExact("04/03/2020 +00:00", "dd/MM/yyyy zzz", CultureInfo.InvariantCulture));
+		}
+
+		[Fact]
+		public void FailedTryParseGivesMinValue()
+		{
+			Assert.False(UTCDateTime.TryParse("not a date", out UTCDateTime result));
+			Assert.Equal(UTCDateTime.MinValue, result);
+		}
+
+		[Fact]
+		public void FormatsTheUtcValue()
+		{
+			Assert.Equal("2020-01-31 23:00:00", At.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
+			Assert.Equal(new DateTime(At.Ticks, DateTimeKind.Utc).ToLocalTime(), At.ToLocalTime());
+		}
+	}
+}
