@@ -1,0 +1,9 @@
+// Stand-in for BestHTTP.HTTPMethods: the request methods called.
+namespace BestHTTP
+{
+	public enum HTTPMethods
+	{
+		Get,
+		Post
+	}
+}
