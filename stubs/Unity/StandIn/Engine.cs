@@ -21,6 +21,9 @@ namespace UnityEngine.StandIn
 		/// <summary>The folder Resources.Load reads (004_Assets/Resources copied beside the program).</summary>
 		public static string ResourcesPath { get; set; } = Path.Combine(AppContext.BaseDirectory, "Resources");
 
+		/// <summary>The frames run so far.</summary>
+		public static int FrameCount { get; private set; }
+
 		/// <summary>The objects at the top of the scene, active or not.</summary>
 		public static GameObject[] Roots
 		{
@@ -29,10 +32,13 @@ namespace UnityEngine.StandIn
 
 		/// <summary>
 		/// One frame: advances Time, hands finished web requests back, calls Start (once) and Update on
-		/// active enabled scripts, steps coroutines and tweens, then destroys what Destroy marked.
+		/// active enabled scripts, steps coroutines and tweens, then destroys what Destroy marked. What
+		/// runs between frames (the host's commands) counts as the end of the frame before.
 		/// </summary>
 		public static void Frame(float deltaTime)
 		{
+			DestroyPending();
+			FrameCount++;
 			Time.deltaTime = deltaTime;
 			Time.time += deltaTime;
 			BestHTTP.HTTPRequest.DispatchFinished();
@@ -71,7 +77,11 @@ namespace UnityEngine.StandIn
 			coroutines.RemoveAll(coroutine => coroutine.done);
 
 			Holoville.HOTween.HOTween.Step(deltaTime);
+			DestroyPending();
+		}
 
+		static void DestroyPending()
+		{
 			foreach (Object obj in pendingDestroy.ToArray())
 			{
 				DestroyNow(obj);

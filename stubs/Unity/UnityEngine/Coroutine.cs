@@ -2,6 +2,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using UnityEngine.StandIn;
 
 namespace UnityEngine
 {
@@ -11,6 +12,7 @@ namespace UnityEngine
 		readonly Stack<IEnumerator> routines = new Stack<IEnumerator>();
 		float resumeTime;
 		Coroutine waitingFor;
+		int lastRunFrame;
 
 		internal bool done;
 
@@ -20,10 +22,10 @@ namespace UnityEngine
 			routines.Push(routine);
 		}
 
-		/// <summary>Called once a frame: resumes unless still waiting.</summary>
+		/// <summary>Called once a frame: resumes unless still waiting or it already ran this frame (it was just started).</summary>
 		internal void Step()
 		{
-			if (done || (waitingFor != null && waitingFor.done == false) || Time.time < resumeTime)
+			if (done || lastRunFrame == Engine.FrameCount || (waitingFor != null && waitingFor.done == false) || Time.time < resumeTime)
 			{
 				return;
 			}
@@ -34,6 +36,7 @@ namespace UnityEngine
 		/// <summary>Runs up to the next yield that waits; a yielded IEnumerator runs nested, as Unity does.</summary>
 		internal void Run()
 		{
+			lastRunFrame = Engine.FrameCount;
 			while (done == false && routines.Count > 0)
 			{
 				IEnumerator routine = routines.Peek();

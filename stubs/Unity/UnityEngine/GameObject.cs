@@ -102,6 +102,19 @@ namespace UnityEngine
 			return null;
 		}
 
+		public T[] GetComponents<T>()
+		{
+			List<T> found = new List<T>();
+			foreach (Component component in components)
+			{
+				if (component is T typed)
+				{
+					found.Add(typed);
+				}
+			}
+			return found.ToArray();
+		}
+
 		public T GetComponentInChildren<T>(bool includeInactive = false)
 		{
 			T[] found = GetComponentsInChildren<T>(includeInactive);
