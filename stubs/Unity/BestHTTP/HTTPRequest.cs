@@ -15,6 +15,8 @@ namespace BestHTTP
 		static readonly HttpClient client = new HttpClient(new SocketsHttpHandler { ConnectTimeout = TimeSpan.FromSeconds(20) }) { Timeout = System.Threading.Timeout.InfiniteTimeSpan };
 		static readonly List<HTTPRequest> running = new List<HTTPRequest>();
 
+		readonly Uri uri;
+		readonly OnRequestFinishedDelegate callback;
 		readonly List<KeyValuePair<string, string>> headers = new List<KeyValuePair<string, string>>();
 
 		// Filled by the sending task; handed over on the frame loop by DispatchFinished.
@@ -32,14 +34,13 @@ namespace BestHTTP
 
 		public HTTPRequest(Uri uri, HTTPMethods methodType, bool isKeepAlive, bool disableCache, OnRequestFinishedDelegate callback)
 		{
-			Uri = uri;
+			this.uri = uri;
 			MethodType = methodType;
 			IsKeepAlive = isKeepAlive;
 			DisableCache = disableCache;
-			Callback = callback;
+			this.callback = callback;
 		}
 
-		public Uri Uri { get; private set; }
 		public HTTPMethods MethodType { get; set; }
 		public bool IsKeepAlive { get; set; }
 
@@ -48,7 +49,6 @@ namespace BestHTTP
 
 		public byte[] RawData { get; set; }
 		public TimeSpan Timeout { get; set; } = TimeSpan.FromSeconds(60);
-		public OnRequestFinishedDelegate Callback { get; set; }
 		public OnDownloadProgressDelegate OnProgress { get; set; }
 
 		public HTTPRequestStates State { get; private set; }
@@ -89,7 +89,7 @@ namespace BestHTTP
 			{
 				try
 				{
-					HttpRequestMessage message = new HttpRequestMessage(MethodType == HTTPMethods.Post ? HttpMethod.Post : HttpMethod.Get, Uri);
+					HttpRequestMessage message = new HttpRequestMessage(MethodType == HTTPMethods.Post ? HttpMethod.Post : HttpMethod.Get, uri);
 					message.Headers.ConnectionClose = IsKeepAlive == false;
 					if (RawData != null)
 					{
@@ -178,9 +178,9 @@ namespace BestHTTP
 				request.State = request.finalState;
 				request.Response = request.finalResponse;
 				request.Exception = request.finalException;
-				if (request.Callback != null)
+				if (request.callback != null)
 				{
-					Report(() => request.Callback(request, request.Response));
+					Report(() => request.callback(request, request.Response));
 				}
 			}
 		}

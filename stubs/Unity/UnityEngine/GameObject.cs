@@ -19,10 +19,6 @@ namespace UnityEngine
 
 		public Transform transform { get; private set; }
 
-		public GameObject() : this("New Game Object")
-		{
-		}
-
 		public GameObject(string name) : this(name, false)
 		{
 		}
@@ -38,11 +34,6 @@ namespace UnityEngine
 			{
 				Engine.AddRoot(this);
 			}
-		}
-
-		public GameObject gameObject
-		{
-			get { return this; }
 		}
 
 		public bool activeSelf
