@@ -150,7 +150,7 @@ namespace UnityEngine.StandIn
 				foreach (FieldInfo field in current.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
 					bool serialized = field.IsPublic
-						? (field.Attributes & FieldAttributes.NotSerialized) == 0 && field.IsDefined(typeof(HideInInspector), false) == false
+						? field.IsDefined(typeof(NonSerializedAttribute), false) == false && field.IsDefined(typeof(HideInInspector), false) == false
 						: field.IsDefined(typeof(SerializeField), false);
 					if (serialized)
 					{
