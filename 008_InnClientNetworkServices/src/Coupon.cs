@@ -1,5 +1,4 @@
 using Inn.Client.Network.RawClients;
-using Inn.Network.API.Definitions.Network.Functions;
 using Inn.Network.API.Definitions.PacketInfo;
 using System;
 

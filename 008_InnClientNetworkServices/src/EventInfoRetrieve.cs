@@ -1,6 +1,5 @@
 using Inn.Client.Network.RawClients;
 using Inn.Network.API.Definitions.PacketInfo;
-using albeza.Engine.Platform.Extensions;
 
 namespace Inn.Client.Network.Services
 {

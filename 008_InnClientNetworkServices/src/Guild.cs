@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Inn.Client.Network.RawClients;
-using albeza;
 using Inn.Network.API.Definitions.PacketInfo;
 using Inn.Network.API.Definitions.PacketInfo.Guild;
 using Inn.Network.API.Definitions.Types;

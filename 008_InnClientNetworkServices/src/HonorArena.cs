@@ -1,5 +1,4 @@
 using Inn.Client.Network.RawClients;
-using albeza;
 using Inn.Network.API.Definitions.PacketInfo;
 using Inn.Network.API.Definitions.Types;
 

@@ -16,7 +16,7 @@ namespace Inn.Client.Network.Services
         }
 
         public void Battle(CallbackDelegate callback)
-            => client.Request("/intro/battle", callback);
+            => client.Request<object>("/intro/battle", null, callback);
 
         /// <summary>
         /// Only a failover delegate is passed here, so there is no success callback.

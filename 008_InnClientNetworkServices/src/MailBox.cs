@@ -4,7 +4,6 @@ namespace Inn.Client.Network.Services
     using System.Collections.Generic;
 
     using Inn.Client.Network.RawClients;
-    using Definitions;
 
     /// <summary>
     /// 우편함 API

@@ -461,6 +461,12 @@ namespace Inn.Network.API.Definitions.Types
 		/// <summary>
 		/// The last code is 416. The next reason to be appended would get 417.
 		/// </summary>
-		FenneraPurchase_InvalidProductId
+		FenneraPurchase_InvalidProductId,
+		/// <summary>
+		/// Set by the client: a failed reply without a failuretype header (NotExist), or a 408
+		/// without one (ClientTimeOut).
+		/// </summary>
+		NotExist,
+		ClientTimeOut
 	}
 }

@@ -672,20 +672,5 @@ namespace Inn.Base.Common.Constant
         /// </summary>
         public static DayOfWeek[] LuckyShopOpenDays = { DayOfWeek.Tuesday, DayOfWeek.Thursday, DayOfWeek.Saturday };
         #endregion Lucky Shop
-
-        // 슬롯타입별 최초 생성시의 정보
-        // 서버쪽 슬롯에 넣는 정보는 순서를 바꾸지 않기로 했음 (기존 데이터를 다 수정해야하기 때문에..)
-        public static ItemSlotType[] HeroEquipmentSlotTypeInfo = new ItemSlotType[]
-        {
-            default(ItemSlotType), // ItemSlotType.Invalid
-            ItemSlotType.Helmet  ,
-		    ItemSlotType.Armor   ,
-		    ItemSlotType.Bearskin,
-		    ItemSlotType.Belt    ,
-		    ItemSlotType.Pants   ,
-		    ItemSlotType.Ring    ,
-		    ItemSlotType.Boots   ,
-		    ItemSlotType.Glove   ,
-        };
     }
 }

@@ -50,9 +50,9 @@ namespace Inn.Base.Common.Spec
 
 				foreach (RankingRewardData rewardSpec in allRankingRewardData)
 				{
-					// Position entries compare rank plus one; other types compare the scaled
+					// Rank entries compare rank plus one; other types compare the scaled
 					// fraction.
-					if (rewardSpec.RankType == RankingRewardDataRankType.Position)
+					if (rewardSpec.RankType == RankingRewardDataRankType.Rank)
 					{
 						//순위보상 데이터는 내림차순이다
 						//ex) 1 3 5 10 50

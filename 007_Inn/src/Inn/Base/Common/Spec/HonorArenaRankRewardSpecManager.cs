@@ -54,9 +54,9 @@ namespace Inn.Base.Common.Spec
 
 				foreach (HonorArenaRankingRewardSpec rewardSpec in allHonorArenaRankingRewardSpec)
 				{
-					// Position entries compare the absolute rank plus one, while other rank types
+					// Rank entries compare the absolute rank plus one, while other rank types
 					// compare the scaled fraction, so both kinds can sit in one list.
-					if (rewardSpec.RankType == RankingRewardDataRankType.Position)
+					if (rewardSpec.RankType == RankingRewardDataRankType.Rank)
 					{
 						//순위보상 데이터는 내림차순이다
 						//ex) 1 3 5 10 50

@@ -33,7 +33,7 @@ namespace Inn.Base.Common.Spec
 		}
 
 		/// <summary>
-		/// Zero total returns null; rank 3 of 600 scales to 50, compared against non-Position
+		/// Zero total returns null; rank 3 of 600 scales to 50, compared against non-Rank
 		/// entries.
 		/// </summary>
 		public InfiniteRankingRewardSpec TryGetRewardFromRank(long rank, long total)
@@ -51,8 +51,8 @@ namespace Inn.Base.Common.Spec
 
 				foreach (InfiniteRankingRewardSpec rewardSpec in allRankingRewardData)
 				{
-					// Position entries compare rank plus one; others compare the scaled fraction.
-					if (rewardSpec.RankType == RankingRewardDataRankType.Position)
+					// Rank entries compare rank plus one; others compare the scaled fraction.
+					if (rewardSpec.RankType == RankingRewardDataRankType.Rank)
 					{
 						//순위보상 데이터는 내림차순이다
 						//ex) 1 3 5 10 50

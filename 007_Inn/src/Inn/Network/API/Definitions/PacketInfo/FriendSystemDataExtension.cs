@@ -36,7 +36,7 @@ namespace Inn.Network.API.Definitions.PacketInfo
 		public static void UseFriendShipPoint(this FriendSystemData data, int needFriendShipPoint)
 		{
 			if (data.FriendShipPoint < needFriendShipPoint)
-				throw new Exceptions.GameServerException(ServerFailureType.HeroDismissFpIsNotEnough);
+				throw new Exceptions.GameServerException(ServerFailureType.NotEnoughFriendShipPoint);
 
 			data.FriendShipPoint -= needFriendShipPoint;
 
@@ -74,7 +74,7 @@ namespace Inn.Network.API.Definitions.PacketInfo
 		public static void UseFriendDeleteCount(this FriendSystemData data)
 		{
 			if (data.FriendDeleteRemainingCount <= 0)
-				throw new Exceptions.GameServerException(ServerFailureType.FriendShipDeleteCountOver);
+				throw new Exceptions.GameServerException(ServerFailureType.NotEnoughFriendDeleteCount);
 
 			data.FriendDeleteRemainingCount -= 1;
 		}
