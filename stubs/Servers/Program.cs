@@ -17,6 +17,7 @@ namespace Servers
 			int chatPort = Arg(args, "--chat-port", 5101);
 			int gamePort = Arg(args, "--game-port", 5102);
 			// Each stand-in server is started here.
+			new Game.GameServer(gamePort).Start();
 			Console.WriteLine("stand-in servers running; Ctrl+C ends them");
 			Thread.Sleep(Timeout.Infinite);
 		}
