@@ -18,6 +18,7 @@ namespace Servers
 			int gamePort = Arg(args, "--game-port", 5102);
 			// Each stand-in server is started here.
 			new Chat.ChatServer(chatPort).Start();
+			new Game.GameServer(gamePort).Start();
 			Console.WriteLine("stand-in servers running; Ctrl+C ends them");
 			Thread.Sleep(Timeout.Infinite);
 		}
