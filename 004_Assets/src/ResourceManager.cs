@@ -7,7 +7,7 @@ using System.Text;
 using BestHTTP;
 using Inn.Network.API.Definitions.PatchInfo;
 using LathGames.FileCompression.Net35.ZipUtil;
-using LinqTools;
+using System.Linq;
 using UnityEngine;
 
 public class ResourceManager : MonoBehaviour
@@ -730,48 +730,6 @@ public class SkillIconTextureResourceManager
         GameInstance.Instance.AssetResourceLoader.UnloadAsset(bundleName);
     }
 
-}
-
-public class TextureResourceAllocationPendingList
-{
-    Dictionary<string, int> reservationMap = new Dictionary<string, int>();
-
-    public void ReserveAllocation(string bundleName)
-    {
-        int count = 0;
-
-        if (reservationMap.TryGetValue(bundleName, out count) == false)
-        {
-            count = 0;
-        }
-        ++count;
-        reservationMap[bundleName] = count;
-    }
-
-    public void RemoveReservation(string bundleName)
-    {
-        int count = 0;
-        if (reservationMap.TryGetValue(bundleName, out count))
-        {
-            --count;
-            if (count <= 0)
-            {
-                reservationMap.Remove(bundleName);
-            }
-            else
-            {
-                reservationMap[bundleName] = count;
-            }
-        }
-    }
-
-    public IEnumerator WaitForAllAllocationDone()
-    {
-        while (reservationMap.Count > 0)
-        {
-            yield return null;
-        }
-    }
 }
 
 public class TextureResourceCacheRemoveReservationPool

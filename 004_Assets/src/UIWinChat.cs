@@ -7,7 +7,7 @@ using ChatServer.Definition.Packet;
 using Inn.Network.API.Definitions.PacketInfo;
 using Inn.Network.API.Definitions.Spec;
 using Inn.Network.API.Definitions.Types;
-using LinqTools;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -7,7 +7,7 @@ using Inn.Network.API.Definitions.Spec;
 using Inn.Network.API.Definitions.PacketInfo;
 using Inn.Network.API.Definitions.ItemGen;
 using UnityEngine;
-using LinqTools;
+using System.Linq;
 
 public class UiWinPopUpExplorationReady : UiWindow
 {

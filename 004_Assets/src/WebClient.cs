@@ -1,5 +1,5 @@
 using Inn.Network.API.Definitions.Network;
-using LinqTools;
+using System.Linq;
 using System;
 using System.Collections;
 using System.Collections.Generic;

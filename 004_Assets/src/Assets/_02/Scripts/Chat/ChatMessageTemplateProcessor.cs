@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Assets._02.Scripts.MessageFormatters;
 using Assets._10.Shared.Scripts.Spec.JsonSpecLoader;
 using ChatServer.Definition.Packet;
-using LinqTools;
+using System.Linq;
 
 namespace Assets._02.Scripts.Chat
 {

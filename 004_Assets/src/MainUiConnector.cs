@@ -1,0 +1,16 @@
+using UnityEngine;
+
+/// <summary>
+/// The main UI root: the window stack the screens push their windows on.
+/// </summary>
+public class MainUiConnector : MonoBehaviour
+{
+    public static MainUiConnector Instance { get; private set; }
+
+    public UiWindowStack WindowStack;
+
+    private void Awake()
+    {
+        Instance = this;
+    }
+}
