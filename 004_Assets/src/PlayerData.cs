@@ -6,9 +6,13 @@ using Inn.Network.API.Definitions.PacketInfo;
 public class PlayerData
 {
     public AccountData AccountData = new AccountData();
+    public HeroDataManager HeroManager = new HeroDataManager();
+    public ItemInventoryData InventoryData = new ItemInventoryData();
 
     public void SetAccount(AccountInfo accountInfo)
     {
         this.AccountData.Set(accountInfo);
+        this.HeroManager.Set(accountInfo.HeroInventory);
+        this.InventoryData.Set(accountInfo.MiscItemInventory);
     }
 }

@@ -45,7 +45,13 @@ namespace Servers.Game
 					throw new GameServerException(ServerFailureType.AlreadyHaveAccount);
 				if (accounts.Values.Any(a => a.name == request.UserName))
 					throw new GameServerException(ServerFailureType.UserNameExist);
-				accounts[request.AccessToken] = new AccountInfo { accountId = Guid.NewGuid().ToString("N"), userId = accounts.Count + 1, name = request.UserName, name_timestamp = UTCDateTime.Now, language = request.LanguageType.ToString() };
+				AccountInfo created = NewAccount();
+				created.accountId = Guid.NewGuid().ToString("N");
+				created.userId = accounts.Count + 1;
+				created.name = request.UserName;
+				created.name_timestamp = created.AccountCreateTime = UTCDateTime.Now;
+				created.language = request.LanguageType.ToString();
+				accounts[request.AccessToken] = created;
 				return null;
 			};
 			Handlers["/auth/login"] = (session, content) =>
@@ -109,6 +115,12 @@ namespace Servers.Game
 			}
 			Reply(context, 200, session == null ? reply : JsonWebToken.Encode(reply, session.ApiKey));
 			return Task.CompletedTask;
+		}
+
+		static AccountInfo NewAccount()
+		{
+			using (var reader = new StreamReader(typeof(GameServer).Assembly.GetManifestResourceStream("NewAccount.json")))
+				return JsonSerializer.Deserialize<AccountInfo>(reader.ReadToEnd());
 		}
 
 		static T Read<T>(JToken content)
