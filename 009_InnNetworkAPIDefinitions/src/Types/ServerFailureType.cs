@@ -459,7 +459,7 @@ namespace Inn.Network.API.Definitions.Types
 		FenneraPurchase_ReceiptAlreadyExisted,
 		FenneraPurchase_InvalidCostType,
 		/// <summary>
-		/// The last code is 416. The next reason to be appended would get 417.
+		/// This code is 416; the client-side NotExist and ClientTimeOut follow at 417 and 418.
 		/// </summary>
 		FenneraPurchase_InvalidProductId,
 		/// <summary>
