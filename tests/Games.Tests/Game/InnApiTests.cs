@@ -54,12 +54,14 @@ namespace Games.Tests.Game
 			Create("token-a");
 			var login = new TaskCompletionSource<AuthLoginToClient>();
 			api.Auth.Login(new LoginRequestInfo { AccessToken = "token-a" }, login.SetResult, null);
-			string accountID = Wait(login).AccountID;
-			Assert.Equal(login.Task.Result.apikey, api.RawClient.ApiKey);
+			AuthLoginToClient reply = Wait(login);
+			string accountID = reply.AccountID;
+			Assert.Equal(reply.apikey, api.RawClient.ApiKey);
 
 			var retrieved = new TaskCompletionSource<AccountInfo>();
 			api.Account.Retrieve(retrieved.SetResult);
-			Assert.Equal(("name-token-a", accountID), (Wait(retrieved).name, retrieved.Task.Result.accountId));
+			AccountInfo account = Wait(retrieved);
+			Assert.Equal(("name-token-a", accountID), (account.name, account.accountId));
 			// Create and login restart the packet index at 0; the server knows the retrieve's
 			// account only by verifying its JWT with the key of that login.
 			Assert.Equal(new[] { ("/account/create", (string)null, 0), ("/auth/login", null, 0), ("/account/retrieve", accountID, 1) },
@@ -100,7 +102,7 @@ namespace Games.Tests.Game
 		};
 
 		[Fact]
-		public void EachServiceClass_SendsItsRouteAndContent_AndGetsTheDecodedReply()
+		public async Task EachServiceClass_SendsItsRouteAndContent_AndGetsTheDecodedReply()
 		{
 			Assert.Equal(68, Calls.Select(c => c.Split('.')[0]).Distinct().Count());
 			foreach (string call in Calls)
@@ -111,7 +113,7 @@ namespace Games.Tests.Game
 				Type callback = method.GetParameters().Select(p => p.ParameterType).FirstOrDefault(t => t.IsGenericType && t.GetGenericTypeDefinition() == typeof(CallbackDelegate<>));
 				var done = new TaskCompletionSource<object>();
 				object[] args = method.GetParameters().Select(p => Sample(p.ParameterType, done)).ToArray();
-				Assert.True(Task.Run(() => method.Invoke(service, args)).Wait(5000), call + " did not return");
+				await Task.Run(() => method.Invoke(service, args)).WaitAsync(TimeSpan.FromSeconds(5));
 				object reply = Wait(done, "reply to " + call);
 
 				var received = server.Received.Last();
