@@ -19,6 +19,7 @@ public class GameInstance : MonoBehaviour
     public InnAPI Network { get; private set; }
     public LanguageType Language = LanguageType.English;
     public PlayerData PlayerData = new PlayerData();
+    public GlobalObjects GlobalObjects = new GlobalObjects();
 
     public ConstStringDataSpecManager ConstStringDataSpecManager { get; private set; }
     public TextureResourceAllocationPendingList TextureResourceAllocationPendingList = new TextureResourceAllocationPendingList();

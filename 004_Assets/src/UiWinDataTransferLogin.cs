@@ -1,5 +1,4 @@
 using System;
-using Assets._02.Scripts.PlatformAccounts.Proxy;
 using Facebook.Unity;
 using Inn.Client.Network.RawClients;
 using Inn.Network.API.Definitions.PacketInfo;
@@ -7,7 +6,6 @@ using Inn.Network.API.Definitions.PlatformAccounts;
 using Inn.Network.API.Definitions.Types;
 using UniCommon;
 using UnityEngine;
-using SettingDataLocalStorage = Inn.Client.Datalocal.SettingDataLocalStorage;
 
 public class UiWinDataTransferLogin : UiWindow
 {
@@ -21,6 +19,7 @@ public class UiWinDataTransferLogin : UiWindow
 	private Action onSuccess;
 	private Action onCanceled;
 	private PlatformTypes platformType;
+	private string newAccessToken;
 
 	/// <summary>
 	/// onFailed is called when the window is cancelled and is also bound to the escape key; both
@@ -126,7 +125,7 @@ public class UiWinDataTransferLogin : UiWindow
 
 	private void DataTransfer(PlatformTypes platform, string currentAccessToken)
 	{
-		string newAccessToken = LocalAccountAPI.GenAccessToken(true);
+		newAccessToken = LocalAccountAPI.GenAccessToken(true);
 
 		DataTransferRequestInfo req = new DataTransferRequestInfo();
 		req.UserName = UserIDText.value;
@@ -168,6 +167,8 @@ public class UiWinDataTransferLogin : UiWindow
 	
 	private void OnTransferSuccess()
 	{
+		// The next start logs in with the token the account now belongs to.
+		LocalAccountAPI.SaveAccessToken(newAccessToken);
 		Hide();
 
 		ExternalInputController.Instance.ResetEscapeKeyEvent();
@@ -179,8 +180,8 @@ public class UiWinDataTransferLogin : UiWindow
 	}
 
 	/// <summary>
-	/// IGNORE is returned only for the three known errors, which the user is told about here; any
-	/// other failure returns ABORT.
+	/// NONE is returned only for the three known errors, which the user is told about here; any
+	/// other failure returns RunDefaultFailover.
 	/// </summary>
 	private FailoverActions OnTransferFailed(ServerFailureType failureType)
 	{
@@ -198,10 +199,10 @@ public class UiWinDataTransferLogin : UiWindow
 		}
 		else
 		{
-			return FailoverActions.ABORT;
+			return FailoverActions.RunDefaultFailover;
 		}
 
-		return FailoverActions.IGNORE;
+		return FailoverActions.NONE;
 	}
 	
 	 

@@ -16,6 +16,7 @@ namespace Servers
 		{
 			int chatPort = Arg(args, "--chat-port", 5101);
 			int gamePort = Arg(args, "--game-port", 5102);
+			Game.DataTransferRoutes.CodeValidity = TimeSpan.FromSeconds(Arg(args, "--transfer-code-seconds", 48 * 3600));
 			// Each stand-in server is started here.
 			new Chat.ChatServer(chatPort).Start();
 			new Game.GameServer(gamePort).Start();

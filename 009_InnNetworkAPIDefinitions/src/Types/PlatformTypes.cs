@@ -13,6 +13,12 @@ namespace Inn.Network.API.Definitions.Types
 		/// FACEBOOK is 3 and TWITTER 4, with no market counterpart.
 		/// </summary>
 		FACEBOOK,
-		TWITTER
+		TWITTER,
+		/// <summary>
+		/// None: no platform (no prefix on a lookup id); Local: an account kept on the device.
+		/// </summary>
+		None,
+		Local,
+		FaceBook = FACEBOOK
 	}
 }

@@ -467,6 +467,12 @@ namespace Inn.Network.API.Definitions.Types
 		/// without one (ClientTimeOut).
 		/// </summary>
 		NotExist,
-		ClientTimeOut
+		ClientTimeOut,
+		/// <summary>
+		/// The data transfer screen's names for the reasons of a refused transfer.
+		/// </summary>
+		AccountName_Mismatch = InvalidUserID,
+		DataTransfer_Code_Not_Exist = DataTransfer_NotMatchedCode,
+		DataTransfer_Code_Expired = DataTransfer_CodeExpired
 	}
 }
