@@ -44,7 +44,7 @@ public class GameInitializer : MonoBehaviour
             string newAccessToken = LocalAccountAPI.GenAccessToken(true);
             CreateAccountRequestInfo createRequest = new CreateAccountRequestInfo
             {
-                UserName = ConstString.Guest + newAccessToken.Substring(0, 6),
+                UserName = ConstString.Guest + newAccessToken.Substring(newAccessToken.Length - 6),
                 AccessToken = newAccessToken,
                 PlatformType = PlatformTypes.DEV,
                 DevicePlatformType = PlatformTypes.DEV,
@@ -60,7 +60,7 @@ public class GameInitializer : MonoBehaviour
 
         LoginRequestInfo loginRequest = new LoginRequestInfo
         {
-            AccessToken = LocalAccountAPI.GenAccessToken(false),
+            AccessToken = LocalAccountAPI.GenAccessToken(true),
             LoginPlatformType = PlatformTypes.DEV,
             DevicePlatformType = PlatformTypes.DEV,
             LanguageType = gameInstance.Language,

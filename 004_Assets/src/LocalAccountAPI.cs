@@ -8,16 +8,17 @@ using System.Text;
 public static class LocalAccountAPI
 {
     /// <summary>
-    /// A new token when asked for one or when none is saved; else the saved one.
+    /// This device's token: the saved one, else a new one (marked "local" for a local account),
+    /// which is saved once its account exists.
     /// </summary>
-    public static string GenAccessToken(bool createNew)
+    public static string GenAccessToken(bool isLocalAccount)
     {
         string path = GameInstance.Instance.LocalAccountAccessTokenSavePath;
-        if (createNew || File.Exists(path) == false)
+        if (File.Exists(path))
         {
-            return Guid.NewGuid().ToString("N");
+            return File.ReadAllText(path, Encoding.UTF8).Trim();
         }
-        return File.ReadAllText(path, Encoding.UTF8).Trim();
+        return (isLocalAccount ? "local_" : "") + Guid.NewGuid().ToString("N");
     }
 
     public static void SaveAccessToken(string accessToken)
