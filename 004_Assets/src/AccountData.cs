@@ -11,12 +11,20 @@ public class AccountData
     public long UserID;
     public string PrivateID;
     public LanguageType AccountLang;
+    public long GemCount;
+    public long ChargedGemCount;
+    public long GoldCount;
+    public long ChargedGoldCount;
 
     public void Set(AccountInfo accountInfo)
     {
         this.UserName = accountInfo.name;
         this.UserID = accountInfo.userId;
         this.PrivateID = accountInfo.accountId;
+        this.GemCount = accountInfo.gem;
+        this.ChargedGemCount = accountInfo.paidgem;
+        this.GoldCount = accountInfo.gold;
+        this.ChargedGoldCount = accountInfo.paidgold;
         LanguageType accountLang;
         if (Enum.TryParse(accountInfo.language, out accountLang))
         {

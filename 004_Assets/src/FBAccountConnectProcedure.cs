@@ -1,7 +1,5 @@
 using UnityEngine;
 using Inn.Network.API.Definitions.Types;
-using Inn.Network.API.Definitions.Packets.Request;
-using Inn.Network.API.Definitions.Packets.Response;
 using Inn.Network.API.Definitions.PacketInfo;
 using Facebook.Unity;
 using System.Collections.Generic;

@@ -20,6 +20,8 @@ public class GameInstance : MonoBehaviour
     public LanguageType Language = LanguageType.English;
     public PlayerData PlayerData = new PlayerData();
 
+    public GlobalObjects GlobalObjects { get; private set; }
+    public SoundControl SoundControl { get; private set; }
     public ConstStringDataSpecManager ConstStringDataSpecManager { get; private set; }
     public TextureResourceAllocationPendingList TextureResourceAllocationPendingList = new TextureResourceAllocationPendingList();
 
@@ -39,7 +41,11 @@ public class GameInstance : MonoBehaviour
     public void Initialize()
     {
         this.Settings = ClientSettings.Load();
+        this.GlobalObjects = new GlobalObjects();
+        this.SoundControl = new SoundControl();
 
+        // The language chosen in the language setting takes effect from the start after the choice.
+        this.Language = (LanguageType)this.GlobalObjects.SettingHolder.GetSettingValue(SettingDataLocalStorage.SettingTypes.Language);
         this.ConstStringDataSpecManager = new ConstStringDataSpecManager(new SpecLoader<ConstStringDataSpec>(SharedConstants.SpecName_ConstStringDataSpec_Data));
         this.ConstStringDataSpecManager.FillConstString(this.Language);
 
@@ -47,6 +53,22 @@ public class GameInstance : MonoBehaviour
         WebClient webClient = this.gameObject.AddComponent<WebClient>();
         webClient.ServerUrl = "";
         this.Network = new InnAPI(this.Settings.GameServerUrl, new VersionInfo(), webClient, this.DefaultFailover);
+    }
+
+    /// <summary>
+    /// Starts the main scene anew, as at launch: the scene's objects are destroyed and a new start
+    /// object signs in again.
+    /// </summary>
+    public static void RestartMainScene()
+    {
+        foreach (GameObject sceneObject in FindObjectsOfType(typeof(GameObject)))
+        {
+            if (sceneObject.transform.parent == null)
+            {
+                Destroy(sceneObject);
+            }
+        }
+        new GameObject("GameInitializer").AddComponent<GameInitializer>();
     }
 
     private FailoverActions DefaultFailover(ServerFailureType failureType)

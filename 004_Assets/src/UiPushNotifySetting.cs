@@ -1,6 +1,4 @@
 using UnityEngine;
-using Inn.Network.API.Definitions.Packets.Request;
-using Inn.Network.API.Definitions.Packets.Response;
 using Inn.Client.Network.RawClients;
 
 public class UiPushNotifySetting : MonoBehaviour

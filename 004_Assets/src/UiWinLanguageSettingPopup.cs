@@ -1,10 +1,6 @@
 using UnityEngine;
 using LathGames.FileCompression;
-using Inn.GameData;
-using Inn.Common;
 using Inn.Client.Network.RawClients;
-using Inn.Network.API.Definitions.Packets.Request;
-using Inn.Network.API.Definitions.Packets.Response;
 using Inn.Network.API.Definitions.Types;
 
 
@@ -16,7 +12,6 @@ public class UiWinLanguageSettingPopup : UiWindow
 	public UILabel TitleLabel;
 	public UiLanguageSetting LanguageController;
 
-	private AccountAPIs accountAPIs;
 
 
 	public static UiWinLanguageSettingPopup Create()
@@ -34,8 +29,6 @@ public class UiWinLanguageSettingPopup : UiWindow
 	//! 초기화
 	public void Init()
 	{
-		accountAPIs = new AccountAPIs();
-
 		TitleLabel.text = ConstString.EnvironmentSetting;
 
 		LanguageController.Init();

@@ -3,6 +3,7 @@ using System.IO;
 using System.Text;
 using hk.com.funtown;
 using Inn.Network.API.Definitions.Types;
+using UniCommon;
 using UnityEngine;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.IO;
 using LathGames.FileCompression;
-using Inn.GameData;
 
 /// <summary>
 /// 환경설정 스크립트

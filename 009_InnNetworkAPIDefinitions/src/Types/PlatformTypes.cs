@@ -13,6 +13,9 @@ namespace Inn.Network.API.Definitions.Types
 		/// FACEBOOK is 3 and TWITTER 4, with no market counterpart.
 		/// </summary>
 		FACEBOOK,
-		TWITTER
+		TWITTER,
+		GPGS = GOOGLE,
+		GameCenter = APPLE,
+		Facebook = FACEBOOK
 	}
 }

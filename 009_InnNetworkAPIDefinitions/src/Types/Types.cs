@@ -327,6 +327,8 @@ namespace Inn.Network.API.Definitions.Types
 		Indonesian, //4
 		Spanish,    //5
 		Portuguese, //6
+		TraditionalChinese = Chinese,
+		KOR = Korean,
 	}
 
 	public enum InterruptType

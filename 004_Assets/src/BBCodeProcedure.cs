@@ -1,0 +1,23 @@
+/// <summary>
+/// NGUI BBCode: text in a colour, as a label shows it.
+/// </summary>
+public static class BBCodeProcedure
+{
+    public static string SetBBCode(BBCodeType bbCodeType, string text)
+    {
+        return string.Format("[{0}]{1}[-]", GetBBCode(bbCodeType), text);
+    }
+
+    private static string GetBBCode(BBCodeType bbCodeType)
+    {
+        switch (bbCodeType)
+        {
+            case BBCodeType.Orange:
+                return "ff8c00";
+            case BBCodeType.DarkRed:
+                return "8b0000";
+            default:
+                return "ffffff";
+        }
+    }
+}

@@ -1,0 +1,8 @@
+/// <summary>
+/// The colours BBCodeProcedure writes.
+/// </summary>
+public enum BBCodeType
+{
+    Orange,
+    DarkRed,
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// The background music pieces.
+/// </summary>
+public enum BGMType
+{
+    Tavern,
+}
