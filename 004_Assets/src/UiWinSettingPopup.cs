@@ -137,7 +137,7 @@ public class UiWinSettingPopup : UiWindow
 
 	public void OnDataTransferCodeIssueButtonClicked()
 	{
-		UiWinDataTransferCodeIssue.Create();
+		// UiWinDataTransferCodeIssue.Create(); held until UiWinDataTransferCodeIssue.cs (issue 8) is in the build: revert this commit then.
 	}
 
 	public void OnClose()
