@@ -19,6 +19,9 @@ namespace Inn.Network.API.Definitions.Types
 		/// </summary>
 		None,
 		Local,
-		FaceBook = FACEBOOK
+		FaceBook = FACEBOOK,
+		GPGS = GOOGLE,
+		GameCenter = APPLE,
+		Facebook = FACEBOOK
 	}
 }
