@@ -1,9 +1,12 @@
 using System.IO;
+using Assets._02.Scripts.Chat;
 using Assets._10.Shared.Scripts.Spec.SpecLoader;
 using Inn.Base.Common.Constant;
 using Inn.Client.Network;
 using Inn.Client.Network.RawClients;
 using Inn.Network.API.Definitions;
+using Inn.Network.API.Definitions.ItemGen;
+using Inn.Network.API.Definitions.Spec;
 using Inn.Network.API.Definitions.Types;
 using UnityEngine;
 
@@ -17,10 +20,15 @@ public class GameInstance : MonoBehaviour
 
     public ClientSettings Settings { get; private set; }
     public InnAPI Network { get; private set; }
+    public Chat Chat { get; private set; }
     public LanguageType Language = LanguageType.English;
     public PlayerData PlayerData = new PlayerData();
+    public GlobalObjects GlobalObjects = new GlobalObjects();
 
     public ConstStringDataSpecManager ConstStringDataSpecManager { get; private set; }
+    public SwearFilter SwearFilter { get; private set; }
+    public HeroSpecManager HeroSpec { get; private set; }
+    public ItemGenSpecManager ItemGenSpec { get; private set; }
     public TextureResourceAllocationPendingList TextureResourceAllocationPendingList = new TextureResourceAllocationPendingList();
 
     public string LocalAccountAccessTokenSavePath
@@ -34,7 +42,8 @@ public class GameInstance : MonoBehaviour
     }
 
     /// <summary>
-    /// Reads the settings and the spec tables, fills ConstString and makes the game server's client.
+    /// Reads the settings and the spec tables, fills ConstString and makes the game and chat servers'
+    /// clients.
     /// </summary>
     public void Initialize()
     {
@@ -42,11 +51,22 @@ public class GameInstance : MonoBehaviour
 
         this.ConstStringDataSpecManager = new ConstStringDataSpecManager(new SpecLoader<ConstStringDataSpec>(SharedConstants.SpecName_ConstStringDataSpec_Data));
         this.ConstStringDataSpecManager.FillConstString(this.Language);
+        this.SwearFilter = new SwearFilter(new SpecLoader<SwearWordSpec>(SharedConstants.SpecName_SwearWordSpec));
+        this.HeroSpec = new HeroSpecManager(new SpecLoader<HeroSpec>(SharedConstants.SpecName_HeroSpec));
+        this.ItemGenSpec = new ItemGenSpecManager(new SpecLoader<ItemGenBaseSpec>(SharedConstants.SpecName_ItemGenSpec_BaseItem));
 
         // The game's RawClient puts the server's address before each path itself.
         WebClient webClient = this.gameObject.AddComponent<WebClient>();
         webClient.ServerUrl = "";
         this.Network = new InnAPI(this.Settings.GameServerUrl, new VersionInfo(), webClient, this.DefaultFailover);
+
+        // The chat client passes bare paths, so its web clients put the chat server's address
+        // before them; the long poll has a connection of its own.
+        WebClient chatWebClient = this.gameObject.AddComponent<WebClient>();
+        chatWebClient.ServerUrl = this.Settings.ChatServerUrl;
+        WebClient chatLongPollingWebClient = this.gameObject.AddComponent<WebClient>();
+        chatLongPollingWebClient.ServerUrl = this.Settings.ChatServerUrl;
+        this.Chat = new Chat(chatWebClient, chatLongPollingWebClient);
     }
 
     private FailoverActions DefaultFailover(ServerFailureType failureType)

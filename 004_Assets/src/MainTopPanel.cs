@@ -13,4 +13,9 @@ public class MainTopPanel : MonoBehaviour
     {
         Instance = this;
     }
+
+    public void SetShowChatBar(bool show)
+    {
+        this.ChatBar.gameObject.SetActive(show);
+    }
 }

@@ -8,6 +8,7 @@ public class PlayerData
     public AccountData AccountData = new AccountData();
     public HeroDataManager HeroManager = new HeroDataManager();
     public ItemInventoryData InventoryData = new ItemInventoryData();
+    public GuildDataManager GuildDataManager = new GuildDataManager();
 
     public void SetAccount(AccountInfo accountInfo)
     {

@@ -9,7 +9,6 @@ using Inn.Network.API.Definitions.Spec;
 using Inn.Network.API.Definitions.Types;
 using System.Linq;
 using UnityEngine;
-using UnityEngine.UI;
 
 using Object = UnityEngine.Object;
 

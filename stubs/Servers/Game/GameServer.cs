@@ -28,7 +28,7 @@ namespace Servers.Game
 		public readonly Dictionary<string, Func<GameSession, JToken, object>> Handlers = new Dictionary<string, Func<GameSession, JToken, object>>();
 		public readonly List<(string Route, string Account, int PacketIndex, string Content)> Received = new List<(string, string, int, string)>();
 		readonly Dictionary<string, Type> replyTypes = new Dictionary<string, Type>();
-		readonly Dictionary<string, AccountInfo> accounts = new Dictionary<string, AccountInfo>();
+		internal readonly Dictionary<string, AccountInfo> accounts = new Dictionary<string, AccountInfo>();
 		readonly List<GameSession> sessions = new List<GameSession>();
 
 		public GameServer(int port) : base(port)
@@ -64,6 +64,7 @@ namespace Servers.Game
 				return new AuthLoginToClient { AccountID = account.accountId, SessionIndex = created.SessionIndex, apikey = created.ApiKey, apikey_timestamp = UTCDateTime.Now };
 			};
 			Handlers["/account/retrieve"] = (session, content) => session?.Account ?? throw new GameServerException(ServerFailureType.SessionExpired);
+			GuildRoutes.Register(this);
 		}
 
 		protected override Task Handle(HttpListenerContext context, string body)

@@ -120,10 +120,10 @@ namespace Assets._02.Scripts.Chat.GameEventMessageSenders
         {
             var itemSpec = GameInstance.Instance.ItemGenSpec.FindBaseSpec(baseItemIndex);
 
-            // Both conditions must hold: the category is Weapon or Armor, and the spec rarity is
-            // SSS or above.
-            return (itemSpec.ItemCategory == ItemCategory.Weapon
-                    || itemSpec.ItemCategory == ItemCategory.Armor) && itemSpec.Rarity >= Rarity.SSS;
+            // Both conditions must hold: the sub-category is Weapon or Armor, and the spec rarity is
+            // SSS (Grade5) or above.
+            return (itemSpec.ItemSubCategory == ItemSubCategory.Weapon
+                    || itemSpec.ItemSubCategory == ItemSubCategory.Armor) && itemSpec.Rarity >= Rarity.Grade5;
         }
 
         public void NoticeTakedHero(HeroSpec heroSpec, string takeLocationType)

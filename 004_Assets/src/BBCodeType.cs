@@ -1,0 +1,9 @@
+/// <summary>
+/// The text colours BBCodeProcedure writes.
+/// </summary>
+public enum BBCodeType
+{
+    Orange,
+    Yellow,
+    SkyBlue,
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// The objects the whole game shares.
+/// </summary>
+public class GlobalObjects
+{
+    public SettingHolder SettingHolder = new SettingHolder();
+}
