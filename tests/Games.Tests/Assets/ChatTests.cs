@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Assets._02.Scripts.Chat;
 using ChatServer.Client;
 using ChatServer.Client.Base.RawClients;
 using ChatServer.Definition.Channel;
@@ -81,13 +80,13 @@ namespace Games.Tests.Assets
 				harness.StartGame();
 				UIWinChat window = OpenWindow(harness);
 				ChatAPI other = OtherUser(harness, "Other", "900");
-				var received = new TaskCompletionSource<LongPollingChannelMessage>();
-				other.LongPollingChannel.GetMessage((ret, haltReason) => received.SetResult(ret));
+				LongPollingChannelMessage received = null;
+				other.LongPollingChannel.GetMessage((ret, haltReason) => received = ret);
 
 				Submit(window, "   ");
 				Submit(window, "hello");
-				harness.RunUntil(() => received.Task.IsCompleted);
-				ReceiveMessagePacket sent = Assert.Single(received.Task.Result.GeneralChannelMessages);
+				harness.RunUntil(() => received != null);
+				ReceiveMessagePacket sent = Assert.Single(received.GeneralChannelMessages);
 				Assert.Equal((GameInstance.Instance.PlayerData.AccountData.UserName, "hello"), (sent.SenderName, sent.MessageParameters["message"]));
 
 				Say(harness, other, "Other", "hi there");
