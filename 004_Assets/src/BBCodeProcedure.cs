@@ -16,6 +16,10 @@ public static class BBCodeProcedure
                 return "ff8c00";
             case BBCodeType.DarkRed:
                 return "8b0000";
+            case BBCodeType.Yellow:
+                return "ffff00";
+            case BBCodeType.SkyBlue:
+                return "87ceeb";
             default:
                 return "ffffff";
         }

@@ -1,8 +1,10 @@
 /// <summary>
-/// The colours BBCodeProcedure writes.
+/// The text colours BBCodeProcedure writes.
 /// </summary>
 public enum BBCodeType
 {
     Orange,
     DarkRed,
+    Yellow,
+    SkyBlue,
 }

@@ -15,6 +15,7 @@ public class SettingDataLocalStorage
         Resolution,
         Language,
         LoginType,
+        SystemMessage,
     }
 
     /// <summary>

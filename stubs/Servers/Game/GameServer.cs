@@ -66,6 +66,7 @@ namespace Servers.Game
 			Handlers["/account/retrieve"] = (session, content) => session?.Account ?? throw new GameServerException(ServerFailureType.SessionExpired);
 			DataTransferRoutes.Register(this);
 			SettingRoutes.Register(this);
+			GuildRoutes.Register(this);
 		}
 
 		protected override Task Handle(HttpListenerContext context, string body)
