@@ -11,12 +11,16 @@ public class AccountData
     public long UserID;
     public string PrivateID;
     public LanguageType AccountLang;
+    public long Gold;
+    public bool IsExplorationTutoCleared;
 
     public void Set(AccountInfo accountInfo)
     {
         this.UserName = accountInfo.name;
         this.UserID = accountInfo.userId;
         this.PrivateID = accountInfo.accountId;
+        this.Gold = accountInfo.gold;
+        this.IsExplorationTutoCleared = accountInfo.IsExplorationTutoCleared;
         LanguageType accountLang;
         if (Enum.TryParse(accountInfo.language, out accountLang))
         {

@@ -4,6 +4,8 @@ using Inn.Base.Common.Constant;
 using Inn.Client.Network;
 using Inn.Client.Network.RawClients;
 using Inn.Network.API.Definitions;
+using Inn.Network.API.Definitions.ItemGen;
+using Inn.Network.API.Definitions.Spec;
 using Inn.Network.API.Definitions.Types;
 using UnityEngine;
 
@@ -22,6 +24,18 @@ public class GameInstance : MonoBehaviour
 
     public ConstStringDataSpecManager ConstStringDataSpecManager { get; private set; }
     public TextureResourceAllocationPendingList TextureResourceAllocationPendingList = new TextureResourceAllocationPendingList();
+    public TextureResourceManager TextureResourceManager = new TextureResourceManager();
+    public GlobalEffectSoundManager GlobalEffectSoundManager = new GlobalEffectSoundManager();
+    public ExplorationManager ExplorationManager = new ExplorationManager();
+
+    public ExplorationSpecManager ExplorationSpec { get; private set; }
+    public ItemGenSpecManager ItemGenSpec { get; private set; }
+    public ItemDropSetManager ItemDropSetManager { get; private set; }
+    public HeroSpecManager HeroSpec { get; private set; }
+    public PassiveSkillSpecManager PassiveSkillSpec { get; private set; }
+    public LangSpecManager LocationNameLangSpec { get; private set; }
+    public LangSpecManager ItemNameLangSpec { get; private set; }
+    public LangSpecManager HeroNameLangSpec { get; private set; }
 
     public string LocalAccountAccessTokenSavePath
     {
@@ -42,6 +56,14 @@ public class GameInstance : MonoBehaviour
 
         this.ConstStringDataSpecManager = new ConstStringDataSpecManager(new SpecLoader<ConstStringDataSpec>(SharedConstants.SpecName_ConstStringDataSpec_Data));
         this.ConstStringDataSpecManager.FillConstString(this.Language);
+        this.ExplorationSpec = new ExplorationSpecManager(new SpecLoader<ExplorationSpec>(SharedConstants.SpecName_ExplorationSpec));
+        this.ItemGenSpec = new ItemGenSpecManager(new SpecLoader<ItemGenBaseSpec>(SharedConstants.SpecName_ItemGenSpec_BaseItem));
+        this.ItemDropSetManager = new ItemDropSetManager(new SpecLoader<ItemDropSetSpec>(SharedConstants.SpecName_DropSetSpec_Data));
+        this.HeroSpec = new HeroSpecManager(new SpecLoader<HeroSpec>(SharedConstants.SpecName_HeroSpec));
+        this.PassiveSkillSpec = new PassiveSkillSpecManager(new SpecLoader<PassiveSkillSpec>(SharedConstants.SpecName_PassiveSkillSpec));
+        this.LocationNameLangSpec = new LangSpecManager(new SpecLoader<ConstStringDataSpec>("LangSpec_LocationName"));
+        this.ItemNameLangSpec = new LangSpecManager(new SpecLoader<ConstStringDataSpec>("LangSpec_ItemName"));
+        this.HeroNameLangSpec = new LangSpecManager(new SpecLoader<ConstStringDataSpec>("LangSpec_HeroName"));
 
         // The game's RawClient puts the server's address before each path itself.
         WebClient webClient = this.gameObject.AddComponent<WebClient>();

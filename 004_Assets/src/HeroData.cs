@@ -11,6 +11,8 @@ public class HeroData
     public int ReinforceLevel;
     public long OwnerPartyID;
     public int ExplorationPoint;
+    public HeroActionState ActionType = new HeroActionState();
+    public HeroParameters Parameters;
 
     public HeroData(HeroInfo heroInfo)
     {
@@ -20,5 +22,6 @@ public class HeroData
         this.ReinforceLevel = heroInfo.ReinfoceLevel;
         this.OwnerPartyID = heroInfo.OwnerPartyID;
         this.ExplorationPoint = heroInfo.ExplorationPoint;
+        this.Parameters = new HeroParameters(this);
     }
 }

@@ -8,11 +8,14 @@ public class PlayerData
     public AccountData AccountData = new AccountData();
     public HeroDataManager HeroManager = new HeroDataManager();
     public ItemInventoryData InventoryData = new ItemInventoryData();
+    public ExplorationRegionDataManager ExplorationRegionDataManager = new ExplorationRegionDataManager();
+    public EventQuestDataManager EventQuestDataManager = new EventQuestDataManager();
 
     public void SetAccount(AccountInfo accountInfo)
     {
         this.AccountData.Set(accountInfo);
         this.HeroManager.Set(accountInfo.HeroInventory);
         this.InventoryData.Set(accountInfo.MiscItemInventory);
+        this.ExplorationRegionDataManager.LoadFromServer(accountInfo);
     }
 }

@@ -79,6 +79,7 @@ namespace Inn.Network.API.Definitions
 			ClearTicket = 2574,
 			Random = 2575,
 			Any,
+			DungeonHelper = ExplorationConsumable,
 		}
 
 		public enum ItemSourceType
@@ -92,6 +93,7 @@ namespace Inn.Network.API.Definitions
 		{
 			Normal,
 			Quest,
+			None = Normal,
 		}
 	}
 }

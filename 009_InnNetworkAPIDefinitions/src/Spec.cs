@@ -93,6 +93,7 @@ namespace Inn.Network.API.Definitions
 			ChangeMascot,
 			SendFriendshipPoint,
 			AcquireMoney,
+			PlayGaugeStage,
 		}
 		
 
@@ -101,6 +102,7 @@ namespace Inn.Network.API.Definitions
 			Invalid,
 			DungeonClear,
 			InnSuccess,
+			game_exploration,
 		}
 
 		public enum AdventQuestType

@@ -1,0 +1,7 @@
+/// <summary>
+/// What a hero is away doing; a hero can be doing several at once.
+/// </summary>
+public enum HeroActionType
+{
+    Exploration,
+}
