@@ -175,14 +175,19 @@ namespace Player
 			return found;
 		}
 
-		/// <summary>call TYPE.METHOD [ARG]: a static method, by full or short type name in any loaded assembly, with a text argument.</summary>
+		/// <summary>
+		/// call TYPE.METHOD [ARG | ARG ...]: a static method, by full or short type name in any loaded
+		/// assembly, with text arguments ("|" between several): null, an enum name, a number or text,
+		/// else the JSON of the parameter's type.
+		/// </summary>
 		void Call(string rest)
 		{
 			string[] words = rest.Split(new char[] { ' ', '\t' }, 2, StringSplitOptions.RemoveEmptyEntries);
 			int dot = words[0].LastIndexOf('.');
 			string typeName = words[0].Substring(0, dot);
 			string methodName = words[0].Substring(dot + 1);
-			int parameterCount = words.Length > 1 ? 1 : 0;
+			string[] texts = words.Length > 1 ? words[1].Split('|') : new string[0];
+			int parameterCount = texts.Length;
 
 			MethodInfo method = null;
 			foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
@@ -206,7 +211,11 @@ namespace Player
 				Console.WriteLine("no static method " + words[0] + " with " + parameterCount + " argument(s)");
 				return;
 			}
-			object[] arguments = parameterCount == 0 ? null : new object[] { Argument(words[1], method.GetParameters()[0].ParameterType) };
+			object[] arguments = parameterCount == 0 ? null : new object[parameterCount];
+			for (int i = 0; i < parameterCount; ++i)
+			{
+				arguments[i] = Argument(texts[i].Trim(), method.GetParameters()[i].ParameterType);
+			}
 			object result = method.Invoke(null, arguments);
 			Console.WriteLine(method.ReturnType == typeof(void) ? "called " + words[0] : "called " + words[0] + ": " + result);
 		}
@@ -217,7 +226,15 @@ namespace Player
 			{
 				return Enum.Parse(type, text, true);
 			}
-			return Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
+			if (text == "null" && type.IsValueType == false)
+			{
+				return null;
+			}
+			if (typeof(IConvertible).IsAssignableFrom(type))
+			{
+				return Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
+			}
+			return gartaVel.Engine.Serialize.JsonSerializer.Deserialize(text, type);
 		}
 	}
 }
