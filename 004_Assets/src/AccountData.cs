@@ -15,6 +15,7 @@ public class AccountData
     public long ChargedGemCount;
     public long GoldCount;
     public long ChargedGoldCount;
+    public bool IsExplorationTutoCleared;
 
     public void Set(AccountInfo accountInfo)
     {
@@ -25,6 +26,7 @@ public class AccountData
         this.ChargedGemCount = accountInfo.paidgem;
         this.GoldCount = accountInfo.gold;
         this.ChargedGoldCount = accountInfo.paidgold;
+        this.IsExplorationTutoCleared = accountInfo.IsExplorationTutoCleared;
         LanguageType accountLang;
         if (Enum.TryParse(accountInfo.language, out accountLang))
         {

@@ -8,7 +8,7 @@ public static class BBCodeProcedure
         return string.Format("[{0}]{1}[-]", GetBBCode(bbCodeType), text);
     }
 
-    private static string GetBBCode(BBCodeType bbCodeType)
+    public static string GetBBCode(BBCodeType bbCodeType)
     {
         switch (bbCodeType)
         {
@@ -20,6 +20,8 @@ public static class BBCodeProcedure
                 return "ffff00";
             case BBCodeType.SkyBlue:
                 return "87ceeb";
+            case BBCodeType.Blue:
+                return "3c8cff";
             default:
                 return "ffffff";
         }

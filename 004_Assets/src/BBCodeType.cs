@@ -7,4 +7,5 @@ public enum BBCodeType
     DarkRed,
     Yellow,
     SkyBlue,
+    Blue,
 }

@@ -3,7 +3,7 @@ using Inn.Base.Common.Spec;
 using Inn.Network.API.Definitions.Spec;
 
 /// <summary>
-/// The hero table (SharedConstants.SpecName_HeroSpec).
+/// The heroes' specs by unique name.
 /// </summary>
 public class HeroSpecManager
 {
@@ -11,14 +11,22 @@ public class HeroSpecManager
 
     public HeroSpecManager(ISpecLoader<HeroSpec> specLoader)
     {
-        this.specs = specLoader.GetAllSpecList();
+        specs = specLoader.GetAllSpecList();
     }
 
     /// <summary>
-    /// The hero of that unique name, or null.
+    /// The heroes a player can own.
+    /// </summary>
+    public IEnumerable<HeroSpec> CollectableHeroSpecs
+    {
+        get { return specs.FindAll(spec => spec.IsCollectable); }
+    }
+
+    /// <summary>
+    /// Null for a name the table lacks.
     /// </summary>
     public HeroSpec FindByName(string uniqueName)
     {
-        return this.specs.Find(spec => spec.UniqueName == uniqueName);
+        return specs.Find(spec => spec.UniqueName == uniqueName);
     }
 }

@@ -67,6 +67,7 @@ namespace Servers.Game
 			DataTransferRoutes.Register(this);
 			SettingRoutes.Register(this);
 			GuildRoutes.Register(this);
+			ExplorationRoutes.Register(this);
 		}
 
 		protected override Task Handle(HttpListenerContext context, string body)

@@ -105,6 +105,9 @@ namespace Games.Tests.Game
 		public async Task EachServiceClass_SendsItsRouteAndContent_AndGetsTheDecodedReply()
 		{
 			Assert.Equal(68, Calls.Select(c => c.Split('.')[0]).Distinct().Count());
+			// Routes that keep state are tested with their screens; here each answers a default of its reply type.
+			foreach (string route in server.Handlers.Keys.Where(r => r != "/account/create" && r != "/auth/login").ToList())
+				server.Handlers.Remove(route);
 			foreach (string call in Calls)
 			{
 				string[] parts = call.Split('.', ' ');
