@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using gartaVel.Engine.Time;
 using Inn.Network.API.Definitions.PacketInfo;
 using Inn.Network.API.Definitions.Types;
 
@@ -11,6 +13,14 @@ public class AccountData
     public long UserID;
     public string PrivateID;
     public LanguageType AccountLang;
+    public long Gem;
+    public long GameRoomMedal;
+    public List<int> GameMachinePlayCnt;
+    public List<bool> GameMachineRecommendConditionCheck;
+    public UTCDateTime GameMachineUseTime;
+    public List<int> GameMachineRecommendConditionIndexList;
+    public List<long> GameMachineRecentUseHeroId;
+    public UTCDateTime GameRoomGuestInitTime;
 
     public void Set(AccountInfo accountInfo)
     {
@@ -22,5 +32,13 @@ public class AccountData
         {
             this.AccountLang = accountLang;
         }
+        this.Gem = accountInfo.gem;
+        this.GameRoomMedal = accountInfo.gameroommedal;
+        this.GameMachinePlayCnt = accountInfo.GameMachinePlayCnt;
+        this.GameMachineRecommendConditionCheck = accountInfo.GameMachineRecommendConditionCheck;
+        this.GameMachineUseTime = accountInfo.GameMachineUseTime;
+        this.GameMachineRecommendConditionIndexList = accountInfo.GameMachineRecommendConditionIndexList;
+        this.GameMachineRecentUseHeroId = accountInfo.GameMachineRecentUseHeroId;
+        this.GameRoomGuestInitTime = accountInfo.GameRoomGuestInitTime;
     }
 }

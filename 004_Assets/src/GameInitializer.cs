@@ -1,4 +1,5 @@
 using System.IO;
+using Inn.Base.Common.Constant;
 using Inn.Client.Network;
 using Inn.Client.Network.RawClients;
 using Inn.Network.API.Definitions;
@@ -70,6 +71,15 @@ public class GameInitializer : MonoBehaviour
             network.Account.Retrieve(delegate (AccountInfo accountInfo)
             {
                 gameInstance.PlayerData.SetAccount(accountInfo);
+                foreach (LevelInfo levelInfo in accountInfo.LevelInventory.Values)
+                {
+                    if (levelInfo.SpecName == SharedConstants.LevelName_GameRoom)
+                    {
+                        gameInstance.GameMachineManager.FirstAddGameMachine(new GameRoom_01_Actor(levelInfo));
+                    }
+                }
+                gameInstance.GameMachineManager.LoadFromServer(accountInfo);
+                MenuItemNewIconControlProcedure.UpdateGameRoomGuest();
                 IsInitialized = true;
             });
         }, this.OnLoginFailed);

@@ -4,6 +4,7 @@ using Inn.Base.Common.Constant;
 using Inn.Client.Network;
 using Inn.Client.Network.RawClients;
 using Inn.Network.API.Definitions;
+using Inn.Network.API.Definitions.Spec.Arcade;
 using Inn.Network.API.Definitions.Types;
 using UnityEngine;
 
@@ -22,6 +23,11 @@ public class GameInstance : MonoBehaviour
 
     public ConstStringDataSpecManager ConstStringDataSpecManager { get; private set; }
     public TextureResourceAllocationPendingList TextureResourceAllocationPendingList = new TextureResourceAllocationPendingList();
+
+    public ArcadeGuestSpecManager ArcadeGuestSpec { get; private set; }
+    public GameMachineManager GameMachineManager { get; private set; }
+    public RealTimeEventManager RealTimeEventManager { get; private set; }
+    public GlobalEffectSoundManager GlobalEffectSoundManager { get; private set; }
 
     public string LocalAccountAccessTokenSavePath
     {
@@ -42,11 +48,25 @@ public class GameInstance : MonoBehaviour
 
         this.ConstStringDataSpecManager = new ConstStringDataSpecManager(new SpecLoader<ConstStringDataSpec>(SharedConstants.SpecName_ConstStringDataSpec_Data));
         this.ConstStringDataSpecManager.FillConstString(this.Language);
+        LegendaryTavernConstantsLoader.Load(new SpecLoader<LegendaryTavernConstantsSpec>(SharedConstants.SpecName_LegendaryTavernConstantsSpec));
+        this.ArcadeGuestSpec = new ArcadeGuestSpecManager(new SpecLoader<ArcadeGuestSpec>(SharedConstants.SpecName_GameRoomGuestSpec));
+
+        this.GameMachineManager = this.gameObject.AddComponent<GameMachineManager>();
+        this.RealTimeEventManager = this.gameObject.AddComponent<RealTimeEventManager>();
+        this.GlobalEffectSoundManager = this.gameObject.AddComponent<GlobalEffectSoundManager>();
 
         // The game's RawClient puts the server's address before each path itself.
         WebClient webClient = this.gameObject.AddComponent<WebClient>();
         webClient.ServerUrl = "";
         this.Network = new InnAPI(this.Settings.GameServerUrl, new VersionInfo(), webClient, this.DefaultFailover);
+    }
+
+    /// <summary>
+    /// The back key's default action: closes the top window.
+    /// </summary>
+    public static void OnEscapeKeyPressed()
+    {
+        MainUiConnector.Instance.WindowStack.CloseTopWindow();
     }
 
     private FailoverActions DefaultFailover(ServerFailureType failureType)

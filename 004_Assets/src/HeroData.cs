@@ -1,3 +1,4 @@
+using Assets._02.Scripts.GameRoom.GameRoomGuest;
 using Inn.Network.API.Definitions.PacketInfo;
 
 /// <summary>
@@ -12,6 +13,11 @@ public class HeroData
     public long OwnerPartyID;
     public int ExplorationPoint;
 
+    /// <summary>
+    /// The game machine the hero plays on; null while the hero plays on none.
+    /// </summary>
+    public GameMachine UsingGameMachine { get; private set; }
+
     public HeroData(HeroInfo heroInfo)
     {
         this.InstanceID = heroInfo.InstanceID;
@@ -20,5 +26,15 @@ public class HeroData
         this.ReinforceLevel = heroInfo.ReinfoceLevel;
         this.OwnerPartyID = heroInfo.OwnerPartyID;
         this.ExplorationPoint = heroInfo.ExplorationPoint;
+    }
+
+    public void SetUsingGameMachine(GameMachine gameMachine)
+    {
+        this.UsingGameMachine = gameMachine;
+    }
+
+    public void ClearUsingGameMachine()
+    {
+        this.UsingGameMachine = null;
     }
 }

@@ -9,6 +9,11 @@ public class MenuPanel : MonoBehaviour
 
     public InnMenuController InnMenuController;
 
+    /// <summary>
+    /// The game room menu's "new" mark: a guest's play is done and waits to be completed.
+    /// </summary>
+    public GameObject GameRoomNewIcon;
+
     private void Awake()
     {
         Instance = this;

@@ -158,7 +158,7 @@ public class UiGameMachineItem : BaseListItem
             TimeSpan remainingTime = gameMachineFinishTime - now;
 
             gemCost = CommonCalculator.GetImmediatelyCompleteGemCost(
-                WorkType.Work_Using_GameMachine,
+                WorkType.GameMachine,
                 (int)remainingTime.TotalSeconds,
                 (int)workTime.TotalSeconds);
         }

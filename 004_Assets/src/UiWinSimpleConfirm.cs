@@ -34,7 +34,16 @@ public class UiWinSimpleConfirm : UiWindow
         return Create("UI2/Window/Common/WinLogoutConfirm", message, onConfirm, onCancel);
     }
 
-    private static UiWinSimpleConfirm Create(string prefabPath, string message, Action onConfirm, Action onCancel)
+    /// <summary>
+    /// Not enough gems for what the player asked: offers to buy gems (the gem shop is not in this
+    /// build, so OK only closes the popup).
+    /// </summary>
+    public static UiWinSimpleConfirm CreateNotEnoughGemPopUp()
+    {
+        return CreateB1(ConstString.UI_NotEnoughGemSoThenWouldYouWantToBuyGemMsg, null);
+    }
+
+    protected static UiWinSimpleConfirm Create(string prefabPath, string message, Action onConfirm, Action onCancel)
     {
         UiWinSimpleConfirm window = MainUiConnector.Instance.WindowStack.PushWindow(prefabPath) as UiWinSimpleConfirm;
         window.MessageLabel.text = message;

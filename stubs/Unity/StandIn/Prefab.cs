@@ -14,7 +14,9 @@ namespace UnityEngine.StandIn
 	/// field (or private one with [SerializeField]; not [HideInInspector]) gets a child object named
 	/// after the field, with a component of the field's type, filled the same way in turn. Arrays
 	/// and lists of components start empty; a further line "Field: Name1, Name2" (or
-	/// "Field.SubField: ..." for a field of a child) fills one with children of those names.
+	/// "Field.SubField: ..." for a field of a child) fills one with children of those names. A line
+	/// "Field = PREFABPATH" (or "Field.SubField = ...") points a GameObject field at another prefab,
+	/// as a prefab's reference to an item prefab.
 	/// </summary>
 	internal static class Prefab
 	{
@@ -48,6 +50,12 @@ namespace UnityEngine.StandIn
 			Build(root, type, new List<Type>());
 			for (int i = 1; i < lines.Count; ++i)
 			{
+				string[] reference = lines[i].Split(new char[] { '=' }, 2);
+				if (reference.Length == 2)
+				{
+					SetReference(root.components[1], reference[0].Trim().Split('.'), reference[1].Trim());
+					continue;
+				}
 				string[] parts = lines[i].Split(new char[] { ':' }, 2);
 				FillList(root.components[1], parts[0].Trim().Split('.'), parts[1].Split(','));
 			}
@@ -168,6 +176,19 @@ namespace UnityEngine.StandIn
 				return type.GetGenericArguments()[0];
 			}
 			return null;
+		}
+
+		/// <summary>A placeholder's "Field = PREFABPATH" line: the field holds that prefab (loaded as an asset).</summary>
+		static void SetReference(Component owner, string[] fieldPath, string prefabPath)
+		{
+			for (int i = 0; i < fieldPath.Length - 1; ++i)
+			{
+				owner = (Component)owner.GetType().GetField(fieldPath[i], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(owner);
+			}
+			FieldInfo field = owner.GetType().GetField(fieldPath[fieldPath.Length - 1], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+			// The field's empty child, made for it when the object was built, is dropped.
+			((GameObject)field.GetValue(owner)).transform.parent = null;
+			field.SetValue(owner, Resources.Load(prefabPath));
 		}
 
 		/// <summary>A placeholder's "Field: Name1, Name2" line: children of those names fill the array or list.</summary>

@@ -1,0 +1,47 @@
+using System;
+using Inn.Network.API.Definitions.Types;
+
+/// <summary>
+/// The game's shared formulas.
+/// </summary>
+public static class CommonCalculator
+{
+    /// <summary>
+    /// The gems to finish a work at once: the work type's full cost (LegendaryTavernConstants) in
+    /// proportion to the time left, rounded up.
+    /// </summary>
+    public static int GetImmediatelyCompleteGemCost(WorkType workType, int remainingSeconds, int workSeconds)
+    {
+        int fullCost;
+        switch (workType)
+        {
+            case WorkType.Build:
+                fullCost = LegendaryTavernConstants.ImmediateGemCost_Build;
+                break;
+            case WorkType.Alchemy:
+                fullCost = LegendaryTavernConstants.ImmediateGemCost_Alchemy;
+                break;
+            case WorkType.Cook:
+                fullCost = LegendaryTavernConstants.ImmediateGemCost_Cook;
+                break;
+            case WorkType.Bed:
+                fullCost = LegendaryTavernConstants.ImmediateGemCost_Bed;
+                break;
+            case WorkType.Training:
+                fullCost = LegendaryTavernConstants.ImmediateGemCost_Training;
+                break;
+            case WorkType.Modify:
+                fullCost = LegendaryTavernConstants.ImmediateGemCost_Modify;
+                break;
+            case WorkType.Exploration:
+                fullCost = LegendaryTavernConstants.ImmediateGemCost_Exploration;
+                break;
+            case WorkType.GameMachine:
+                fullCost = LegendaryTavernConstants.ImmediateGemCost_GameMachine;
+                break;
+            default:
+                throw new ArgumentException("No immediate completion cost for " + workType);
+        }
+        return (int)Math.Ceiling((double)fullCost * remainingSeconds / workSeconds);
+    }
+}
