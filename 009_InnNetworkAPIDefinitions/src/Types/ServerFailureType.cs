@@ -459,7 +459,7 @@ namespace Inn.Network.API.Definitions.Types
 		FenneraPurchase_ReceiptAlreadyExisted,
 		FenneraPurchase_InvalidCostType,
 		/// <summary>
-		/// The last code is 416. The next reason to be appended would get 417.
+		/// This code is 416; the client-side NotExist and ClientTimeOut follow at 417 and 418.
 		/// </summary>
 		FenneraPurchase_InvalidProductId,
 		/// <summary>
@@ -467,6 +467,12 @@ namespace Inn.Network.API.Definitions.Types
 		/// without one (ClientTimeOut).
 		/// </summary>
 		NotExist,
-		ClientTimeOut
+		ClientTimeOut,
+		/// <summary>
+		/// The data transfer screen's names for the reasons of a refused transfer.
+		/// </summary>
+		AccountName_Mismatch = InvalidUserID,
+		DataTransfer_Code_Not_Exist = DataTransfer_NotMatchedCode,
+		DataTransfer_Code_Expired = DataTransfer_CodeExpired
 	}
 }
