@@ -7,6 +7,7 @@ using Inn.Client.Network.RawClients;
 using Inn.Network.API.Definitions;
 using Inn.Network.API.Definitions.ItemGen;
 using Inn.Network.API.Definitions.Spec;
+using Inn.Network.API.Definitions.Spec.Arcade;
 using Inn.Network.API.Definitions.Types;
 using UnityEngine;
 
@@ -32,7 +33,6 @@ public class GameInstance : MonoBehaviour
     public ItemGenSpecManager ItemGenSpec { get; private set; }
     public TextureResourceAllocationPendingList TextureResourceAllocationPendingList = new TextureResourceAllocationPendingList();
     public TextureResourceManager TextureResourceManager = new TextureResourceManager();
-    public GlobalEffectSoundManager GlobalEffectSoundManager = new GlobalEffectSoundManager();
     public ExplorationManager ExplorationManager = new ExplorationManager();
 
     public ExplorationSpecManager ExplorationSpec { get; private set; }
@@ -41,6 +41,11 @@ public class GameInstance : MonoBehaviour
     public LangSpecManager LocationNameLangSpec { get; private set; }
     public LangSpecManager ItemNameLangSpec { get; private set; }
     public LangSpecManager HeroNameLangSpec { get; private set; }
+
+    public ArcadeGuestSpecManager ArcadeGuestSpec { get; private set; }
+    public GameMachineManager GameMachineManager { get; private set; }
+    public RealTimeEventManager RealTimeEventManager { get; private set; }
+    public GlobalEffectSoundManager GlobalEffectSoundManager { get; private set; }
 
     public string LocalAccountAccessTokenSavePath
     {
@@ -75,6 +80,12 @@ public class GameInstance : MonoBehaviour
         this.LocationNameLangSpec = new LangSpecManager(new SpecLoader<ConstStringDataSpec>("LangSpec_LocationName"));
         this.ItemNameLangSpec = new LangSpecManager(new SpecLoader<ConstStringDataSpec>("LangSpec_ItemName"));
         this.HeroNameLangSpec = new LangSpecManager(new SpecLoader<ConstStringDataSpec>("LangSpec_HeroName"));
+        LegendaryTavernConstantsLoader.Load(new SpecLoader<LegendaryTavernConstantsSpec>(SharedConstants.SpecName_LegendaryTavernConstantsSpec));
+        this.ArcadeGuestSpec = new ArcadeGuestSpecManager(new SpecLoader<ArcadeGuestSpec>(SharedConstants.SpecName_GameRoomGuestSpec));
+
+        this.GameMachineManager = this.gameObject.AddComponent<GameMachineManager>();
+        this.RealTimeEventManager = this.gameObject.AddComponent<RealTimeEventManager>();
+        this.GlobalEffectSoundManager = this.gameObject.AddComponent<GlobalEffectSoundManager>();
 
         // The game's RawClient puts the server's address before each path itself.
         WebClient webClient = this.gameObject.AddComponent<WebClient>();
@@ -104,6 +115,14 @@ public class GameInstance : MonoBehaviour
             }
         }
         new GameObject("GameInitializer").AddComponent<GameInitializer>();
+    }
+
+    /// <summary>
+    /// The back key's default action: closes the top window.
+    /// </summary>
+    public static void OnEscapeKeyPressed()
+    {
+        MainUiConnector.Instance.WindowStack.CloseTopWindow();
     }
 
     private FailoverActions DefaultFailover(ServerFailureType failureType)

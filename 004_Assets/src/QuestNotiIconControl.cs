@@ -1,17 +1,17 @@
 using UnityEngine;
 
 /// <summary>
-/// The mark on a control that a quest asks the player to use.
+/// The notice mark on a button: shown while something there waits for the player.
 /// </summary>
 public class QuestNotiIconControl : MonoBehaviour
 {
     public void Show()
     {
-        gameObject.SetActive(true);
+        this.gameObject.SetActive(true);
     }
 
     public void Hide()
     {
-        gameObject.SetActive(false);
+        this.gameObject.SetActive(false);
     }
 }

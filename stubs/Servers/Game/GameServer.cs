@@ -68,6 +68,7 @@ namespace Servers.Game
 			SettingRoutes.Register(this);
 			GuildRoutes.Register(this);
 			ExplorationRoutes.Register(this);
+			GameRoomRoutes.Register(this);
 		}
 
 		protected override Task Handle(HttpListenerContext context, string body)
