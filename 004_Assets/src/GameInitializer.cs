@@ -70,6 +70,7 @@ public class GameInitializer : MonoBehaviour
             network.Account.Retrieve(delegate (AccountInfo accountInfo)
             {
                 gameInstance.PlayerData.SetAccount(accountInfo);
+                gameInstance.MercenaryBrokerManager.Set(accountInfo.MercenaryBroker);
                 IsInitialized = true;
             });
         }, this.OnLoginFailed);

@@ -4,6 +4,7 @@ using Inn.Base.Common.Constant;
 using Inn.Client.Network;
 using Inn.Client.Network.RawClients;
 using Inn.Network.API.Definitions;
+using Inn.Network.API.Definitions.Spec;
 using Inn.Network.API.Definitions.Types;
 using UnityEngine;
 
@@ -13,6 +14,11 @@ using UnityEngine;
 /// </summary>
 public class GameInstance : MonoBehaviour
 {
+    /// <summary>
+    /// The broker's texts (request titles, clients and their words), a table like the string table.
+    /// </summary>
+    private const string MercenaryBrokerLangSpecName = "MercenaryBrokerLang_Data";
+
     public static GameInstance Instance { get; private set; }
 
     public ClientSettings Settings { get; private set; }
@@ -21,6 +27,10 @@ public class GameInstance : MonoBehaviour
     public PlayerData PlayerData = new PlayerData();
 
     public ConstStringDataSpecManager ConstStringDataSpecManager { get; private set; }
+    public MercenaryBrokerSpecManager MercenaryBrokerSpec { get; private set; }
+    public LangSpecManager MercenaryBrokerLang { get; private set; }
+    public MercenaryBrokerManager MercenaryBrokerManager { get; private set; }
+    public RealTimeEventManager RealTimeEventManager { get; private set; }
     public TextureResourceAllocationPendingList TextureResourceAllocationPendingList = new TextureResourceAllocationPendingList();
 
     public string LocalAccountAccessTokenSavePath
@@ -42,6 +52,11 @@ public class GameInstance : MonoBehaviour
 
         this.ConstStringDataSpecManager = new ConstStringDataSpecManager(new SpecLoader<ConstStringDataSpec>(SharedConstants.SpecName_ConstStringDataSpec_Data));
         this.ConstStringDataSpecManager.FillConstString(this.Language);
+        this.MercenaryBrokerSpec = new MercenaryBrokerSpecManager(new SpecLoader<MercenaryBrokerSpec>(SharedConstants.SpecName_MercenaryBrokerSpec));
+        this.MercenaryBrokerLang = new LangSpecManager(new SpecLoader<ConstStringDataSpec>(MercenaryBrokerLangSpecName), this.Language);
+
+        this.MercenaryBrokerManager = new MercenaryBrokerManager();
+        this.RealTimeEventManager = this.gameObject.AddComponent<RealTimeEventManager>();
 
         // The game's RawClient puts the server's address before each path itself.
         WebClient webClient = this.gameObject.AddComponent<WebClient>();

@@ -1,11 +1,8 @@
 using UnityEngine;
-using Inn.Client.UiTypes;
 
 using Inn.Client.Network;
 using Inn.Network.API.Definitions;
 using Inn.Network.API.Definitions.Spec;
-using Inn.Network.API.Definitions.Versions;
-using MEC;
 
 /// <summary>
 /// Fills one request card from a MercenaryBrokerSpec and opens the detail or application windows

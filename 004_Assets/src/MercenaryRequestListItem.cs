@@ -1,5 +1,4 @@
 using UnityEngine;
-using Inn.Client.UiTypes;
 using Inn.Client.Network;
 
 public class MercenaryRequestListItem : BaseListItem

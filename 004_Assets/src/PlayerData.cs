@@ -8,11 +8,13 @@ public class PlayerData
     public AccountData AccountData = new AccountData();
     public HeroDataManager HeroManager = new HeroDataManager();
     public ItemInventoryData InventoryData = new ItemInventoryData();
+    public MainQuestInfo MainQuestInfo;
 
     public void SetAccount(AccountInfo accountInfo)
     {
         this.AccountData.Set(accountInfo);
         this.HeroManager.Set(accountInfo.HeroInventory);
         this.InventoryData.Set(accountInfo.MiscItemInventory);
+        this.MainQuestInfo = accountInfo.MainQuestInfo;
     }
 }

@@ -1,5 +1,3 @@
-using Inn.Client.UiTypes;
-using Inn.Network.API.Definitions.Class;
 using Inn.Network.API.Definitions.Spec;
 using Inn.Network.API.Definitions.Types;
 using System;

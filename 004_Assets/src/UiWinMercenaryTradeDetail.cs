@@ -1,5 +1,4 @@
 using System;
-using Inn.Client.UiTypes;
 using Inn.Network.API.Definitions.Spec;
 using UnityEngine;
 using Inn.Client.Network;

@@ -39,5 +39,19 @@ namespace Inn.Client.Network.Services
                 failover
                 );
         }
+
+        /// <summary>
+        /// Asks for a new trade list; the reply carries the broker's new state. Once the update
+        /// time has passed the update is free (usedGem 0).
+        /// </summary>
+        /// <param name="usedGem">gems paid for the update</param>
+        public void Update(int usedGem, CallbackDelegate<MercenaryBrokerUpdatePermitInfo> callback)
+        {
+            this.client.RequestWithLoading<MercenaryBrokerUpdateInfo, MercenaryBrokerUpdatePermitInfo>(
+                "/mercenarybroker/update",
+                new MercenaryBrokerUpdateInfo { UsedGem = usedGem },
+                callback
+                );
+        }
     }
 }

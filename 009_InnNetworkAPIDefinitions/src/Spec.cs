@@ -93,6 +93,7 @@ namespace Inn.Network.API.Definitions
 			ChangeMascot,
 			SendFriendshipPoint,
 			AcquireMoney,
+			TalkMercenaryBroker,
 		}
 		
 
@@ -101,6 +102,7 @@ namespace Inn.Network.API.Definitions
 			Invalid,
 			DungeonClear,
 			InnSuccess,
+			Mercenary,
 		}
 
 		public enum AdventQuestType

@@ -14,7 +14,8 @@ namespace UnityEngine.StandIn
 	/// field (or private one with [SerializeField]; not [HideInInspector]) gets a child object named
 	/// after the field, with a component of the field's type, filled the same way in turn. Arrays
 	/// and lists of components start empty; a further line "Field: Name1, Name2" (or
-	/// "Field.SubField: ..." for a field of a child) fills one with children of those names.
+	/// "Field.SubField: ..." for a field of a child) fills one with children of those names, and a
+	/// line "Field = Prefab/Path" makes the field refer to another prefab.
 	/// </summary>
 	internal static class Prefab
 	{
@@ -48,6 +49,12 @@ namespace UnityEngine.StandIn
 			Build(root, type, new List<Type>());
 			for (int i = 1; i < lines.Count; ++i)
 			{
+				if (lines[i].Contains("="))
+				{
+					string[] assignment = lines[i].Split(new char[] { '=' }, 2);
+					SetPrefab(root.components[1], assignment[0].Trim().Split('.'), assignment[1].Trim());
+					continue;
+				}
 				string[] parts = lines[i].Split(new char[] { ':' }, 2);
 				FillList(root.components[1], parts[0].Trim().Split('.'), parts[1].Split(','));
 			}
@@ -168,6 +175,18 @@ namespace UnityEngine.StandIn
 				return type.GetGenericArguments()[0];
 			}
 			return null;
+		}
+
+		/// <summary>A placeholder's "Field = Prefab/Path" line: the GameObject field refers to that prefab (an asset), in place of its child.</summary>
+		static void SetPrefab(Component owner, string[] fieldPath, string path)
+		{
+			for (int i = 0; i < fieldPath.Length - 1; ++i)
+			{
+				owner = (Component)owner.GetType().GetField(fieldPath[i], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(owner);
+			}
+			FieldInfo field = owner.GetType().GetField(fieldPath[fieldPath.Length - 1], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+			((GameObject)field.GetValue(owner)).transform.parent = null;
+			field.SetValue(owner, Resources.Load<GameObject>(path));
 		}
 
 		/// <summary>A placeholder's "Field: Name1, Name2" line: children of those names fill the array or list.</summary>
