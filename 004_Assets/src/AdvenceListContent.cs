@@ -2,32 +2,49 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// A list of items made from one item prefab: one item per data, named after the prefab and its
-/// index. Items are kept and reused when the list is set again; the ones left over are hidden.
+/// A list of rows made from one item prefab: one row per data entry, in order. Rows already made
+/// are reused, so a row is given new data rather than made anew.
 /// </summary>
 public class AdvenceListContent : MonoBehaviour
 {
     public GameObject ItemPrefab;
 
     private List<BaseListItem> items = new List<BaseListItem>();
+    private Vector3 startPosition;
 
-    public void SetData(List<object> datas, bool resetPosition)
+    private void Awake()
     {
-        for (int index = 0; index < datas.Count; ++index)
+        startPosition = transform.localPosition;
+    }
+
+    /// <summary>
+    /// Null empties the list. resetPosition scrolls the list back to its first row.
+    /// </summary>
+    public void SetData(List<object> dataList, bool resetPosition)
+    {
+        int count = dataList == null ? 0 : dataList.Count;
+        while (items.Count > count)
         {
-            if (index == this.items.Count)
-            {
-                GameObject itemObject = (GameObject)Instantiate(this.ItemPrefab);
-                itemObject.name = this.ItemPrefab.name + index;
-                itemObject.transform.parent = this.transform;
-                this.items.Add(itemObject.GetComponent<BaseListItem>());
-            }
-            this.items[index].gameObject.SetActive(true);
-            this.items[index].OnSetItemData(index, datas[index]);
+            Destroy(items[items.Count - 1].gameObject);
+            items.RemoveAt(items.Count - 1);
         }
-        for (int index = datas.Count; index < this.items.Count; ++index)
+        while (items.Count < count)
         {
-            this.items[index].gameObject.SetActive(false);
+            GameObject itemObject = Instantiate(ItemPrefab);
+            // Named by index, so the rows stay in order and each can be told apart.
+            itemObject.name = ItemPrefab.name + items.Count;
+            itemObject.transform.parent = transform;
+            items.Add(itemObject.GetComponent<BaseListItem>());
+        }
+
+        for (int i = 0; i < count; ++i)
+        {
+            items[i].OnSetItemData(i, dataList[i]);
+        }
+
+        if (resetPosition)
+        {
+            transform.localPosition = startPosition;
         }
     }
 }

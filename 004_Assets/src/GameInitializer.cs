@@ -80,6 +80,7 @@ public class GameInitializer : MonoBehaviour
                 }
                 gameInstance.GameMachineManager.LoadFromServer(accountInfo);
                 MenuItemNewIconControlProcedure.UpdateGameRoomGuest();
+                gameInstance.MercenaryBrokerManager.Set(accountInfo.MercenaryBroker);
                 IsInitialized = true;
             });
         }, this.OnLoginFailed);

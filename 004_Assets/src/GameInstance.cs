@@ -6,8 +6,8 @@ using Inn.Client.Network;
 using Inn.Client.Network.RawClients;
 using Inn.Network.API.Definitions;
 using Inn.Network.API.Definitions.ItemGen;
-using Inn.Network.API.Definitions.Spec;
 using Inn.Network.API.Definitions.Spec.Arcade;
+using Inn.Network.API.Definitions.Spec;
 using Inn.Network.API.Definitions.Types;
 using UnityEngine;
 
@@ -17,6 +17,11 @@ using UnityEngine;
 /// </summary>
 public class GameInstance : MonoBehaviour
 {
+    /// <summary>
+    /// The broker's texts (request titles, clients and their words), a table like the string table.
+    /// </summary>
+    private const string MercenaryBrokerLangSpecName = "MercenaryBrokerLang_Data";
+
     public static GameInstance Instance { get; private set; }
 
     public ClientSettings Settings { get; private set; }
@@ -31,6 +36,9 @@ public class GameInstance : MonoBehaviour
     public SwearFilter SwearFilter { get; private set; }
     public HeroSpecManager HeroSpec { get; private set; }
     public ItemGenSpecManager ItemGenSpec { get; private set; }
+    public MercenaryBrokerSpecManager MercenaryBrokerSpec { get; private set; }
+    public LangSpecManager MercenaryBrokerLang { get; private set; }
+    public MercenaryBrokerManager MercenaryBrokerManager { get; private set; }
     public TextureResourceAllocationPendingList TextureResourceAllocationPendingList = new TextureResourceAllocationPendingList();
     public TextureResourceManager TextureResourceManager = new TextureResourceManager();
     public ExplorationManager ExplorationManager = new ExplorationManager();
@@ -86,6 +94,10 @@ public class GameInstance : MonoBehaviour
         this.GameMachineManager = this.gameObject.AddComponent<GameMachineManager>();
         this.RealTimeEventManager = this.gameObject.AddComponent<RealTimeEventManager>();
         this.GlobalEffectSoundManager = this.gameObject.AddComponent<GlobalEffectSoundManager>();
+        this.MercenaryBrokerSpec = new MercenaryBrokerSpecManager(new SpecLoader<MercenaryBrokerSpec>(SharedConstants.SpecName_MercenaryBrokerSpec));
+        this.MercenaryBrokerLang = new LangSpecManager(new SpecLoader<ConstStringDataSpec>(MercenaryBrokerLangSpecName));
+
+        this.MercenaryBrokerManager = new MercenaryBrokerManager();
 
         // The game's RawClient puts the server's address before each path itself.
         WebClient webClient = this.gameObject.AddComponent<WebClient>();

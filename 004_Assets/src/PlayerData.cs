@@ -11,6 +11,7 @@ public class PlayerData
     public GuildDataManager GuildDataManager = new GuildDataManager();
     public ExplorationRegionDataManager ExplorationRegionDataManager = new ExplorationRegionDataManager();
     public EventQuestDataManager EventQuestDataManager = new EventQuestDataManager();
+    public MainQuestInfo MainQuestInfo;
 
     public void SetAccount(AccountInfo accountInfo)
     {
@@ -18,5 +19,6 @@ public class PlayerData
         this.HeroManager.Set(accountInfo.HeroInventory);
         this.InventoryData.Set(accountInfo.MiscItemInventory);
         this.ExplorationRegionDataManager.LoadFromServer(accountInfo);
+        this.MainQuestInfo = accountInfo.MainQuestInfo;
     }
 }

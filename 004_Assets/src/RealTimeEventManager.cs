@@ -4,26 +4,60 @@ using gartaVel.Engine.Time;
 using UnityEngine;
 
 /// <summary>
-/// Runs actions when their time comes: each registered event runs once, on the first frame at or
-/// after its time.
+/// Runs each registered action once, in the first frame at or after its time. An action may
+/// register itself again for a later time.
 /// </summary>
 public class RealTimeEventManager : MonoBehaviour
 {
-    private List<KeyValuePair<UTCDateTime, Action>> instantEvents = new List<KeyValuePair<UTCDateTime, Action>>();
-
-    public void RegisterInstantEvent(UTCDateTime time, Action action)
+    private class RealTimeEvent
     {
-        this.instantEvents.Add(new KeyValuePair<UTCDateTime, Action>(time, action));
+        public UTCDateTime Time;
+        public Action Action;
+    }
+
+    private Dictionary<long, RealTimeEvent> events = new Dictionary<long, RealTimeEvent>();
+    private long lastEventIndex = 0;
+
+    /// <summary>
+    /// Returns the event's index, above 0, for DeregisterEvent.
+    /// </summary>
+    public long RegisterInstantEvent(UTCDateTime time, Action action)
+    {
+        lastEventIndex++;
+        events.Add(lastEventIndex, new RealTimeEvent { Time = time, Action = action });
+        return lastEventIndex;
+    }
+
+    /// <summary>
+    /// An index that is not registered (already run or deregistered) is reported unless
+    /// ignoreIfNotRegistered.
+    /// </summary>
+    public void DeregisterEvent(long eventIndex, bool ignoreIfNotRegistered)
+    {
+        if (events.Remove(eventIndex) == false && ignoreIfNotRegistered == false)
+        {
+            DebugLath.LogWarning("No real time event " + eventIndex);
+        }
     }
 
     private void Update()
     {
         UTCDateTime now = TimeManager.Now;
-        List<KeyValuePair<UTCDateTime, Action>> dueEvents = this.instantEvents.FindAll(instantEvent => instantEvent.Key <= now);
-        this.instantEvents.RemoveAll(instantEvent => instantEvent.Key <= now);
-        foreach (KeyValuePair<UTCDateTime, Action> dueEvent in dueEvents)
+        List<long> dueIndices = new List<long>();
+        foreach (KeyValuePair<long, RealTimeEvent> entry in events)
         {
-            dueEvent.Value();
+            if (entry.Value.Time <= now)
+            {
+                dueIndices.Add(entry.Key);
+            }
+        }
+
+        // Taken off before running, so an action registering itself again is kept for later.
+        foreach (long eventIndex in dueIndices)
+        {
+            RealTimeEvent due = events[eventIndex];
+            events.Remove(eventIndex);
+            due.Action();
         }
     }
 }

@@ -94,6 +94,7 @@ namespace Inn.Network.API.Definitions
 			SendFriendshipPoint,
 			AcquireMoney,
 			PlayGaugeStage,
+			TalkMercenaryBroker,
 		}
 		
 
@@ -103,6 +104,7 @@ namespace Inn.Network.API.Definitions
 			DungeonClear,
 			InnSuccess,
 			game_exploration,
+			Mercenary,
 		}
 
 		public enum AdventQuestType

@@ -69,6 +69,7 @@ namespace Servers.Game
 			GuildRoutes.Register(this);
 			ExplorationRoutes.Register(this);
 			GameRoomRoutes.Register(this);
+			MercenaryBrokerRoutes.Register(this);
 		}
 
 		protected override Task Handle(HttpListenerContext context, string body)
