@@ -11,12 +11,16 @@ public class AccountData
     public long UserID;
     public string PrivateID;
     public LanguageType AccountLang;
+    public long AdventPoint;
+    public int Stamina;
 
     public void Set(AccountInfo accountInfo)
     {
         this.UserName = accountInfo.name;
         this.UserID = accountInfo.userId;
         this.PrivateID = accountInfo.accountId;
+        this.AdventPoint = accountInfo.adventpoint;
+        this.Stamina = accountInfo.stamina;
         LanguageType accountLang;
         if (Enum.TryParse(accountInfo.language, out accountLang))
         {

@@ -70,6 +70,7 @@ public class GameInitializer : MonoBehaviour
             network.Account.Retrieve(delegate (AccountInfo accountInfo)
             {
                 gameInstance.PlayerData.SetAccount(accountInfo);
+                gameInstance.StageClearInfoManager.Set(accountInfo);
                 IsInitialized = true;
             });
         }, this.OnLoginFailed);

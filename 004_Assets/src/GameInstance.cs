@@ -4,6 +4,9 @@ using Inn.Base.Common.Constant;
 using Inn.Client.Network;
 using Inn.Client.Network.RawClients;
 using Inn.Network.API.Definitions;
+using Inn.Network.API.Definitions.ItemGen;
+using Inn.Network.API.Definitions.Spec;
+using Inn.Network.API.Definitions.Spec.Battle.Stage;
 using Inn.Network.API.Definitions.Types;
 using UnityEngine;
 
@@ -22,6 +25,17 @@ public class GameInstance : MonoBehaviour
 
     public ConstStringDataSpecManager ConstStringDataSpecManager { get; private set; }
     public TextureResourceAllocationPendingList TextureResourceAllocationPendingList = new TextureResourceAllocationPendingList();
+
+    public ItemGenSpecManager ItemGenSpec { get; private set; }
+    public ItemDropSetManager ItemDropSetManager { get; private set; }
+    public AdventSpecManager AdventSpecManager { get; private set; }
+    public AdventDungeonStageSpecManager AdventDungeonStageSpec { get; private set; }
+    public AdventQuestSpecManager AdventQuestSpecManager { get; private set; }
+    public AdventRewardServerSpecManager AdventRewardSpecManager { get; private set; }
+    public LangSpecManager AdventLang { get; private set; }
+    public LangSpecManager LocationNameLangSpec { get; private set; }
+    public LangSpecManager StageNameAdventLangSpec { get; private set; }
+    public StageClearInfoManager StageClearInfoManager = new StageClearInfoManager();
 
     public string LocalAccountAccessTokenSavePath
     {
@@ -42,6 +56,15 @@ public class GameInstance : MonoBehaviour
 
         this.ConstStringDataSpecManager = new ConstStringDataSpecManager(new SpecLoader<ConstStringDataSpec>(SharedConstants.SpecName_ConstStringDataSpec_Data));
         this.ConstStringDataSpecManager.FillConstString(this.Language);
+        this.ItemGenSpec = new ItemGenSpecManager(new SpecLoader<ItemGenBaseSpec>(SharedConstants.SpecName_ItemGenSpec_BaseItem));
+        this.ItemDropSetManager = new ItemDropSetManager(new SpecLoader<ItemDropSetSpec>(SharedConstants.SpecName_DropSetSpec_Data));
+        this.AdventSpecManager = new AdventSpecManager(new SpecLoader<AdventTimeSpec>(SharedConstants.SpecName_AdventTimeSpec), new SpecLoader<AdventSpec>(SharedConstants.SpecName_AdventSpec));
+        this.AdventDungeonStageSpec = new AdventDungeonStageSpecManager(new SpecLoader<AdventDungeonStageSpec>(SharedConstants.SpecName_AdventDungeonStageSpec));
+        this.AdventQuestSpecManager = new AdventQuestSpecManager(new SpecLoader<AdventQuestSpec>(SharedConstants.SpecName_AdventDungeonQuestSpec), new SpecLoader<AdventBaseQuestSpec>(SharedConstants.SpecName_AdventBaseQuestSpec), new SpecLoader<AdventRareQuestSpec>(SharedConstants.SpecName_AdventRareQuestSpec));
+        this.AdventRewardSpecManager = new AdventRewardServerSpecManager(new SpecLoader<AdventRewardSpec>(SharedConstants.SpecName_AdventRewardSpec));
+        this.AdventLang = new LangSpecManager(new SpecLoader<ConstStringDataSpec>("LangSpec_Advent"), this.Language);
+        this.LocationNameLangSpec = new LangSpecManager(new SpecLoader<ConstStringDataSpec>("LangSpec_LocationName"), this.Language);
+        this.StageNameAdventLangSpec = new LangSpecManager(new SpecLoader<ConstStringDataSpec>("LangSpec_StageNameAdvent"), this.Language);
 
         // The game's RawClient puts the server's address before each path itself.
         WebClient webClient = this.gameObject.AddComponent<WebClient>();

@@ -8,11 +8,13 @@ public class PlayerData
     public AccountData AccountData = new AccountData();
     public HeroDataManager HeroManager = new HeroDataManager();
     public ItemInventoryData InventoryData = new ItemInventoryData();
+    public AdventQuestDataManager AdventQuestDataManager = new AdventQuestDataManager();
 
     public void SetAccount(AccountInfo accountInfo)
     {
         this.AccountData.Set(accountInfo);
         this.HeroManager.Set(accountInfo.HeroInventory);
         this.InventoryData.Set(accountInfo.MiscItemInventory);
+        this.AdventQuestDataManager.Set(accountInfo.AdventQuestInfo);
     }
 }

@@ -1,7 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Inn.Client.DataControl;
-using Inn.Network.Api.Definitions.Spec.Pack;
 using Inn.Network.API.Definitions.Spec;
 
 public class UIWinPopUpAdventDungeonRewards : UiWindow 

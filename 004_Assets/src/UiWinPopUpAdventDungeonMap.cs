@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Inn.Client.DataControl;
 using Inn.Network.API.Definitions.Spec;
 using Inn.Network.API.Definitions.Spec.Battle.Stage;
 
@@ -16,7 +15,7 @@ public class UiWinPopUpAdventDungeonMap : UiWindow
 
     public static UiWinPopUpAdventDungeonMap Create()
     {
-        if (GameInstance.Instance.AdventSpecManager.AdventDungeonStatus != AdventStatus.Open)
+        if (GameInstance.Instance.AdventSpecManager.AdventDungeonStatus != AdventStatus.Dungeon)
         {
             UiWinSimpleNotification.CreateA1(ConstString.UI_AdventDungeonNotOpenedMsg);
             return null;

@@ -1,8 +1,5 @@
 using UnityEngine;
-using Inn.Client.DataControl;
-using Inn.Client.Resources;
 using Inn.Network.API.Definitions.Spec;
-using Facebook.MiniJSON;
 using Inn.Network.API.Definitions.Spec.Battle.Stage;
 
 public class UiWinPopUpAdventDungeonPartySelection : UIWinPopUpDungeonPartySelection {

@@ -1,12 +1,7 @@
-using DG.Tweening;
-using Inn.Network.API.Definitions.Event;
-using Inn.Network.API.Definitions.Item;
 using Inn.Network.API.Definitions.Spec;
 using Inn.Network.API.Definitions.Spec.Battle.Stage;
 using Inn.Network.API.Definitions.ItemGen;
 using Inn.Network.API.Definitions.Types;
-using Inn.Network.API.Packet.Definition;
-using Module.Log;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -57,7 +52,7 @@ public class UiWinPopUpAdventPrepare : UiWindow
     /// </summary>
     public static UiWinPopUpAdventPrepare Create()
     {
-        if (GameInstance.Instance.AdventSpecManager.AdventDungeonStatus != AdventStatus.Opened)
+        if (GameInstance.Instance.AdventSpecManager.AdventDungeonStatus != AdventStatus.Prepare)
         {
             UiWinSimpleNotification.CreateA1(ConstString.UI_AdventPrepareNotOpenedMsg);
             return null;
@@ -283,7 +278,7 @@ public class UiWinPopUpAdventPrepare : UiWindow
                 break;
 
             case AdventRareQuestMissionType.여관방_사용_짓기:
-                if (inn.LevelManager.FindLevel(LevelType.Gather) == null)
+                if (inn.LevelManager.FindLevel(LevelType.Bedroom) == null)
                 {
                     UiWinSimpleNotification.CreateA1(string.Format(ConstString.UI_NotAvailableInnFloorMsgFormat, ConstString.UI_MainTitle_Bedroom));
                     return;

@@ -1,6 +1,4 @@
-using DG.Tweening;
 using Inn.Network.API.Definitions.Spec.Battle.Stage;
-using Module.Log;
 using UnityEngine;
 
 public class UiWinPopUpAdventStageListItem : BaseListItem

@@ -1,9 +1,5 @@
-using DG.Tweening;
 using Inn.Network.API.Definitions.Spec;
 using Inn.Network.API.Definitions.Spec.Battle.Stage;
-using Inn.Network.API.Packet.Definition;
-using LitJson;
-using Module.Log;
 using System.Collections.Generic;
 using UnityEngine;
 

@@ -108,6 +108,8 @@ namespace Inn.Network.API.Definitions
 			Base,
 			Rare,
 			None,
+			미니게임_채집 = Base,
+			레어_미션_보스_퇴치 = Rare,
 		}
 
 		public enum AdventRareQuestMissionType
@@ -118,6 +120,11 @@ namespace Inn.Network.API.Definitions
 			Restaurant,
 			Bedroom,
 			None,
+			마왕_구출_레이드_전투 = Dungeon,
+			모험_탐사_채집 = Exploration,
+			연금방_사용_짓기 = Alchemy,
+			여관방_사용_짓기 = Bedroom,
+			식당_사용 = Restaurant,
 		}
 
 		public enum AdventRareQuestPlayType

@@ -224,6 +224,7 @@ namespace Inn.Network.API.Definitions.Types
 		PvP,
 		Decoration,			// 장식으로 사용하는 타입
 		None,
+		Alchemy,
 	}
 
 	public enum HeroType

@@ -10,11 +10,15 @@ namespace UnityEngine.StandIn
 	/// <summary>
 	/// Placeholder convention: a prefab at Resources path P is the text file Resources/P.prefab.txt.
 	/// Its first line is the full type name of the root component (looked up in every loaded
-	/// assembly). The root object gets that component, and every public Component or GameObject
+	/// assembly), or several names separated by commas for a root holding several components
+	/// (the further lines then speak of the first). The root object gets that component, and every public Component or GameObject
 	/// field (or private one with [SerializeField]; not [HideInInspector]) gets a child object named
 	/// after the field, with a component of the field's type, filled the same way in turn. Arrays
 	/// and lists of components start empty; a further line "Field: Name1, Name2" (or
-	/// "Field.SubField: ..." for a field of a child) fills one with children of those names.
+	/// "Field.SubField: ..." for a field of a child) fills one with children of those names. A line
+	/// "Field = PREFABPATH" (or "Field.SubField = ...") points a GameObject field at another prefab,
+	/// as a prefab's reference to an item prefab; a field of another type is set to the value written
+	/// ("Flags.0.Index = 2": a number after a list or array field picks its element).
 	/// </summary>
 	internal static class Prefab
 	{
@@ -37,17 +41,31 @@ namespace UnityEngine.StandIn
 					lines.Add(line.Trim());
 				}
 			}
-			Type type = FindType(lines[0]);
-			if (type == null)
+			List<Type> types = new List<Type>();
+			foreach (string typeName in lines[0].Split(','))
 			{
-				Debug.LogError("Prefab " + path + ": no type " + lines[0]);
-				return null;
+				Type type = FindType(typeName.Trim());
+				if (type == null)
+				{
+					Debug.LogError("Prefab " + path + ": no type " + typeName.Trim());
+					return null;
+				}
+				types.Add(type);
 			}
 			GameObject root = new GameObject(Path.GetFileName(path), true);
 			root.prefabPath = path;
-			Build(root, type, new List<Type>());
+			foreach (Type type in types)
+			{
+				Build(root, type, new List<Type>());
+			}
 			for (int i = 1; i < lines.Count; ++i)
 			{
+				string[] reference = lines[i].Split(new char[] { '=' }, 2);
+				if (reference.Length == 2)
+				{
+					SetReference(root.components[1], reference[0].Trim().Split('.'), reference[1].Trim());
+					continue;
+				}
 				string[] parts = lines[i].Split(new char[] { ':' }, 2);
 				FillList(root.components[1], parts[0].Trim().Split('.'), parts[1].Split(','));
 			}
@@ -168,6 +186,25 @@ namespace UnityEngine.StandIn
 				return type.GetGenericArguments()[0];
 			}
 			return null;
+		}
+
+		/// <summary>A placeholder's "Field = PREFABPATH" line: the field holds that prefab (loaded as an asset); "Field = VALUE" for a field of another type.</summary>
+		static void SetReference(Component owner, string[] fieldPath, string prefabPath)
+		{
+			object current = owner;
+			for (int i = 0; i < fieldPath.Length - 1; ++i)
+			{
+				current = current is IList list ? list[int.Parse(fieldPath[i])] : current.GetType().GetField(fieldPath[i], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(current);
+			}
+			FieldInfo field = current.GetType().GetField(fieldPath[fieldPath.Length - 1], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+			if (field.FieldType != typeof(GameObject))
+			{
+				field.SetValue(current, Convert.ChangeType(prefabPath, field.FieldType, System.Globalization.CultureInfo.InvariantCulture));
+				return;
+			}
+			// The field's empty child, made for it when the object was built, is dropped.
+			((GameObject)field.GetValue(current)).transform.parent = null;
+			field.SetValue(current, Resources.Load(prefabPath));
 		}
 
 		/// <summary>A placeholder's "Field: Name1, Name2" line: children of those names fill the array or list.</summary>
