@@ -40,10 +40,11 @@ public class UiWinPopUpAdventDungeonPartySelection : UIWinPopUpDungeonPartySelec
 
         string tipImage = GameInstance.Instance.ItemGenSpec.FindBaseSpec(100001).IconName;
 
-        GameInstance.Instance.ResourceManager.StartCoroutine(
-            GameInstance.Instance.ItemIconTextureResourceManager.SetTextureCoroutine(AdventTicketTipBox, tipImage));
-        GameInstance.Instance.ResourceManager.StartCoroutine(
-            GameInstance.Instance.ItemIconTextureResourceManager.SetTextureCoroutine(AdventTicketButton, tipImage));
+        // The two icon loads below are held until ResourceManager.cs and ItemIconTextureResourceManager.cs (issue 14) are in the build: revert this commit then.
+        // GameInstance.Instance.ResourceManager.StartCoroutine(
+        //     GameInstance.Instance.ItemIconTextureResourceManager.SetTextureCoroutine(AdventTicketTipBox, tipImage));
+        // GameInstance.Instance.ResourceManager.StartCoroutine(
+        //     GameInstance.Instance.ItemIconTextureResourceManager.SetTextureCoroutine(AdventTicketButton, tipImage));
     }
 
     public void OnTicketEnterButtonClicked()
