@@ -35,6 +35,9 @@ public class GameInstance : MonoBehaviour
     public LangSpecManager AdventLang { get; private set; }
     public LangSpecManager LocationNameLangSpec { get; private set; }
     public LangSpecManager StageNameAdventLangSpec { get; private set; }
+    public LangSpecManager StageNameScenarioLangSpec { get; private set; }
+    public ExplorationSpecManager ExplorationSpec { get; private set; }
+    public ScenarioDungeonStageSpecManager ScenarioDungeonStageSpec { get; private set; }
     public StageClearInfoManager StageClearInfoManager = new StageClearInfoManager();
 
     public string LocalAccountAccessTokenSavePath
@@ -65,6 +68,9 @@ public class GameInstance : MonoBehaviour
         this.AdventLang = new LangSpecManager(new SpecLoader<ConstStringDataSpec>("LangSpec_Advent"), this.Language);
         this.LocationNameLangSpec = new LangSpecManager(new SpecLoader<ConstStringDataSpec>("LangSpec_LocationName"), this.Language);
         this.StageNameAdventLangSpec = new LangSpecManager(new SpecLoader<ConstStringDataSpec>("LangSpec_StageNameAdvent"), this.Language);
+        this.StageNameScenarioLangSpec = new LangSpecManager(new SpecLoader<ConstStringDataSpec>("LangSpec_StageNameScenario"), this.Language);
+        this.ExplorationSpec = new ExplorationSpecManager(new SpecLoader<ExplorationSpec>(SharedConstants.SpecName_ExplorationSpec));
+        this.ScenarioDungeonStageSpec = new ScenarioDungeonStageSpecManager(new SpecLoader<ScenarioDungeonStageSpec>(SharedConstants.SpecName_StageSpec_Scenario));
 
         // The game's RawClient puts the server's address before each path itself.
         WebClient webClient = this.gameObject.AddComponent<WebClient>();

@@ -9,6 +9,8 @@ public class PlayerData
     public HeroDataManager HeroManager = new HeroDataManager();
     public ItemInventoryData InventoryData = new ItemInventoryData();
     public AdventQuestDataManager AdventQuestDataManager = new AdventQuestDataManager();
+    public ExplorationRegionDataManager ExplorationRegionDataManager = new ExplorationRegionDataManager();
+    public LevelManager LevelManager = new LevelManager();
 
     public void SetAccount(AccountInfo accountInfo)
     {
@@ -16,5 +18,6 @@ public class PlayerData
         this.HeroManager.Set(accountInfo.HeroInventory);
         this.InventoryData.Set(accountInfo.MiscItemInventory);
         this.AdventQuestDataManager.Set(accountInfo.AdventQuestInfo);
+        this.ExplorationRegionDataManager.LoadFromServer(accountInfo);
     }
 }

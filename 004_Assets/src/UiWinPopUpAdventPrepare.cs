@@ -317,9 +317,8 @@ public class UiWinPopUpAdventPrepare : UiWindow
             case AdventRareQuestMissionType.모험_탐사_채집:
                 var exploreSpec = GameInstance.Instance.ExplorationSpec.GetAllSpecs()
                                         .Find(x => x.UniqueIndex == Convert.ToInt32(currentSpec.rareSpec.MissionTarget));
-                // A notice is shown and nothing else happens when IsUnlocked returns true for the
-                // target area.
-                if (GameInstance.Instance.PlayerData.ExplorationRegionDataManager.IsUnlocked(exploreSpec.UniqueIndex))
+                // A notice is shown and nothing else happens while the target area is not unlocked.
+                if (!GameInstance.Instance.PlayerData.ExplorationRegionDataManager.IsUnlocked(exploreSpec.UniqueIndex))
                 {
                     UiWinSimpleNotification.CreateA1(ConstString.UI_NotAvailableExplorationMsg);
                     return;
