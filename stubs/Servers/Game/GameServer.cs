@@ -64,6 +64,7 @@ namespace Servers.Game
 				return new AuthLoginToClient { AccountID = account.accountId, SessionIndex = created.SessionIndex, apikey = created.ApiKey, apikey_timestamp = UTCDateTime.Now };
 			};
 			Handlers["/account/retrieve"] = (session, content) => session?.Account ?? throw new GameServerException(ServerFailureType.SessionExpired);
+			AdventRoutes.Register(this);
 		}
 
 		protected override Task Handle(HttpListenerContext context, string body)
