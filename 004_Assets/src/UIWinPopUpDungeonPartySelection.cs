@@ -74,6 +74,7 @@ public class UIWinPopUpDungeonPartySelection : UiWindow, IConditionCheckable
     /// </summary>
     public void ConditionCheckSuccessHandler()
     {
+        // Only advent stages are entered here; the other dungeons' entering is not in this build.
         AdventDungeonStageSpec adventStageSpec = this.targetStageSpec as AdventDungeonStageSpec;
         if (adventStageSpec == null)
         {

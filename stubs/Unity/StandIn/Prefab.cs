@@ -10,15 +10,15 @@ namespace UnityEngine.StandIn
 	/// <summary>
 	/// Placeholder convention: a prefab at Resources path P is the text file Resources/P.prefab.txt.
 	/// Its first line is the full type name of the root component (looked up in every loaded
-	/// assembly), or several names separated by commas for a root holding several components
-	/// (the further lines then speak of the first). The root object gets that component, and every public Component or GameObject
-	/// field (or private one with [SerializeField]; not [HideInInspector]) gets a child object named
-	/// after the field, with a component of the field's type, filled the same way in turn. Arrays
-	/// and lists of components start empty; a further line "Field: Name1, Name2" (or
-	/// "Field.SubField: ..." for a field of a child) fills one with children of those names. A line
-	/// "Field = PREFABPATH" (or "Field.SubField = ...") points a GameObject field at another prefab,
-	/// as a prefab's reference to an item prefab; a field of another type is set to the value written
-	/// ("Flags.0.Index = 2": a number after a list or array field picks its element).
+	/// assembly), or several names separated by commas for a root holding several components (the
+	/// further lines then speak of the first). The root object gets that component, and every public
+	/// Component or GameObject field (or private one with [SerializeField]; not [HideInInspector])
+	/// gets a child object named after the field, with a component of the field's type, filled the
+	/// same way in turn. Arrays and lists of components start empty; a further line "Field: Name1,
+	/// Name2" (or "Field.SubField: ..." for a field of a child) fills one with children of those
+	/// names. A line "Field = PREFABPATH" (or "Field.SubField = ...") points a GameObject field at
+	/// another prefab, as a prefab's reference to an item prefab; a field of another type is set to
+	/// the value written ("Flags.0.Index = 2": a number after a list or array field picks its element).
 	/// </summary>
 	internal static class Prefab
 	{
