@@ -25,6 +25,8 @@ public class AccountData
     public List<int> GameMachineRecommendConditionIndexList;
     public List<long> GameMachineRecentUseHeroId;
     public UTCDateTime GameRoomGuestInitTime;
+    public long AdventPoint;
+    public int Stamina;
 
     public void Set(AccountInfo accountInfo)
     {
@@ -36,6 +38,8 @@ public class AccountData
         this.GoldCount = accountInfo.gold;
         this.ChargedGoldCount = accountInfo.paidgold;
         this.IsExplorationTutoCleared = accountInfo.IsExplorationTutoCleared;
+        this.AdventPoint = accountInfo.adventpoint;
+        this.Stamina = accountInfo.stamina;
         LanguageType accountLang;
         if (Enum.TryParse(accountInfo.language, out accountLang))
         {

@@ -20,7 +20,7 @@ public class AdvenceListContent : MonoBehaviour
     /// <summary>
     /// Null empties the list. resetPosition scrolls the list back to its first row.
     /// </summary>
-    public void SetData(List<object> dataList, bool resetPosition)
+    public void SetData(List<object> dataList, bool resetPosition = false)
     {
         int count = dataList == null ? 0 : dataList.Count;
         while (items.Count > count)

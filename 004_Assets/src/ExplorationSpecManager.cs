@@ -17,6 +17,11 @@ public class ExplorationSpecManager
         }
     }
 
+    public List<ExplorationSpec> GetAllSpecs()
+    {
+        return new List<ExplorationSpec>(this.specs.Values);
+    }
+
     /// <summary>
     /// Null for an index the table lacks.
     /// </summary>

@@ -81,6 +81,7 @@ public class GameInitializer : MonoBehaviour
                 gameInstance.GameMachineManager.LoadFromServer(accountInfo);
                 MenuItemNewIconControlProcedure.UpdateGameRoomGuest();
                 gameInstance.MercenaryBrokerManager.Set(accountInfo.MercenaryBroker);
+                gameInstance.StageClearInfoManager.Set(accountInfo);
                 IsInitialized = true;
             });
         }, this.OnLoginFailed);

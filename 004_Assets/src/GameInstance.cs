@@ -8,6 +8,7 @@ using Inn.Network.API.Definitions;
 using Inn.Network.API.Definitions.ItemGen;
 using Inn.Network.API.Definitions.Spec.Arcade;
 using Inn.Network.API.Definitions.Spec;
+using Inn.Network.API.Definitions.Spec.Battle.Stage;
 using Inn.Network.API.Definitions.Types;
 using UnityEngine;
 
@@ -55,6 +56,16 @@ public class GameInstance : MonoBehaviour
     public RealTimeEventManager RealTimeEventManager { get; private set; }
     public GlobalEffectSoundManager GlobalEffectSoundManager { get; private set; }
 
+    public AdventSpecManager AdventSpecManager { get; private set; }
+    public AdventDungeonStageSpecManager AdventDungeonStageSpec { get; private set; }
+    public AdventQuestSpecManager AdventQuestSpecManager { get; private set; }
+    public AdventRewardServerSpecManager AdventRewardSpecManager { get; private set; }
+    public LangSpecManager AdventLang { get; private set; }
+    public LangSpecManager StageNameAdventLangSpec { get; private set; }
+    public LangSpecManager StageNameScenarioLangSpec { get; private set; }
+    public ScenarioDungeonStageSpecManager ScenarioDungeonStageSpec { get; private set; }
+    public StageClearInfoManager StageClearInfoManager = new StageClearInfoManager();
+
     public string LocalAccountAccessTokenSavePath
     {
         get { return Path.Combine(Application.persistentDataPath, "LocalAccountAccessToken.txt"); }
@@ -98,6 +109,14 @@ public class GameInstance : MonoBehaviour
         this.MercenaryBrokerLang = new LangSpecManager(new SpecLoader<ConstStringDataSpec>(MercenaryBrokerLangSpecName));
 
         this.MercenaryBrokerManager = new MercenaryBrokerManager();
+        this.AdventSpecManager = new AdventSpecManager(new SpecLoader<AdventTimeSpec>(SharedConstants.SpecName_AdventTimeSpec), new SpecLoader<AdventSpec>(SharedConstants.SpecName_AdventSpec));
+        this.AdventDungeonStageSpec = new AdventDungeonStageSpecManager(new SpecLoader<AdventDungeonStageSpec>(SharedConstants.SpecName_AdventDungeonStageSpec));
+        this.AdventQuestSpecManager = new AdventQuestSpecManager(new SpecLoader<AdventQuestSpec>(SharedConstants.SpecName_AdventDungeonQuestSpec), new SpecLoader<AdventBaseQuestSpec>(SharedConstants.SpecName_AdventBaseQuestSpec), new SpecLoader<AdventRareQuestSpec>(SharedConstants.SpecName_AdventRareQuestSpec));
+        this.AdventRewardSpecManager = new AdventRewardServerSpecManager(new SpecLoader<AdventRewardSpec>(SharedConstants.SpecName_AdventRewardSpec));
+        this.AdventLang = new LangSpecManager(new SpecLoader<ConstStringDataSpec>("LangSpec_Advent"));
+        this.StageNameAdventLangSpec = new LangSpecManager(new SpecLoader<ConstStringDataSpec>("LangSpec_StageNameAdvent"));
+        this.StageNameScenarioLangSpec = new LangSpecManager(new SpecLoader<ConstStringDataSpec>("LangSpec_StageNameScenario"));
+        this.ScenarioDungeonStageSpec = new ScenarioDungeonStageSpecManager(new SpecLoader<ScenarioDungeonStageSpec>(SharedConstants.SpecName_StageSpec_Scenario));
 
         // The game's RawClient puts the server's address before each path itself.
         WebClient webClient = this.gameObject.AddComponent<WebClient>();

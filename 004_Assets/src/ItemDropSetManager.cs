@@ -3,27 +3,30 @@ using Inn.Base.Common.Spec;
 using Inn.Network.API.Definitions.Spec;
 
 /// <summary>
-/// The drop sets by id.
+/// The drop sets (SharedConstants.SpecName_DropSetSpec_Data); each set's baseItemIdList holds the
+/// items of its slots that are set, in slot order.
 /// </summary>
 public class ItemDropSetManager
 {
-    private Dictionary<int, ItemDropSetSpec> specs = new Dictionary<int, ItemDropSetSpec>();
+    private List<ItemDropSetSpec> specs;
 
     public ItemDropSetManager(ISpecLoader<ItemDropSetSpec> specLoader)
     {
-        foreach (ItemDropSetSpec spec in specLoader.GetAllSpecList())
+        this.specs = specLoader.GetAllSpecList();
+        foreach (ItemDropSetSpec spec in this.specs)
         {
-            specs[spec.id] = spec;
+            foreach (int itemId in new int[] { spec.Item1, spec.Item2, spec.Item3, spec.Item4, spec.Item5 })
+            {
+                if (itemId != 0)
+                {
+                    spec.baseItemIdList.Add(itemId);
+                }
+            }
         }
     }
 
-    /// <summary>
-    /// Null for an id the table lacks.
-    /// </summary>
     public ItemDropSetSpec FindById(int id)
     {
-        ItemDropSetSpec spec;
-        specs.TryGetValue(id, out spec);
-        return spec;
+        return this.specs.Find(spec => spec.id == id);
     }
 }

@@ -12,6 +12,8 @@ public class PlayerData
     public ExplorationRegionDataManager ExplorationRegionDataManager = new ExplorationRegionDataManager();
     public EventQuestDataManager EventQuestDataManager = new EventQuestDataManager();
     public MainQuestInfo MainQuestInfo;
+    public AdventQuestDataManager AdventQuestDataManager = new AdventQuestDataManager();
+    public LevelManager LevelManager = new LevelManager();
 
     public void SetAccount(AccountInfo accountInfo)
     {
@@ -20,5 +22,6 @@ public class PlayerData
         this.InventoryData.Set(accountInfo.MiscItemInventory);
         this.ExplorationRegionDataManager.LoadFromServer(accountInfo);
         this.MainQuestInfo = accountInfo.MainQuestInfo;
+        this.AdventQuestDataManager.Set(accountInfo.AdventQuestInfo);
     }
 }

@@ -15,6 +15,7 @@ public class StandardIconHandler : MonoBehaviour
     public UILabel InfoLabel;
     public StandardIconFader Fader;
     public StandardIconCheckControl CheckControl;
+    public MiscItemIconControl MiscItemIconControl;
 
     /// <summary>
     /// The item shown, or null when the icon shows a hero or nothing.
@@ -31,8 +32,24 @@ public class StandardIconHandler : MonoBehaviour
         CheckControl.SetChecked(false);
     }
 
+    /// <summary>
+    /// Hides the picture and the labels, so the slot shows nothing.
+    /// </summary>
+    public void HideAllContentsToMakeInvisibleIcon()
+    {
+        ShowContents(false);
+    }
+
+    private void ShowContents(bool show)
+    {
+        IconSprite.gameObject.SetActive(show);
+        InfoLabel.gameObject.SetActive(show);
+        MiscItemIconControl.gameObject.SetActive(show);
+    }
+
     public void ClearAndShowBaseBackgroundImage()
     {
+        ShowContents(true);
         TargetItemData = null;
         IconSprite.spriteName = BaseBackgroundSpriteName;
         InfoLabel.text = string.Empty;
@@ -44,6 +61,7 @@ public class StandardIconHandler : MonoBehaviour
     /// </summary>
     public void UpdateFrom(HeroData hero)
     {
+        ShowContents(true);
         TargetItemData = null;
         IconSprite.spriteName = hero.UniqueName;
         InfoLabel.text = "Lv." + hero.CurrentLevel;
@@ -53,8 +71,19 @@ public class StandardIconHandler : MonoBehaviour
     /// <summary>
     /// The item's icon and how many.
     /// </summary>
+    /// <summary>
+    /// The item's picture with an empty count.
+    /// </summary>
+    public void UpdateFrom(ItemGenBaseSpec spec)
+    {
+        UpdateFrom(spec, 0);
+        InfoLabel.text = string.Empty;
+        MiscItemIconControl.CountLabel.text = string.Empty;
+    }
+
     public void UpdateFrom(ItemGenBaseSpec spec, int count)
     {
+        ShowContents(true);
         TargetItemData = new ItemInstance(spec, count);
         IconSprite.spriteName = spec.IconName;
         InfoLabel.text = count.ToString();

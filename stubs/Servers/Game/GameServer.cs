@@ -70,6 +70,7 @@ namespace Servers.Game
 			ExplorationRoutes.Register(this);
 			GameRoomRoutes.Register(this);
 			MercenaryBrokerRoutes.Register(this);
+			AdventRoutes.Register(this);
 		}
 
 		protected override Task Handle(HttpListenerContext context, string body)
