@@ -11,6 +11,7 @@ public class AccountData
     public long UserID;
     public string PrivateID;
     public LanguageType AccountLang;
+    public EventInfo EventInfo;
 
     public void Set(AccountInfo accountInfo)
     {
@@ -22,5 +23,6 @@ public class AccountData
         {
             this.AccountLang = accountLang;
         }
+        this.EventInfo = accountInfo.EventInfo;
     }
 }

@@ -134,8 +134,8 @@ public class AtlasLoader
     }
     
     /// <summary>
-    /// The entry stays in atlasAssetsMap, so a later LoadAtlasPrefab for the same name returns
-    /// early without reloading the bundle.
+    /// The entry and its instance go too, so a later LoadAtlasPrefab for the same name loads the
+    /// bundle again.
     /// </summary>
     public void UnloadAtlas(string name)
     {
@@ -143,6 +143,11 @@ public class AtlasLoader
         if (atlasAssetsMap.TryGetValue(name, out atlas) == false)
         {
             return;
+        }
+        atlasAssetsMap.Remove(name);
+        if (atlas != null)
+        {
+            Object.Destroy(atlas.gameObject);
         }
 
         // Prefab and material share the atlas name, so one name unloads both.

@@ -10,6 +10,7 @@ public class ClientSettings
 
     public string GameServerUrl;
     public string ChatServerUrl;
+    public string PatchServerUrl;
 
     public static ClientSettings Load()
     {

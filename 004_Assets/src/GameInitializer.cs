@@ -1,3 +1,5 @@
+using System;
+using System.Collections;
 using System.IO;
 using Inn.Client.Network;
 using Inn.Client.Network.RawClients;
@@ -8,11 +10,14 @@ using UnityEngine;
 
 /// <summary>
 /// The start: builds GameInstance and the main screen's UI, creates this device's account on the
-/// first run, logs in with its access token and retrieves the account.
+/// first run, logs in with its access token, retrieves the account, then patches the asset bundles
+/// and loads the atlases from them under the loading screen.
 /// </summary>
 public class GameInitializer : MonoBehaviour
 {
     public static bool IsInitialized { get; private set; }
+
+    public event Action OnLoadingScreenClosed;
 
     /// <summary>
     /// The main scene's UI roots.
@@ -25,10 +30,12 @@ public class GameInitializer : MonoBehaviour
 
         GameInstance gameInstance = new GameObject("GameInstance").AddComponent<GameInstance>();
         gameInstance.gameObject.AddComponent<ExternalInputController>();
+        gameInstance.GlobalObjects.GameInitializer = this;
         foreach (string prefabPath in MainScenePrefabs)
         {
             Instantiate(Resources.Load(prefabPath));
         }
+        gameInstance.GlobalObjects.MainUiConnector = MainUiConnector.Instance;
         gameInstance.Initialize();
 
         this.Login();
@@ -70,9 +77,31 @@ public class GameInitializer : MonoBehaviour
             network.Account.Retrieve(delegate (AccountInfo accountInfo)
             {
                 gameInstance.PlayerData.SetAccount(accountInfo);
-                IsInitialized = true;
+                this.StartCoroutine(this.LoadAssets());
             });
         }, this.OnLoginFailed);
+    }
+
+    /// <summary>
+    /// The patch first: what the rest loads comes from the bundles it downloads. A patch that fails
+    /// never tells it is done, so the start stops there.
+    /// </summary>
+    private IEnumerator LoadAssets()
+    {
+        ResourceManager resourceManager = GameInstance.Instance.ResourceManager;
+        resourceManager.StartCoroutine(resourceManager.LoadAssetsFromPatchServer());
+        while (resourceManager.LoadPatchDone == false)
+        {
+            yield return null;
+        }
+        yield return resourceManager.StartCoroutine(resourceManager.AtlasLoader.LoadAtlasAssetsCoroutine());
+
+        MainUiConnector.Instance.LoadingScreen.gameObject.SetActive(false);
+        IsInitialized = true;
+        if (this.OnLoadingScreenClosed != null)
+        {
+            this.OnLoadingScreenClosed();
+        }
     }
 
     private FailoverActions OnLoginFailed(ServerFailureType failureType)

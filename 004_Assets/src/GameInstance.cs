@@ -23,6 +23,25 @@ public class GameInstance : MonoBehaviour
 
     public ConstStringDataSpecManager ConstStringDataSpecManager { get; private set; }
     public TextureResourceAllocationPendingList TextureResourceAllocationPendingList = new TextureResourceAllocationPendingList();
+    public TextureResourceCacheRemoveReservationPool TextureResourceCacheRemoveReservationPool = new TextureResourceCacheRemoveReservationPool();
+
+    /// <summary>
+    /// The store's review build, which patches from the QA patch files.
+    /// </summary>
+    public bool IsAppleReview = false;
+
+    /// <summary>
+    /// The build target whose files the patch list's entries name.
+    /// </summary>
+    public string buildTargetName = "Android";
+
+    public ResourceManager ResourceManager { get; private set; }
+    public AtlasAssetSpecManager AtlasSpec { get; private set; }
+    public AssetResourceLoader AssetResourceLoader = new AssetResourceLoader();
+    public PrefabResourceManager PrefabResourceManager = new PrefabResourceManager();
+    public MaterialResourceManager MaterialResourceManager = new MaterialResourceManager();
+    public ItemIconTextureResourceManager ItemIconTextureResourceManager = new ItemIconTextureResourceManager();
+    public SkillIconTextureResourceManager SkillIconTextureResourceManager = new SkillIconTextureResourceManager();
 
     public string LocalAccountAccessTokenSavePath
     {
@@ -43,11 +62,20 @@ public class GameInstance : MonoBehaviour
 
         this.ConstStringDataSpecManager = new ConstStringDataSpecManager(new SpecLoader<ConstStringDataSpec>(SharedConstants.SpecName_ConstStringDataSpec_Data));
         this.ConstStringDataSpecManager.FillConstString(this.Language);
+        this.AtlasSpec = new AtlasAssetSpecManager(new SpecLoader<AtlasAssetSpec>(SharedConstants.SpecName_AtlasAssetSpec_Data));
+
+        // The patcher and asset loader, with the title screen and its patch progress bar.
+        this.ResourceManager = Instantiate(Resources.Load<ResourceManager>("ResourceManager"));
 
         // The game's RawClient puts the server's address before each path itself.
         WebClient webClient = this.gameObject.AddComponent<WebClient>();
         webClient.ServerUrl = "";
         this.Network = new InnAPI(this.Settings.GameServerUrl, new VersionInfo(), webClient, this.DefaultFailover);
+    }
+
+    public static void TerminateApplication()
+    {
+        Application.Quit();
     }
 
     private FailoverActions DefaultFailover(ServerFailureType failureType)

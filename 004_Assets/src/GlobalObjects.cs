@@ -4,4 +4,6 @@
 public class GlobalObjects
 {
     public SettingHolder SettingHolder = new SettingHolder();
+    public GameInitializer GameInitializer;
+    public MainUiConnector MainUiConnector;
 }

@@ -27,11 +27,11 @@ public class ResourceManager : MonoBehaviour
         {
             if (GameInstance.Instance.IsAppleReview == true)
             {
-                return "http://patch-review.example:60000/LTPatchFiles/QA/";
+                return GameInstance.Instance.Settings.PatchServerUrl + "QA/";
             }
             else
             {
-                return "http://patch-cdn.example/LTPatchFiles/STAGE/";
+                return GameInstance.Instance.Settings.PatchServerUrl + "STAGE/";
             }
         }
     }

@@ -6,7 +6,9 @@ using UnityEngine;
 /// </summary>
 public class UiWinSimpleNotification : UiWindow
 {
+    public UILabel TitleLabel;
     public UILabel MessageLabel;
+    public UILabel ButtonLabel;
 
     private Action onConfirm;
 
@@ -21,6 +23,20 @@ public class UiWinSimpleNotification : UiWindow
         window.MessageLabel.text = message;
         window.onConfirm = onConfirm;
         window.Show();
+        return window;
+    }
+
+    /// <summary>
+    /// With a title and the button's own text; withCreateAnimation as in UiWindow.Show.
+    /// </summary>
+    public static UiWinSimpleNotification CreateA1(string title, string message, string buttonText, Action onConfirm, bool withCreateAnimation)
+    {
+        UiWinSimpleNotification window = MainUiConnector.Instance.WindowStack.PushWindow("UI2/Window/Common/WinSimpleNotificationA1") as UiWinSimpleNotification;
+        window.TitleLabel.text = title;
+        window.MessageLabel.text = message;
+        window.ButtonLabel.text = buttonText;
+        window.onConfirm = onConfirm;
+        window.Show(withCreateAnimation);
         return window;
     }
 

@@ -24,14 +24,14 @@ namespace Player
 			commands = new Commands(seconds => waitUntil = clock.Elapsed.TotalSeconds + seconds);
 		}
 
-		/// <summary>Runs until "quit" or the end of standard input.</summary>
+		/// <summary>Runs until "quit", the end of standard input or Application.Quit.</summary>
 		public void Run()
 		{
 			Thread reader = new Thread(ReadLines) { IsBackground = true };
 			reader.Start();
 
 			double last = clock.Elapsed.TotalSeconds;
-			while (true)
+			while (Engine.QuitRequested == false)
 			{
 				while (clock.Elapsed.TotalSeconds >= waitUntil && lines.TryTake(out string line))
 				{

@@ -1,5 +1,6 @@
-// Stand-in servers' program: starts the stand-in chat server and game server on 127.0.0.1.
+// Stand-in servers' program: starts the stand-in chat server, game server and patch server on 127.0.0.1.
 using System;
+using System.IO;
 using System.Threading;
 
 namespace Servers
@@ -16,10 +17,12 @@ namespace Servers
 		{
 			int chatPort = Arg(args, "--chat-port", 5101);
 			int gamePort = Arg(args, "--game-port", 5102);
+			int patchPort = Arg(args, "--patch-port", 5103);
 			Game.DataTransferRoutes.CodeValidity = TimeSpan.FromSeconds(Arg(args, "--transfer-code-seconds", 48 * 3600));
 			// Each stand-in server is started here.
 			new Chat.ChatServer(chatPort).Start();
 			new Game.GameServer(gamePort).Start();
+			new Patch.PatchServer(patchPort, Path.Combine(AppContext.BaseDirectory, "Patch")).Start();
 			Console.WriteLine("stand-in servers running; Ctrl+C ends them");
 			Thread.Sleep(Timeout.Infinite);
 		}

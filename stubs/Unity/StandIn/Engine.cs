@@ -21,6 +21,9 @@ namespace UnityEngine.StandIn
 		/// <summary>The folder Resources.Load reads (004_Assets/Resources copied beside the program).</summary>
 		public static string ResourcesPath { get; set; } = Path.Combine(AppContext.BaseDirectory, "Resources");
 
+		/// <summary>Set by Application.Quit: the host ends its frame loop.</summary>
+		public static bool QuitRequested { get; set; }
+
 		/// <summary>The frames run so far.</summary>
 		public static int FrameCount { get; private set; }
 

@@ -29,8 +29,19 @@ namespace UnityEngine.StandIn
 			{
 				return null;
 			}
+			GameObject root = FromText(Path.GetFileName(path), File.ReadAllText(file));
+			if (root != null)
+			{
+				root.prefabPath = path;
+			}
+			return root;
+		}
+
+		/// <summary>The prefab asset a placeholder's text describes (also an asset bundle's entry); null when its type is unknown.</summary>
+		internal static GameObject FromText(string name, string text)
+		{
 			List<string> lines = new List<string>();
-			foreach (string line in File.ReadAllLines(file))
+			foreach (string line in text.Split('\n'))
 			{
 				if (line.Trim().Length > 0)
 				{
@@ -40,11 +51,10 @@ namespace UnityEngine.StandIn
 			Type type = FindType(lines[0]);
 			if (type == null)
 			{
-				Debug.LogError("Prefab " + path + ": no type " + lines[0]);
+				Debug.LogError("Prefab " + name + ": no type " + lines[0]);
 				return null;
 			}
-			GameObject root = new GameObject(Path.GetFileName(path), true);
-			root.prefabPath = path;
+			GameObject root = new GameObject(name, true);
 			Build(root, type, new List<Type>());
 			for (int i = 1; i < lines.Count; ++i)
 			{

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Application: the data folder of the run, frame rate and opened URLs (recorded, not opened).
+// Stand-in for UnityEngine.Application: the data folder of the run, frame rate, opened URLs (recorded, not opened) and quit.
 using System.Collections.Generic;
 using System.IO;
 using UnityEngine.StandIn;
@@ -20,6 +20,12 @@ namespace UnityEngine
 		}
 
 		public static int targetFrameRate { get; set; } = -1;
+
+		/// <summary>Asks the host to end the frame loop (Engine.QuitRequested).</summary>
+		public static void Quit()
+		{
+			Engine.QuitRequested = true;
+		}
 
 		public static void OpenURL(string url)
 		{

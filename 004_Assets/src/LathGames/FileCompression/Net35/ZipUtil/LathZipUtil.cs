@@ -1,10 +1,10 @@
-// Stand-in for LathGames.FileCompression.Net35.ZipUtil.LathZipUtil: the zip helper of the patch step, over System.IO.Compression.
 using System;
 using System.IO;
 using System.IO.Compression;
 
 namespace LathGames.FileCompression.Net35.ZipUtil
 {
+	/// <summary>The zip helpers of the patch step, over System.IO.Compression.</summary>
 	public static class LathZipUtil
 	{
 		/// <summary>The number of entries in all the zip files.</summary>
