@@ -1,11 +1,12 @@
 // Test host of the game layer: the stand-in servers on free ports, a copy of Resources pointing
-// the client at them, and the frame loop run until a condition holds.
+// the client at them (and of the patch server's folder), and the frame loop run until a condition holds.
 using System;
 using System.IO;
 using System.Threading;
 using Servers;
 using Servers.Chat;
 using Servers.Game;
+using Servers.Patch;
 using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
@@ -20,21 +21,30 @@ namespace Games.Tests.Assets
 	{
 		public readonly GameServer GameServer;
 		public readonly Servers.Chat.ChatServer ChatServer;
+		public readonly PatchServer PatchServer;
+		/// <summary>The patch server's own copy of its folder, for a test to change and Load again.</summary>
+		public readonly string PatchFolder;
 		readonly string root = Path.Combine(Path.GetTempPath(), "games-tests-" + Guid.NewGuid().ToString("N"));
 
-		/// <param name="gameServerRunning">false: the settings name a port nothing listens on.</param>
-		public GameHarness(bool gameServerRunning = true, int chatHoldMilliseconds = 2000)
+		/// <param name="gameServerRunning">false: the settings name a port nothing listens on (so too patchServerRunning).</param>
+		public GameHarness(bool gameServerRunning = true, int chatHoldMilliseconds = 2000, bool patchServerRunning = true)
 		{
 			GameServer = new GameServer(HttpStandIn.FreePort());
 			ChatServer = new Servers.Chat.ChatServer(HttpStandIn.FreePort(), chatHoldMilliseconds);
+			PatchFolder = Path.Combine(root, "Patch");
+			CopyFolder(Path.Combine(AppContext.BaseDirectory, "Patch"), PatchFolder);
+			PatchServer = new PatchServer(HttpStandIn.FreePort(), PatchFolder);
 			if (gameServerRunning)
 				GameServer.Start();
 			ChatServer.Start();
+			if (patchServerRunning)
+				PatchServer.Start();
 
 			string resources = Path.Combine(root, "Resources");
 			CopyFolder(Path.Combine(AppContext.BaseDirectory, "Resources"), resources);
 			File.WriteAllText(Path.Combine(resources, "ClientSettings.json"),
-				"{\"GameServerUrl\":\"http://127.0.0.1:" + GameServer.Port + "\",\"ChatServerUrl\":\"http://127.0.0.1:" + ChatServer.Port + "\"}");
+				"{\"GameServerUrl\":\"http://127.0.0.1:" + GameServer.Port + "\",\"ChatServerUrl\":\"http://127.0.0.1:" + ChatServer.Port +
+				"\",\"PatchServerUrl\":\"http://127.0.0.1:" + PatchServer.Port + "/LTPatchFiles/\"}");
 			Engine.ResourcesPath = resources;
 			Resources.UnloadUnusedAssets();
 			UseDevice("device1");
@@ -47,13 +57,22 @@ namespace Games.Tests.Assets
 			Directory.CreateDirectory(Engine.DataPath);
 		}
 
-		/// <summary>Starts the game as the Player does and runs frames until the login is done.</summary>
+		/// <summary>Starts the game as the Player does, taps OK on the patch download's question and runs frames until the start is done.</summary>
 		public void StartGame()
 		{
 			ClearScene();
 			new GameObject("GameInitializer").AddComponent<GameInitializer>();
 			Engine.Frame(0.05f);
+			RunUntil(() => GameInitializer.IsInitialized || PatchQuestion() != null);
+			PatchQuestion()?.OnButtonClicked_OK();
 			RunUntil(() => GameInitializer.IsInitialized);
+		}
+
+		/// <summary>The patch download's question, once it is open.</summary>
+		public UiWinSimpleConfirm PatchQuestion()
+		{
+			var confirm = MainUiConnector.Instance?.WindowStack.Peek() as UiWinSimpleConfirm;
+			return confirm != null && confirm.CurrentState == UiWindow.WindowState.Open ? confirm : null;
 		}
 
 		/// <summary>Runs frames of 50 ms until the condition holds; fails after the time-out.</summary>
@@ -105,6 +124,7 @@ namespace Games.Tests.Assets
 			ClearScene();
 			GameServer.Stop();
 			ChatServer.Stop();
+			PatchServer.Stop();
 			try { Directory.Delete(root, true); } catch (IOException) { }
 		}
 	}
