@@ -45,7 +45,7 @@ namespace Servers.Patch
 					foreach (string target in Directory.GetDirectories(branch).OrderBy(d => d, StringComparer.Ordinal))
 					{
 						string targetName = Path.GetFileName(target);
-						var bundles = Directory.GetDirectories(target, "*.unity3d").Select(bundle => (Name: Path.GetFileName(bundle),
+						var bundles = Directory.GetDirectories(target, "*.unity3d").OrderBy(d => d, StringComparer.Ordinal).Select(bundle => (Name: Path.GetFileName(bundle),
 							Data: Zip(Directory.GetFiles(bundle).Select(file => (Path.GetFileName(file), File.ReadAllBytes(file)))))).ToList();
 						foreach (var bundle in bundles)
 							text.Append(Add(branch, targetName, bundle.Name, bundle.Data));
