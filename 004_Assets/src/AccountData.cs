@@ -11,6 +11,11 @@ public class AccountData
     public long UserID;
     public string PrivateID;
     public LanguageType AccountLang;
+    public long GemCount;
+    public long ChargedGemCount;
+    public long GoldCount;
+    public long ChargedGoldCount;
+    public bool IsExplorationTutoCleared;
     public EventInfo EventInfo;
 
     public void Set(AccountInfo accountInfo)
@@ -18,6 +23,11 @@ public class AccountData
         this.UserName = accountInfo.name;
         this.UserID = accountInfo.userId;
         this.PrivateID = accountInfo.accountId;
+        this.GemCount = accountInfo.gem;
+        this.ChargedGemCount = accountInfo.paidgem;
+        this.GoldCount = accountInfo.gold;
+        this.ChargedGoldCount = accountInfo.paidgold;
+        this.IsExplorationTutoCleared = accountInfo.IsExplorationTutoCleared;
         LanguageType accountLang;
         if (Enum.TryParse(accountInfo.language, out accountLang))
         {

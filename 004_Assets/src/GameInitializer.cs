@@ -30,13 +30,15 @@ public class GameInitializer : MonoBehaviour
 
         GameInstance gameInstance = new GameObject("GameInstance").AddComponent<GameInstance>();
         gameInstance.gameObject.AddComponent<ExternalInputController>();
-        gameInstance.GlobalObjects.GameInitializer = this;
         foreach (string prefabPath in MainScenePrefabs)
         {
             Instantiate(Resources.Load(prefabPath));
         }
-        gameInstance.GlobalObjects.MainUiConnector = MainUiConnector.Instance;
         gameInstance.Initialize();
+        gameInstance.GlobalObjects.GameInitializer = this;
+        gameInstance.GlobalObjects.MainUiConnector = MainUiConnector.Instance;
+        // The patcher and asset loader, with the title screen and its patch progress bar.
+        gameInstance.ResourceManager = Instantiate(Resources.Load<ResourceManager>("ResourceManager"));
 
         this.Login();
     }

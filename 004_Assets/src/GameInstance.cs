@@ -1,9 +1,12 @@
 using System.IO;
+using Assets._02.Scripts.Chat;
 using Assets._10.Shared.Scripts.Spec.SpecLoader;
 using Inn.Base.Common.Constant;
 using Inn.Client.Network;
 using Inn.Client.Network.RawClients;
 using Inn.Network.API.Definitions;
+using Inn.Network.API.Definitions.ItemGen;
+using Inn.Network.API.Definitions.Spec;
 using Inn.Network.API.Definitions.Types;
 using UnityEngine;
 
@@ -17,12 +20,27 @@ public class GameInstance : MonoBehaviour
 
     public ClientSettings Settings { get; private set; }
     public InnAPI Network { get; private set; }
+    public Chat Chat { get; private set; }
     public LanguageType Language = LanguageType.English;
     public PlayerData PlayerData = new PlayerData();
-    public GlobalObjects GlobalObjects = new GlobalObjects();
 
+    public GlobalObjects GlobalObjects { get; private set; }
+    public SoundControl SoundControl { get; private set; }
     public ConstStringDataSpecManager ConstStringDataSpecManager { get; private set; }
+    public SwearFilter SwearFilter { get; private set; }
+    public HeroSpecManager HeroSpec { get; private set; }
+    public ItemGenSpecManager ItemGenSpec { get; private set; }
     public TextureResourceAllocationPendingList TextureResourceAllocationPendingList = new TextureResourceAllocationPendingList();
+    public TextureResourceManager TextureResourceManager = new TextureResourceManager();
+    public GlobalEffectSoundManager GlobalEffectSoundManager = new GlobalEffectSoundManager();
+    public ExplorationManager ExplorationManager = new ExplorationManager();
+
+    public ExplorationSpecManager ExplorationSpec { get; private set; }
+    public ItemDropSetManager ItemDropSetManager { get; private set; }
+    public PassiveSkillSpecManager PassiveSkillSpec { get; private set; }
+    public LangSpecManager LocationNameLangSpec { get; private set; }
+    public LangSpecManager ItemNameLangSpec { get; private set; }
+    public LangSpecManager HeroNameLangSpec { get; private set; }
     public TextureResourceCacheRemoveReservationPool TextureResourceCacheRemoveReservationPool = new TextureResourceCacheRemoveReservationPool();
 
     /// <summary>
@@ -35,7 +53,7 @@ public class GameInstance : MonoBehaviour
     /// </summary>
     public string buildTargetName = "Android";
 
-    public ResourceManager ResourceManager { get; private set; }
+    public ResourceManager ResourceManager { get; set; }
     public AtlasAssetSpecManager AtlasSpec { get; private set; }
     public AssetResourceLoader AssetResourceLoader = new AssetResourceLoader();
     public PrefabResourceManager PrefabResourceManager = new PrefabResourceManager();
@@ -54,23 +72,58 @@ public class GameInstance : MonoBehaviour
     }
 
     /// <summary>
-    /// Reads the settings and the spec tables, fills ConstString and makes the game server's client.
+    /// Reads the settings and the spec tables, fills ConstString and makes the game and chat servers'
+    /// clients.
     /// </summary>
     public void Initialize()
     {
         this.Settings = ClientSettings.Load();
+        this.GlobalObjects = new GlobalObjects();
+        this.SoundControl = new SoundControl();
 
+        // The language chosen in the language setting takes effect from the start after the choice.
+        this.Language = (LanguageType)this.GlobalObjects.SettingHolder.GetSettingValue(SettingDataLocalStorage.SettingTypes.Language);
         this.ConstStringDataSpecManager = new ConstStringDataSpecManager(new SpecLoader<ConstStringDataSpec>(SharedConstants.SpecName_ConstStringDataSpec_Data));
         this.ConstStringDataSpecManager.FillConstString(this.Language);
+        this.SwearFilter = new SwearFilter(new SpecLoader<SwearWordSpec>(SharedConstants.SpecName_SwearWordSpec));
+        this.ExplorationSpec = new ExplorationSpecManager(new SpecLoader<ExplorationSpec>(SharedConstants.SpecName_ExplorationSpec));
+        this.ItemGenSpec = new ItemGenSpecManager(new SpecLoader<ItemGenBaseSpec>(SharedConstants.SpecName_ItemGenSpec_BaseItem));
+        this.ItemDropSetManager = new ItemDropSetManager(new SpecLoader<ItemDropSetSpec>(SharedConstants.SpecName_DropSetSpec_Data));
+        this.HeroSpec = new HeroSpecManager(new SpecLoader<HeroSpec>(SharedConstants.SpecName_HeroSpec));
+        this.PassiveSkillSpec = new PassiveSkillSpecManager(new SpecLoader<PassiveSkillSpec>(SharedConstants.SpecName_PassiveSkillSpec));
+        this.LocationNameLangSpec = new LangSpecManager(new SpecLoader<ConstStringDataSpec>("LangSpec_LocationName"));
+        this.ItemNameLangSpec = new LangSpecManager(new SpecLoader<ConstStringDataSpec>("LangSpec_ItemName"));
+        this.HeroNameLangSpec = new LangSpecManager(new SpecLoader<ConstStringDataSpec>("LangSpec_HeroName"));
         this.AtlasSpec = new AtlasAssetSpecManager(new SpecLoader<AtlasAssetSpec>(SharedConstants.SpecName_AtlasAssetSpec_Data));
-
-        // The patcher and asset loader, with the title screen and its patch progress bar.
-        this.ResourceManager = Instantiate(Resources.Load<ResourceManager>("ResourceManager"));
 
         // The game's RawClient puts the server's address before each path itself.
         WebClient webClient = this.gameObject.AddComponent<WebClient>();
         webClient.ServerUrl = "";
         this.Network = new InnAPI(this.Settings.GameServerUrl, new VersionInfo(), webClient, this.DefaultFailover);
+
+        // The chat client passes bare paths, so its web clients put the chat server's address
+        // before them; the long poll has a connection of its own.
+        WebClient chatWebClient = this.gameObject.AddComponent<WebClient>();
+        chatWebClient.ServerUrl = this.Settings.ChatServerUrl;
+        WebClient chatLongPollingWebClient = this.gameObject.AddComponent<WebClient>();
+        chatLongPollingWebClient.ServerUrl = this.Settings.ChatServerUrl;
+        this.Chat = new Chat(chatWebClient, chatLongPollingWebClient);
+    }
+
+    /// <summary>
+    /// Starts the main scene anew, as at launch: the scene's objects are destroyed and a new start
+    /// object signs in again.
+    /// </summary>
+    public static void RestartMainScene()
+    {
+        foreach (GameObject sceneObject in FindObjectsOfType(typeof(GameObject)))
+        {
+            if (sceneObject.transform.parent == null)
+            {
+                Destroy(sceneObject);
+            }
+        }
+        new GameObject("GameInitializer").AddComponent<GameInitializer>();
     }
 
     public static void TerminateApplication()

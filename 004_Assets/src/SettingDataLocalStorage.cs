@@ -1,21 +1,50 @@
+using System.Globalization;
+using UnityEngine;
+
 /// <summary>
-/// The settings kept on this device: which setting, and the login a device last signed in with.
+/// The player's settings kept on this device: one PlayerPrefs entry a setting type, so they stay
+/// from one start to the next.
 /// </summary>
 public class SettingDataLocalStorage
 {
     public enum SettingTypes
     {
+        BGM,
+        EffectSound,
+        PushNoti,
+        Resolution,
+        Language,
         LoginType,
+        SystemMessage,
     }
 
     /// <summary>
-    /// Local (0) is a device signed in to no platform, the value a logout stores.
+    /// The account the game signs in with; 0 is this device's own (local) account.
     /// </summary>
     public enum LoginType
     {
         Local,
         Google,
-        Apple,
         Facebook,
+        Apple,
+    }
+
+    /// <summary>
+    /// The stored value, or 0 when the setting was never stored.
+    /// </summary>
+    public long Load(SettingTypes settingType)
+    {
+        return long.Parse(PlayerPrefs.GetString(GetKey(settingType), "0"), CultureInfo.InvariantCulture);
+    }
+
+    public void Save(SettingTypes settingType, long value)
+    {
+        PlayerPrefs.SetString(GetKey(settingType), value.ToString(CultureInfo.InvariantCulture));
+        PlayerPrefs.Save();
+    }
+
+    private static string GetKey(SettingTypes settingType)
+    {
+        return "Setting_" + settingType;
     }
 }

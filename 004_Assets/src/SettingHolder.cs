@@ -1,14 +1,17 @@
-using System.Globalization;
-using UnityEngine;
-
 /// <summary>
-/// The values of the settings on this device, kept in PlayerPrefs under each setting's name; a
-/// setting never stored reads 0.
+/// The player's settings, as the screens read and change them.
 /// </summary>
 public class SettingHolder
 {
+    private SettingDataLocalStorage localStorage = new SettingDataLocalStorage();
+
     public long GetSettingValue(SettingDataLocalStorage.SettingTypes settingType)
     {
-        return long.Parse(PlayerPrefs.GetString(settingType.ToString(), "0"), CultureInfo.InvariantCulture);
+        return this.localStorage.Load(settingType);
+    }
+
+    public void SetSettingValue(SettingDataLocalStorage.SettingTypes settingType, long value)
+    {
+        this.localStorage.Save(settingType, value);
     }
 }

@@ -65,6 +65,9 @@ namespace Servers.Game
 			};
 			Handlers["/account/retrieve"] = (session, content) => session?.Account ?? throw new GameServerException(ServerFailureType.SessionExpired);
 			DataTransferRoutes.Register(this);
+			SettingRoutes.Register(this);
+			GuildRoutes.Register(this);
+			ExplorationRoutes.Register(this);
 		}
 
 		protected override Task Handle(HttpListenerContext context, string body)

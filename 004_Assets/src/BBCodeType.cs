@@ -1,0 +1,11 @@
+/// <summary>
+/// The text colours BBCodeProcedure writes.
+/// </summary>
+public enum BBCodeType
+{
+    Orange,
+    DarkRed,
+    Yellow,
+    SkyBlue,
+    Blue,
+}
