@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using gartaVel.Engine.Time;
 using Inn.Network.API.Definitions.PacketInfo;
 using Inn.Network.API.Definitions.Types;
 
@@ -16,6 +18,13 @@ public class AccountData
     public long GoldCount;
     public long ChargedGoldCount;
     public bool IsExplorationTutoCleared;
+    public long GameRoomMedal;
+    public List<int> GameMachinePlayCnt;
+    public List<bool> GameMachineRecommendConditionCheck;
+    public UTCDateTime GameMachineUseTime;
+    public List<int> GameMachineRecommendConditionIndexList;
+    public List<long> GameMachineRecentUseHeroId;
+    public UTCDateTime GameRoomGuestInitTime;
     public EventInfo EventInfo;
 
     public void Set(AccountInfo accountInfo)
@@ -33,6 +42,13 @@ public class AccountData
         {
             this.AccountLang = accountLang;
         }
+        this.GameRoomMedal = accountInfo.gameroommedal;
+        this.GameMachinePlayCnt = accountInfo.GameMachinePlayCnt;
+        this.GameMachineRecommendConditionCheck = accountInfo.GameMachineRecommendConditionCheck;
+        this.GameMachineUseTime = accountInfo.GameMachineUseTime;
+        this.GameMachineRecommendConditionIndexList = accountInfo.GameMachineRecommendConditionIndexList;
+        this.GameMachineRecentUseHeroId = accountInfo.GameMachineRecentUseHeroId;
+        this.GameRoomGuestInitTime = accountInfo.GameRoomGuestInitTime;
         this.EventInfo = accountInfo.EventInfo;
     }
 }

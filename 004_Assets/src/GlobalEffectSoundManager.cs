@@ -1,12 +1,22 @@
+using UnityEngine;
+
 /// <summary>
-/// The effect sounds of the screens.
+/// The effect sounds that belong to no one screen, played through one AudioSource on the game's
+/// object.
 /// </summary>
-public class GlobalEffectSoundManager
+public class GlobalEffectSoundManager : MonoBehaviour
 {
-    /// <summary>
-    /// The engine this client runs on here has no audio, so nothing is heard.
-    /// </summary>
+    public AudioClip ExploreResultPopUpSound;
+
+    private AudioSource audioSource;
+
+    private void Awake()
+    {
+        this.audioSource = this.gameObject.AddComponent<AudioSource>();
+    }
+
     public void PlayExploreResultPopUpSound()
     {
+        this.audioSource.PlayOneShot(this.ExploreResultPopUpSound);
     }
 }

@@ -1,3 +1,4 @@
+using Assets._02.Scripts.GameRoom.GameRoomGuest;
 using Inn.Network.API.Definitions.PacketInfo;
 
 /// <summary>
@@ -14,6 +15,11 @@ public class HeroData
     public HeroActionState ActionType = new HeroActionState();
     public HeroParameters Parameters;
 
+    /// <summary>
+    /// The game machine the hero plays on; null while the hero plays on none.
+    /// </summary>
+    public GameMachine UsingGameMachine { get; private set; }
+
     public HeroData(HeroInfo heroInfo)
     {
         this.InstanceID = heroInfo.InstanceID;
@@ -23,5 +29,15 @@ public class HeroData
         this.OwnerPartyID = heroInfo.OwnerPartyID;
         this.ExplorationPoint = heroInfo.ExplorationPoint;
         this.Parameters = new HeroParameters(this);
+    }
+
+    public void SetUsingGameMachine(GameMachine gameMachine)
+    {
+        this.UsingGameMachine = gameMachine;
+    }
+
+    public void ClearUsingGameMachine()
+    {
+        this.UsingGameMachine = null;
     }
 }
