@@ -27,6 +27,7 @@ public class AccountData
     public UTCDateTime GameRoomGuestInitTime;
     public long AdventPoint;
     public int Stamina;
+    public EventInfo EventInfo;
 
     public void Set(AccountInfo accountInfo)
     {
@@ -52,5 +53,6 @@ public class AccountData
         this.GameMachineRecommendConditionIndexList = accountInfo.GameMachineRecommendConditionIndexList;
         this.GameMachineRecentUseHeroId = accountInfo.GameMachineRecentUseHeroId;
         this.GameRoomGuestInitTime = accountInfo.GameRoomGuestInitTime;
+        this.EventInfo = accountInfo.EventInfo;
     }
 }

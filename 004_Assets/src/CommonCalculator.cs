@@ -1,4 +1,6 @@
 using System;
+using gartaVel.Engine.Time;
+using Inn.Network.API.Definitions.PacketInfo;
 using Inn.Network.API.Definitions.Types;
 
 /// <summary>
@@ -56,5 +58,14 @@ public static class CommonCalculator
                 throw new ArgumentException("No immediate completion cost for " + workType);
         }
         return (int)Math.Ceiling((double)fullCost * remainingSeconds / workSeconds);
+    }
+
+    /// <summary>
+    /// Whether the event of that type runs at the time: false when the server gave no time for it.
+    /// </summary>
+    public static bool IsEventActivated(EventInfo eventInfo, LimitedEventType eventType, UTCDateTime now)
+    {
+        EventTimeInfo timeInfo = eventInfo.TargetEventInfo(eventType);
+        return timeInfo != null && timeInfo.IsEventActivated(now);
     }
 }

@@ -1,3 +1,5 @@
+using System;
+using System.Collections;
 using System.IO;
 using Inn.Base.Common.Constant;
 using Inn.Client.Network;
@@ -9,11 +11,14 @@ using UnityEngine;
 
 /// <summary>
 /// The start: builds GameInstance and the main screen's UI, creates this device's account on the
-/// first run, logs in with its access token and retrieves the account.
+/// first run, logs in with its access token, retrieves the account, then patches the asset bundles
+/// and loads the atlases from them under the loading screen.
 /// </summary>
 public class GameInitializer : MonoBehaviour
 {
     public static bool IsInitialized { get; private set; }
+
+    public event Action OnLoadingScreenClosed;
 
     /// <summary>
     /// The main scene's UI roots.
@@ -31,6 +36,10 @@ public class GameInitializer : MonoBehaviour
             Instantiate(Resources.Load(prefabPath));
         }
         gameInstance.Initialize();
+        gameInstance.GlobalObjects.GameInitializer = this;
+        gameInstance.GlobalObjects.MainUiConnector = MainUiConnector.Instance;
+        // The patcher and asset loader, with the title screen and its patch progress bar.
+        gameInstance.ResourceManager = Instantiate(Resources.Load<ResourceManager>("ResourceManager"));
 
         this.Login();
     }
@@ -82,9 +91,31 @@ public class GameInitializer : MonoBehaviour
                 MenuItemNewIconControlProcedure.UpdateGameRoomGuest();
                 gameInstance.MercenaryBrokerManager.Set(accountInfo.MercenaryBroker);
                 gameInstance.StageClearInfoManager.Set(accountInfo);
-                IsInitialized = true;
+                this.StartCoroutine(this.LoadAssets());
             });
         }, this.OnLoginFailed);
+    }
+
+    /// <summary>
+    /// The patch first: what the rest loads comes from the bundles it downloads. A patch that fails
+    /// never tells it is done, so the start stops there.
+    /// </summary>
+    private IEnumerator LoadAssets()
+    {
+        ResourceManager resourceManager = GameInstance.Instance.ResourceManager;
+        resourceManager.StartCoroutine(resourceManager.LoadAssetsFromPatchServer());
+        while (resourceManager.LoadPatchDone == false)
+        {
+            yield return null;
+        }
+        yield return resourceManager.StartCoroutine(resourceManager.AtlasLoader.LoadAtlasAssetsCoroutine());
+
+        MainUiConnector.Instance.LoadingScreen.gameObject.SetActive(false);
+        IsInitialized = true;
+        if (this.OnLoadingScreenClosed != null)
+        {
+            this.OnLoadingScreenClosed();
+        }
     }
 
     private FailoverActions OnLoginFailed(ServerFailureType failureType)

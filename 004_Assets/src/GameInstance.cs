@@ -50,6 +50,25 @@ public class GameInstance : MonoBehaviour
     public LangSpecManager LocationNameLangSpec { get; private set; }
     public LangSpecManager ItemNameLangSpec { get; private set; }
     public LangSpecManager HeroNameLangSpec { get; private set; }
+    public TextureResourceCacheRemoveReservationPool TextureResourceCacheRemoveReservationPool = new TextureResourceCacheRemoveReservationPool();
+
+    /// <summary>
+    /// The store's review build, which patches from the QA patch files.
+    /// </summary>
+    public bool IsAppleReview = false;
+
+    /// <summary>
+    /// The build target whose files the patch list's entries name.
+    /// </summary>
+    public string buildTargetName = "Android";
+
+    public ResourceManager ResourceManager { get; set; }
+    public AtlasAssetSpecManager AtlasSpec { get; private set; }
+    public AssetResourceLoader AssetResourceLoader = new AssetResourceLoader();
+    public PrefabResourceManager PrefabResourceManager = new PrefabResourceManager();
+    public MaterialResourceManager MaterialResourceManager = new MaterialResourceManager();
+    public ItemIconTextureResourceManager ItemIconTextureResourceManager = new ItemIconTextureResourceManager();
+    public SkillIconTextureResourceManager SkillIconTextureResourceManager = new SkillIconTextureResourceManager();
 
     public ArcadeGuestSpecManager ArcadeGuestSpec { get; private set; }
     public GameMachineManager GameMachineManager { get; private set; }
@@ -117,6 +136,7 @@ public class GameInstance : MonoBehaviour
         this.StageNameAdventLangSpec = new LangSpecManager(new SpecLoader<ConstStringDataSpec>("LangSpec_StageNameAdvent"));
         this.StageNameScenarioLangSpec = new LangSpecManager(new SpecLoader<ConstStringDataSpec>("LangSpec_StageNameScenario"));
         this.ScenarioDungeonStageSpec = new ScenarioDungeonStageSpecManager(new SpecLoader<ScenarioDungeonStageSpec>(SharedConstants.SpecName_StageSpec_Scenario));
+        this.AtlasSpec = new AtlasAssetSpecManager(new SpecLoader<AtlasAssetSpec>(SharedConstants.SpecName_AtlasAssetSpec_Data));
 
         // The game's RawClient puts the server's address before each path itself.
         WebClient webClient = this.gameObject.AddComponent<WebClient>();
@@ -154,6 +174,11 @@ public class GameInstance : MonoBehaviour
     public static void OnEscapeKeyPressed()
     {
         MainUiConnector.Instance.WindowStack.CloseTopWindow();
+    }
+
+    public static void TerminateApplication()
+    {
+        Application.Quit();
     }
 
     private FailoverActions DefaultFailover(ServerFailureType failureType)

@@ -33,8 +33,19 @@ namespace UnityEngine.StandIn
 			{
 				return null;
 			}
+			GameObject root = FromText(Path.GetFileName(path), File.ReadAllText(file));
+			if (root != null)
+			{
+				root.prefabPath = path;
+			}
+			return root;
+		}
+
+		/// <summary>The prefab asset a placeholder's text describes (also an asset bundle's entry); null when its type is unknown.</summary>
+		internal static GameObject FromText(string name, string text)
+		{
 			List<string> lines = new List<string>();
-			foreach (string line in File.ReadAllLines(file))
+			foreach (string line in text.Split('\n'))
 			{
 				if (line.Trim().Length > 0)
 				{
@@ -47,13 +58,12 @@ namespace UnityEngine.StandIn
 				Type type = FindType(typeName.Trim());
 				if (type == null)
 				{
-					Debug.LogError("Prefab " + path + ": no type " + typeName.Trim());
+					Debug.LogError("Prefab " + name + ": no type " + typeName.Trim());
 					return null;
 				}
 				types.Add(type);
 			}
-			GameObject root = new GameObject(Path.GetFileName(path), true);
-			root.prefabPath = path;
+			GameObject root = new GameObject(name, true);
 			foreach (Type type in types)
 			{
 				Build(root, type, new List<Type>());

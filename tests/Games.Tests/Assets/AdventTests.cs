@@ -128,7 +128,7 @@ namespace Games.Tests.Assets
 
 				Assert.Equal("Episode 1: Gather supplies", window.EpisodeTitleLabel.text);
 				Assert.Equal(new[] { "5/5", "1/3" }, window.Materials.Take(2).Select(m => m.Icon.MiscItemIconControl.CountLabel.text));
-				Assert.Equal(new[] { "icon_crystal", "icon_advent_ticket" }, window.Rewards.Take(2).Select(r => r.Icon.IconSprite.spriteName));
+				Assert.Equal(new[] { "icon_crystal", "Icon_AdventTicket" }, window.Rewards.Take(2).Select(r => r.Icon.IconSprite.spriteName));
 				Assert.False(window.Rewards[2].Icon.IconSprite.gameObject.activeSelf);
 				Assert.True(window.StartButton.activeSelf);
 
