@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Inn.Network.API.Definitions.PacketInfo;
 using Inn.Network.API.Definitions.Types;
 
@@ -11,12 +12,14 @@ public class AccountData
     public long UserID;
     public string PrivateID;
     public LanguageType AccountLang;
+    public List<string> ClearedScenarioDungeonStageNames = new List<string>();
 
     public void Set(AccountInfo accountInfo)
     {
         this.UserName = accountInfo.name;
         this.UserID = accountInfo.userId;
         this.PrivateID = accountInfo.accountId;
+        this.ClearedScenarioDungeonStageNames = accountInfo.ClearedScenarioDungeonStageNames ?? new List<string>();
         LanguageType accountLang;
         if (Enum.TryParse(accountInfo.language, out accountLang))
         {

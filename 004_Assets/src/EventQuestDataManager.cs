@@ -5,7 +5,6 @@ using Inn.Client.Network.RawClients;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Inn.Common;
 using Inn.Network.API.Definitions.ItemGen;
 using Inn.Network.API.Definitions.Types;
 using Assets._02.Scripts.InnCustomizing.FloorReinforces;
@@ -56,7 +55,7 @@ public class EventQuestDataManager
         var mainQuestInfo = info.EventQuestInfo;
         // Returns early when the event is inactive or no quest data came, so every field keeps its
         // previous or default value.
-        if (false == CommonCalculator.IsEventActivated(info.EventInfo, Inn.Network.API.Definitions.Types.Event.LimitedEventType.EventQuest, TimeManager.Now) || mainQuestInfo == null)
+        if (false == CommonCalculator.IsEventActivated(info.EventInfo, LimitedEventType.EventQuest, TimeManager.Now) || mainQuestInfo == null)
         {
             return;
         }

@@ -4,6 +4,9 @@ using Inn.Base.Common.Constant;
 using Inn.Client.Network;
 using Inn.Client.Network.RawClients;
 using Inn.Network.API.Definitions;
+using Inn.Network.API.Definitions.ItemGen;
+using Inn.Network.API.Definitions.Spec;
+using Inn.Network.API.Definitions.Spec.Battle.Stage;
 using Inn.Network.API.Definitions.Types;
 using UnityEngine;
 
@@ -23,6 +26,12 @@ public class GameInstance : MonoBehaviour
 
     public ConstStringDataSpecManager ConstStringDataSpecManager { get; private set; }
     public TextureResourceAllocationPendingList TextureResourceAllocationPendingList = new TextureResourceAllocationPendingList();
+    public EventQuestSpecManager EventQuestSpecManager { get; private set; }
+    public ScenarioDungeonStageSpecManager ScenarioDungeonStageSpec { get; private set; }
+    public ItemGenSpecManager ItemGenSpec { get; private set; }
+    public StageClearInfoManager StageClearInfoManager = new StageClearInfoManager();
+    public RealTimeEventManager RealTimeEventManager { get; private set; }
+    public EventQuestManager EventQuestManager { get; private set; }
 
     public string LocalAccountAccessTokenSavePath
     {
@@ -48,6 +57,12 @@ public class GameInstance : MonoBehaviour
         WebClient webClient = this.gameObject.AddComponent<WebClient>();
         webClient.ServerUrl = "";
         this.Network = new InnAPI(this.Settings.GameServerUrl, new VersionInfo(), webClient, this.DefaultFailover);
+
+        this.EventQuestSpecManager = new EventQuestSpecManager(new SpecLoader<EventQuestSpec>(SharedConstants.SpecName_EventQuestSpec));
+        this.ScenarioDungeonStageSpec = new ScenarioDungeonStageSpecManager(new SpecLoader<ScenarioDungeonStageSpec>(SharedConstants.SpecName_StageSpec_Scenario));
+        this.ItemGenSpec = new ItemGenSpecManager(new SpecLoader<ItemGenBaseSpec>(SharedConstants.SpecName_ItemGenSpec_BaseItem));
+        this.RealTimeEventManager = this.gameObject.AddComponent<RealTimeEventManager>();
+        this.EventQuestManager = this.gameObject.AddComponent<EventQuestManager>();
     }
 
     private FailoverActions DefaultFailover(ServerFailureType failureType)

@@ -33,6 +33,7 @@ public enum LimitedEventType
 	Halloween,					// 할로윈 이벤트
 	GoldBoost,					// 다이다라쉬 하베스팅
 	ExplorationItemBoost,       // 탐색 아이템 획득 부스트
+	EventQuest,                 // event quest
 	NONE = Invalid,
 }
 

@@ -9,8 +9,10 @@ namespace Inn.Network.API.Definitions
 		{
 			None = 0,
 			QuestOpen = 1,
+			BeforeAppear = QuestOpen,
 			QuestStart,
 			QuestComplete,
+			QuestCompleted = QuestComplete,
 			QuestWorldMap,
 			QuestStageStart,
 			QuestStageComplete,

@@ -20,12 +20,15 @@ namespace Inn.Network.API.Definitions
 		public enum PubRequestType
 		{
 			Invalid,    //수집 제작 완료 플레이 퀘스트아이템 지부 아무일도 없습니다.
+			None = Invalid,
 			Collecting, // 아이템을 모아주세요!
 			Acting,     // 우선 만들줄 약을 구하러 가주세요!
+			Rare = Acting,
 			Playing,    // 쌍륙 하나 할래?
 			QuestItem,  // 혹시 아이템이또? ~ 진부주 준비 완료!
 			Branch,     // 부점장님 ~ 채용페이지 도착 ~
 			Nothing,    // "어머 이런~! 지금은 아무것도 필요하지 않은데염~?" 라고 말하는 퀘스트
+			StoryExpansion = Nothing,
 		}
 
 		public enum MainQuestOpenCondition
@@ -82,6 +85,7 @@ namespace Inn.Network.API.Definitions
 			Restaurant,
 			Bedroom,
 			FloorReinforce,
+			FloorReinforceLevel = FloorReinforce,
 			CashShop,
 			Blacksmith,
 			Training,

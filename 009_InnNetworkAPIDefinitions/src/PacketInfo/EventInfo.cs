@@ -44,6 +44,8 @@ namespace Inn.Network.API.Definitions.PacketInfo
 
         public EventTimeInfo GoldBoostEventInfo { get; set; }
 
+        public EventTimeInfo EventQuestEventInfo { get; set; }
+
         #region Extra
         // 타입별로 그 정보를 반환해주기(리플랙션 하기 귀찮으니까.)
         public EventTimeInfo TargetEventInfo(LimitedEventType type)
@@ -126,6 +128,9 @@ namespace Inn.Network.API.Definitions.PacketInfo
 
                 case LimitedEventType.GoldBoost:
                     return GoldBoostEventInfo;
+
+                case LimitedEventType.EventQuest:
+                    return EventQuestEventInfo;
 
                 // A null from here cannot be told apart from an unset property.
                 default:

@@ -65,6 +65,8 @@ namespace Servers.Game
 			};
 			Handlers["/account/retrieve"] = (session, content) => session?.Account ?? throw new GameServerException(ServerFailureType.SessionExpired);
 			DataTransferRoutes.Register(this);
+			EventQuestRoutes.Register(this);
+			DailyReceiptRoutes.Register(this);
 		}
 
 		protected override Task Handle(HttpListenerContext context, string body)
