@@ -1,8 +1,12 @@
 // Stand-in for the game server's event quests: each account's running quest, its count and its dialog flags.
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using gartaVel.Engine.Serialize;
 using gartaVel.Engine.Time;
 using Inn.Network.API.Definitions.Exceptions;
 using Inn.Network.API.Definitions.PacketInfo;
+using Inn.Network.API.Definitions.Spec;
 using Inn.Network.API.Definitions.Types;
 using Newtonsoft.Json.Linq;
 
@@ -10,14 +14,18 @@ namespace Servers.Game
 {
 	/// <summary>
 	/// start runs the named quest under a new instance ID while the account's event quest event is
-	/// open; updatecount counts one for the running instance; complete marks its quest cleared, and
-	/// cancel, fail and complete end it. The dialog routes read, replace or clear the five flags.
+	/// open; updatecount counts one for the running instance; complete marks its quest cleared and
+	/// makes the spec's next quest the current one; cancel, fail and complete end the instance. The
+	/// dialog routes read, replace or clear the five flags.
 	/// </summary>
 	public static class EventQuestRoutes
 	{
 		public static void Register(GameServer server)
 		{
 			long lastInstanceID = 0;
+			Dictionary<int, EventQuestSpec> specs;
+			using (var reader = new StreamReader(typeof(EventQuestRoutes).Assembly.GetManifestResourceStream("PubRequestSpec_Event.json")))
+				specs = JsonSerializer.Deserialize<List<EventQuestSpec>>(reader.ReadToEnd()).ToDictionary(spec => spec.Id);
 
 			server.Handlers["/eventquest/start"] = (session, content) =>
 			{
@@ -39,6 +47,7 @@ namespace Servers.Game
 			{
 				EventQuestInfo quest = Running(session, Read<ClearEventQuestInfo>(content).InstanceID);
 				quest.ClearedQuests.Add(quest.CurrentQuestIndex);
+				quest.CurrentQuestIndex = specs[quest.CurrentQuestIndex].NextQuestId;
 				End(quest);
 				return new ClearEventQuestResultInfo();
 			};

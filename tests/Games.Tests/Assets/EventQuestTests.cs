@@ -35,7 +35,7 @@ namespace Games.Tests.Assets
 				Story(harness, "EventQuest_1_Complete").OnButtonClicked_Skip();
 				harness.RunUntil(() => MainUiConnector.Instance.WindowStack.Peek() is UiWinSimpleNotification notice && notice.CurrentState == UiWindow.WindowState.Open);
 				Assert.Equal(new[] { 1 }, server().EventQuestInfo.ClearedQuests);
-				Assert.Equal(0, server().EventQuestInfo.CurrentInstanceID);
+				Assert.Equal((0, 2), (server().EventQuestInfo.CurrentInstanceID, server().EventQuestInfo.CurrentQuestIndex));
 				((UiWinSimpleNotification)MainUiConnector.Instance.WindowStack.Peek()).OnButtonClicked_OK();
 
 				Story(harness, "EventQuest_2_Appear");
