@@ -13,7 +13,11 @@ public class LevelData
 
     public LevelData(LevelInfo levelInfo)
     {
-        Enum.TryParse(levelInfo.SpecName, out this.LevelType);
+        LevelType levelType;
+        if (Enum.TryParse(levelInfo.SpecName, out levelType))
+        {
+            this.LevelType = levelType;
+        }
         this.Level = levelInfo.Level;
     }
 }
