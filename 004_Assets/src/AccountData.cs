@@ -28,6 +28,7 @@ public class AccountData
     public long AdventPoint;
     public int Stamina;
     public EventInfo EventInfo;
+    public List<string> ClearedScenarioDungeonStageNames = new List<string>();
 
     public void Set(AccountInfo accountInfo)
     {
@@ -41,6 +42,7 @@ public class AccountData
         this.IsExplorationTutoCleared = accountInfo.IsExplorationTutoCleared;
         this.AdventPoint = accountInfo.adventpoint;
         this.Stamina = accountInfo.stamina;
+        this.ClearedScenarioDungeonStageNames = accountInfo.ClearedScenarioDungeonStageNames ?? new List<string>();
         LanguageType accountLang;
         if (Enum.TryParse(accountInfo.language, out accountLang))
         {

@@ -84,6 +84,8 @@ public class GameInstance : MonoBehaviour
     public LangSpecManager StageNameScenarioLangSpec { get; private set; }
     public ScenarioDungeonStageSpecManager ScenarioDungeonStageSpec { get; private set; }
     public StageClearInfoManager StageClearInfoManager = new StageClearInfoManager();
+    public EventQuestSpecManager EventQuestSpecManager { get; private set; }
+    public EventQuestManager EventQuestManager { get; private set; }
 
     public string LocalAccountAccessTokenSavePath
     {
@@ -143,6 +145,8 @@ public class GameInstance : MonoBehaviour
         webClient.ServerUrl = "";
         this.Network = new InnAPI(this.Settings.GameServerUrl, new VersionInfo(), webClient, this.DefaultFailover);
 
+        this.EventQuestSpecManager = new EventQuestSpecManager(new SpecLoader<EventQuestSpec>(SharedConstants.SpecName_EventQuestSpec));
+        this.EventQuestManager = this.gameObject.AddComponent<EventQuestManager>();
         // The chat client passes bare paths, so its web clients put the chat server's address
         // before them; the long poll has a connection of its own.
         WebClient chatWebClient = this.gameObject.AddComponent<WebClient>();

@@ -1,18 +1,29 @@
 using System.Collections.Generic;
+using Inn.Network.API.Definitions.PacketInfo;
 using Inn.Network.API.Definitions.Types;
 
 /// <summary>
-/// The inn's floors, as the inn's level system builds them.
+/// The inn's levels of the player.
 /// </summary>
 public class LevelManager
 {
-    private List<LevelData> levels = new List<LevelData>();
+    public List<LevelData> Levels = new List<LevelData>();
 
-    /// <summary>
-    /// The floor of that type, or null while the inn has none.
-    /// </summary>
+    public void Set(Dictionary<string, LevelInfo> levelInventory)
+    {
+        this.Levels.Clear();
+        if (levelInventory == null)
+        {
+            return;
+        }
+        foreach (LevelInfo levelInfo in levelInventory.Values)
+        {
+            this.Levels.Add(new LevelData(levelInfo));
+        }
+    }
+
     public LevelData FindLevel(LevelType levelType)
     {
-        return this.levels.Find(level => level.Type == levelType);
+        return this.Levels.Find(level => level.LevelType == levelType);
     }
 }

@@ -14,6 +14,7 @@ public class PlayerData
     public MainQuestInfo MainQuestInfo;
     public AdventQuestDataManager AdventQuestDataManager = new AdventQuestDataManager();
     public LevelManager LevelManager = new LevelManager();
+    public DailyReceiptProductServiceManager DailyReceiptProductServiceManager;
 
     public void SetAccount(AccountInfo accountInfo)
     {
@@ -23,5 +24,8 @@ public class PlayerData
         this.ExplorationRegionDataManager.LoadFromServer(accountInfo);
         this.MainQuestInfo = accountInfo.MainQuestInfo;
         this.AdventQuestDataManager.Set(accountInfo.AdventQuestInfo);
+        this.LevelManager.Set(accountInfo.LevelInventory);
+        this.EventQuestDataManager.LoadFromServer(accountInfo);
+        this.DailyReceiptProductServiceManager = new DailyReceiptProductServiceManager(accountInfo);
     }
 }

@@ -3,22 +3,27 @@ using Inn.Base.Common.Spec;
 using Inn.Network.API.Definitions.Spec.Battle.Stage;
 
 /// <summary>
-/// The scenario dungeon stages (SharedConstants.SpecName_StageSpec_Scenario).
+/// The scenario dungeon's stages of the spec table, by unique name.
 /// </summary>
 public class ScenarioDungeonStageSpecManager
 {
-    private List<ScenarioDungeonStageSpec> specs;
+    private Dictionary<string, ScenarioDungeonStageSpec> specs = new Dictionary<string, ScenarioDungeonStageSpec>();
 
     public ScenarioDungeonStageSpecManager(ISpecLoader<ScenarioDungeonStageSpec> specLoader)
     {
-        this.specs = specLoader.GetAllSpecList();
+        foreach (ScenarioDungeonStageSpec spec in specLoader.GetAllSpecList())
+        {
+            specs[spec.UniqueName] = spec;
+        }
     }
 
     /// <summary>
-    /// The stage of that unique name, or null.
+    /// Null for a name the table lacks.
     /// </summary>
-    public StageSpec FindByName(string uniqueName)
+    public ScenarioDungeonStageSpec FindByName(string uniqueName)
     {
-        return this.specs.Find(spec => spec.UniqueName == uniqueName);
+        ScenarioDungeonStageSpec spec;
+        specs.TryGetValue(uniqueName, out spec);
+        return spec;
     }
 }

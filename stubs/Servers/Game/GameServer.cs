@@ -71,6 +71,8 @@ namespace Servers.Game
 			GameRoomRoutes.Register(this);
 			MercenaryBrokerRoutes.Register(this);
 			AdventRoutes.Register(this);
+			EventQuestRoutes.Register(this);
+			DailyReceiptRoutes.Register(this);
 		}
 
 		protected override Task Handle(HttpListenerContext context, string body)
