@@ -38,6 +38,14 @@ public class ConstStringDataSpecManager
     }
 
     /// <summary>
+    /// The text in the game's language.
+    /// </summary>
+    public string FindByName(string name)
+    {
+        return GetValue(name, GameInstance.Instance.Language);
+    }
+
+    /// <summary>
     /// Sets each ConstString field that the table names to its text in that language.
     /// </summary>
     public void FillConstString(LanguageType language)

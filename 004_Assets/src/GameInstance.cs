@@ -18,6 +18,10 @@ public class GameInstance : MonoBehaviour
 {
     public static GameInstance Instance { get; private set; }
 
+    // The language tables have no name in SharedConstants.
+    private const string ItemNameLangSpecName = "ItemNameLang_Data";
+    private const string GuildReinforceLangSpecName = "GuildReinforceLang_Data";
+
     public ClientSettings Settings { get; private set; }
     public InnAPI Network { get; private set; }
     public Chat Chat { get; private set; }
@@ -30,6 +34,8 @@ public class GameInstance : MonoBehaviour
     public SwearFilter SwearFilter { get; private set; }
     public HeroSpecManager HeroSpec { get; private set; }
     public ItemGenSpecManager ItemGenSpec { get; private set; }
+    public ItemNameLangSpecManager ItemNameLangSpec { get; private set; }
+    public ConstStringDataSpecManager GuildReinforceLang { get; private set; }
     public TextureResourceAllocationPendingList TextureResourceAllocationPendingList = new TextureResourceAllocationPendingList();
 
     public string LocalAccountAccessTokenSavePath
@@ -59,6 +65,8 @@ public class GameInstance : MonoBehaviour
         this.SwearFilter = new SwearFilter(new SpecLoader<SwearWordSpec>(SharedConstants.SpecName_SwearWordSpec));
         this.HeroSpec = new HeroSpecManager(new SpecLoader<HeroSpec>(SharedConstants.SpecName_HeroSpec));
         this.ItemGenSpec = new ItemGenSpecManager(new SpecLoader<ItemGenBaseSpec>(SharedConstants.SpecName_ItemGenSpec_BaseItem));
+        this.ItemNameLangSpec = new ItemNameLangSpecManager(new SpecLoader<ConstStringDataSpec>(ItemNameLangSpecName));
+        this.GuildReinforceLang = new ConstStringDataSpecManager(new SpecLoader<ConstStringDataSpec>(GuildReinforceLangSpecName));
 
         // The game's RawClient puts the server's address before each path itself.
         WebClient webClient = this.gameObject.AddComponent<WebClient>();

@@ -11,6 +11,7 @@ public class HeroData
     public int ReinforceLevel;
     public long OwnerPartyID;
     public int ExplorationPoint;
+    public HeroActor Actor;
 
     public HeroData(HeroInfo heroInfo)
     {

@@ -157,7 +157,7 @@ public class InventoryHeroIconHandler : MonoBehaviour
 			if (AccumLabel != null) 
 			{
 				AccumLabel.text = string.Empty;
-				if (heroData.ReinforceLevel.Level > 0)
+				if (heroData.ReinforceLevel > 0)
 					AccumLabel.text = string.Format("+{0}", heroData.ReinforceLevel);
 			}
 			DebugIdLabel.text = heroData.InstanceID.ToString();

@@ -8,6 +8,7 @@ public class MainUiConnector : MonoBehaviour
     public static MainUiConnector Instance { get; private set; }
 
     public UiWindowStack WindowStack;
+    public MainSceneCameraDragHandler CameraDragHandler;
 
     private void Awake()
     {

@@ -57,13 +57,13 @@ public class UISelectBoxListItem : MonoBehaviour
                 IconHolder.Icon.OtherItemIconControl.UpdateFromGem(cost);
                 TextLabel.text = string.Format(ConstString.UI_SelectUseGems, cost);
                 break;
-            case Inn.Network.API.Definitions.Types.CostType.GoldPiece:
+            case Inn.Network.API.Definitions.Types.CostType.Gold:
                 IconHolder.IconType = HandlerType.Gold;
                 IconHolder.Icon.SetClickHandlerType(StandardIconClickHandler.NoClick);
                 IconHolder.Icon.OtherItemIconControl.UpdateFromGold(cost);
                 TextLabel.text = string.Format(ConstString.UI_SelectUseGold, cost);
                 break;
-            case Inn.Network.API.Definitions.Types.CostType.FriendPoint:
+            case Inn.Network.API.Definitions.Types.CostType.FriendshipPoint:
                 IconHolder.IconType = HandlerType.FriendshipPoint;
                 IconHolder.Icon.SetClickHandlerType(StandardIconClickHandler.NoClick);
                 IconHolder.Icon.OtherItemIconControl.UpdateFromFriendshipPoint(cost);

@@ -1,15 +1,13 @@
-using DG.Tweening;
 using Assets._02.Scripts.UI2.Win.WinIventory;
-using Inn.Network.API.Definitions.Item;
+using Inn.Network.API.Definitions.PacketInfo;
 using Inn.Network.API.Definitions.Spec;
 using UnityEngine;
 using Inn.Network.API.Definitions.ItemGen;
-using Module.Log;
 
 public class UiAlchemyAvailableData
 {
     public AlchemySpec Spec;
-    public AlchemyLabor Labor;
+    public AlchemyProductionInfo Labor;
 }
 
 public delegate void UiAlchemyAvailableItemEventDelegate(UiAlchemyAvailableItem available, bool isLongPress);

@@ -79,6 +79,7 @@ namespace Inn.Network.API.Definitions
 			ClearTicket = 2574,
 			Random = 2575,
 			Any,
+			Misc,
 		}
 
 		public enum ItemSourceType
