@@ -14,7 +14,10 @@ namespace UnityEngine.StandIn
 	/// field (or private one with [SerializeField]; not [HideInInspector]) gets a child object named
 	/// after the field, with a component of the field's type, filled the same way in turn. Arrays
 	/// and lists of components start empty; a further line "Field: Name1, Name2" (or
-	/// "Field.SubField: ..." for a field of a child) fills one with children of those names.
+	/// "Field.SubField: ..." for a field of a child) fills one with children of those names. A line
+	/// "Object.Field = Value" sets a plain field (a number, text or enum member, as the inspector
+	/// would) on the first script of the named object under the root that has it ("Field = Value":
+	/// the root's).
 	/// </summary>
 	internal static class Prefab
 	{
@@ -48,6 +51,13 @@ namespace UnityEngine.StandIn
 			Build(root, type, new List<Type>());
 			for (int i = 1; i < lines.Count; ++i)
 			{
+				int equals = lines[i].IndexOf('=');
+				int colon = lines[i].IndexOf(':');
+				if (equals > 0 && (colon < 0 || equals < colon))
+				{
+					SetValue(root, lines[i].Substring(0, equals).Trim(), lines[i].Substring(equals + 1).Trim());
+					continue;
+				}
 				string[] parts = lines[i].Split(new char[] { ':' }, 2);
 				FillList(root.components[1], parts[0].Trim().Split('.'), parts[1].Split(','));
 			}
@@ -166,6 +176,37 @@ namespace UnityEngine.StandIn
 			if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>) && typeof(Object).IsAssignableFrom(type.GetGenericArguments()[0]))
 			{
 				return type.GetGenericArguments()[0];
+			}
+			return null;
+		}
+
+		/// <summary>A placeholder's "Object.Field = Value" line.</summary>
+		static void SetValue(GameObject root, string target, string value)
+		{
+			int dot = target.LastIndexOf('.');
+			GameObject owner = dot < 0 ? root : FindObject(root, target.Substring(0, dot));
+			string fieldName = target.Substring(dot + 1);
+			foreach (Component component in owner.components)
+			{
+				FieldInfo field = component.GetType().GetField(fieldName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+				if (field != null)
+				{
+					field.SetValue(component, Engine.ConvertArgument(value, field.FieldType));
+					return;
+				}
+			}
+			Debug.LogError("Prefab " + root.prefabPath + ": no field " + target);
+		}
+
+		static GameObject FindObject(GameObject parent, string name)
+		{
+			foreach (Transform child in parent.transform.children)
+			{
+				GameObject found = child.gameObject.name == name ? child.gameObject : FindObject(child.gameObject, name);
+				if (found != null)
+				{
+					return found;
+				}
 			}
 			return null;
 		}
