@@ -9,6 +9,11 @@ public class ModuleDungeonHeroSkillButton : MonoBehaviour
     public GameObject PressedEffect;
     public ModuleDungeonHeroSkillButtonStatusController StatusController;
 
+    void Awake()
+    {
+        PressedEffect.SetActive(false);
+    }
+
     public bool HasUsableSkill
     {
         get { return StatusController.IsSkillEnabled; }

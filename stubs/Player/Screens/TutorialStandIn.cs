@@ -9,7 +9,6 @@ namespace Player.Screens
 		static void ShowSkillTap()
 		{
 			TutorialHeroSkillActivator activator = CommonProcedure.CreateInstance<TutorialHeroSkillActivator>("UI2/Tutorial/TutorialHeroSkillActivator");
-			activator.TutorialArrow.Hide();
 			activator.ShowSkillActivator(activator.SkillButton, () => Debug.Log("Tutorial: the skill step is done"));
 		}
 	}
