@@ -76,7 +76,8 @@ public class StandardIconHandler : MonoBehaviour
     }
 
     /// <summary>
-    /// Shows the item's sprite; with showOwnedCount, also how many of it the player has.
+    /// Shows the item's sprite; with showOwnedCount, also how many of it the player has. The parts of
+    /// the icon's type are shown again, as a cleared icon has them hidden.
     /// </summary>
     public void UpdateFrom(ItemGenBaseSpec baseSpec, bool showOwnedCount)
     {
