@@ -25,6 +25,9 @@ public class GameInstance : MonoBehaviour
 
     public static GameInstance Instance { get; private set; }
 
+    // The language tables have no name in SharedConstants.
+    private const string GuildReinforceLangSpecName = "GuildReinforceLang_Data";
+
     public ClientSettings Settings { get; private set; }
     public InnAPI Network { get; private set; }
     public Chat Chat { get; private set; }
@@ -40,6 +43,7 @@ public class GameInstance : MonoBehaviour
     public MercenaryBrokerSpecManager MercenaryBrokerSpec { get; private set; }
     public LangSpecManager MercenaryBrokerLang { get; private set; }
     public MercenaryBrokerManager MercenaryBrokerManager { get; private set; }
+    public LangSpecManager GuildReinforceLang { get; private set; }
     public TextureResourceAllocationPendingList TextureResourceAllocationPendingList = new TextureResourceAllocationPendingList();
     public TextureResourceManager TextureResourceManager = new TextureResourceManager();
     public ExplorationManager ExplorationManager = new ExplorationManager();
@@ -139,6 +143,7 @@ public class GameInstance : MonoBehaviour
         this.StageNameScenarioLangSpec = new LangSpecManager(new SpecLoader<ConstStringDataSpec>("LangSpec_StageNameScenario"));
         this.ScenarioDungeonStageSpec = new ScenarioDungeonStageSpecManager(new SpecLoader<ScenarioDungeonStageSpec>(SharedConstants.SpecName_StageSpec_Scenario));
         this.AtlasSpec = new AtlasAssetSpecManager(new SpecLoader<AtlasAssetSpec>(SharedConstants.SpecName_AtlasAssetSpec_Data));
+        this.GuildReinforceLang = new LangSpecManager(new SpecLoader<ConstStringDataSpec>(GuildReinforceLangSpecName));
 
         // The game's RawClient puts the server's address before each path itself.
         WebClient webClient = this.gameObject.AddComponent<WebClient>();

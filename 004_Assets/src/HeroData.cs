@@ -19,6 +19,7 @@ public class HeroData
     /// The game machine the hero plays on; null while the hero plays on none.
     /// </summary>
     public GameMachine UsingGameMachine { get; private set; }
+    public HeroActor Actor;
 
     public HeroData(HeroInfo heroInfo)
     {

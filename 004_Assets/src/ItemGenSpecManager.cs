@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Inn.Base.Common.Spec;
 using Inn.Network.API.Definitions.ItemGen;
+using Inn.Network.API.Definitions.Types;
 
 /// <summary>
 /// The base items by index, and items made from them.
@@ -43,5 +44,13 @@ public class ItemGenSpecManager
     public ItemInstance CreateMiscItem(int baseItemIndex, int count)
     {
         return new ItemInstance(FindBaseSpec(baseItemIndex), count);
+    }
+
+    /// <summary>
+    /// The first base item of that sub category and rarity, or null.
+    /// </summary>
+    public ItemGenBaseSpec FindBaseSpec(ItemSubCategory subCategory, Rarity rarity)
+    {
+        return this.baseSpecs.Find(spec => spec.ItemSubCategory == subCategory && spec.Rarity == rarity);
     }
 }

@@ -9,6 +9,7 @@ public class MainUiConnector : MonoBehaviour
 
     public UiWindowStack WindowStack;
     public LoadingScreen LoadingScreen;
+    public MainSceneCameraDragHandler CameraDragHandler;
 
     private void Awake()
     {

@@ -1,15 +1,24 @@
 using UnityEngine;
 
 /// <summary>
-/// The check mark of a chosen icon.
+/// The check mark of a standard icon; it starts unchecked.
 /// </summary>
 public class StandardIconCheckControl : MonoBehaviour
 {
-    public bool IsChecked { get; private set; }
+    public GameObject CheckMark;
+
+    public bool IsChecked
+    {
+        get { return CheckMark.activeSelf; }
+    }
+
+    void Awake()
+    {
+        CheckMark.SetActive(false);
+    }
 
     public void SetChecked(bool isChecked)
     {
-        IsChecked = isChecked;
-        gameObject.SetActive(isChecked);
+        CheckMark.SetActive(isChecked);
     }
 }

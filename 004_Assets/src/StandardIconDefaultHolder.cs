@@ -1,9 +1,21 @@
 using UnityEngine;
 
 /// <summary>
-/// The place of a standard icon in a screen.
+/// Holds one standard icon placed in a prefab; setting IconType sets what the icon shows.
 /// </summary>
 public class StandardIconDefaultHolder : MonoBehaviour
 {
     public StandardIconHandler Icon;
+
+    private HandlerType iconType;
+
+    public HandlerType IconType
+    {
+        get { return iconType; }
+        set
+        {
+            iconType = value;
+            Icon.SetIconType(value);
+        }
+    }
 }

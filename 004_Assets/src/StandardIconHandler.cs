@@ -3,47 +3,104 @@ using Inn.Network.API.Definitions.ItemGen;
 using UnityEngine;
 
 /// <summary>
-/// The square icon of an item or a hero. A tap calls the click handler with false, a press held
-/// LongPressSeconds or longer with true.
+/// The square icon the screens show for a hero, an item or an amount: a background frame, the
+/// sprite with a level or count, or the gem/gold/friendship point part, a check mark and a fader.
+/// A tap calls the click handler with false, a press held LongPressSeconds or longer with true.
 /// </summary>
 public class StandardIconHandler : MonoBehaviour
 {
-    private const string BaseBackgroundSpriteName = "ui_icon_base_bg";
+    public const string PrefabPath = "UI2/Common/StandardIcon";
+    private const string BaseBackgroundSpriteName = "Icon_Blank";
     private const float LongPressSeconds = 0.5f;
 
+    public UISprite BackgroundSprite;
     public UISprite IconSprite;
     public UILabel InfoLabel;
+    public UILabel CountLabel;
     public StandardIconFader Fader;
     public StandardIconCheckControl CheckControl;
     public MiscItemIconControl MiscItemIconControl;
+    public OtherItemIconControl OtherItemIconControl;
+    public ClickOnDragViewHandler ButtonClickHandler;
+
+    private HandlerType iconType;
+    private bool isNoClick;
+    private Action<StandardIconHandler, bool> clickHandler;
+    private float pressedTime;
+    private bool isLongPress;
+
+    public bool IsButtonColorActive { get; private set; }
 
     /// <summary>
     /// The item shown, or null when the icon shows a hero or nothing.
     /// </summary>
     public ItemInstance TargetItemData { get; private set; }
 
-    private Action<StandardIconHandler, bool> clickHandler;
-    private float pressedTime;
-    private bool isLongPress;
+    /// <summary>
+    /// A new icon from its prefab, placed under parent.
+    /// </summary>
+    public static StandardIconHandler CreateIconObjectUnder(GameObject parent)
+    {
+        StandardIconHandler icon = CommonProcedure.CreateInstance<StandardIconHandler>(PrefabPath);
+        CommonProcedure.SetParent(parent, icon.gameObject);
+        return icon;
+    }
 
     private void Awake()
     {
+        IsButtonColorActive = true;
         Fader.Hide();
         CheckControl.SetChecked(false);
+        ButtonClickHandler.OnClickedEvent += OnButtonClicked;
+    }
+
+    private void OnButtonClicked(GameObject button, bool isLongPress)
+    {
+        if (!isNoClick && clickHandler != null)
+        {
+            clickHandler(this, isLongPress);
+        }
     }
 
     /// <summary>
-    /// Hides the picture and the labels, so the slot shows nothing.
+    /// An item shows its own sprite and count; the other types show the amount part instead.
+    /// </summary>
+    public void SetIconType(HandlerType type)
+    {
+        iconType = type;
+        IconSprite.gameObject.SetActive(type == HandlerType.Consumable);
+        CountLabel.gameObject.SetActive(type == HandlerType.Consumable);
+        OtherItemIconControl.gameObject.SetActive(type != HandlerType.Consumable);
+    }
+
+    public void SetClickHandlerType(StandardIconClickHandler type)
+    {
+        isNoClick = type == StandardIconClickHandler.NoClick;
+    }
+
+    /// <summary>
+    /// Null: taps do nothing.
+    /// </summary>
+    public void SetClickHandler(Action<StandardIconHandler, bool> handler)
+    {
+        clickHandler = handler;
+    }
+
+    /// <summary>
+    /// Leaves only the background frame shown.
     /// </summary>
     public void HideAllContentsToMakeInvisibleIcon()
     {
         ShowContents(false);
+        OtherItemIconControl.gameObject.SetActive(false);
+        CheckControl.SetChecked(false);
     }
 
     private void ShowContents(bool show)
     {
         IconSprite.gameObject.SetActive(show);
         InfoLabel.gameObject.SetActive(show);
+        CountLabel.gameObject.SetActive(show);
         MiscItemIconControl.gameObject.SetActive(show);
     }
 
@@ -51,8 +108,12 @@ public class StandardIconHandler : MonoBehaviour
     {
         ShowContents(true);
         TargetItemData = null;
+        BackgroundSprite.gameObject.SetActive(true);
+        BackgroundSprite.spriteName = BaseBackgroundSpriteName;
         IconSprite.spriteName = BaseBackgroundSpriteName;
         InfoLabel.text = string.Empty;
+        CountLabel.text = string.Empty;
+        CheckControl.SetChecked(false);
         Fader.Hide();
     }
 
@@ -69,9 +130,6 @@ public class StandardIconHandler : MonoBehaviour
     }
 
     /// <summary>
-    /// The item's icon and how many.
-    /// </summary>
-    /// <summary>
     /// The item's picture with an empty count.
     /// </summary>
     public void UpdateFrom(ItemGenBaseSpec spec)
@@ -81,6 +139,21 @@ public class StandardIconHandler : MonoBehaviour
         MiscItemIconControl.CountLabel.text = string.Empty;
     }
 
+    /// <summary>
+    /// The item's picture; with showOwnedCount, also how many of it the player has.
+    /// </summary>
+    public void UpdateFrom(ItemGenBaseSpec spec, bool showOwnedCount)
+    {
+        UpdateFrom(spec);
+        SetIconType(iconType);
+        CountLabel.text = showOwnedCount
+            ? GameInstance.Instance.PlayerData.InventoryData.GetMiscItemTotalCount(spec.UniqueIndex).ToString()
+            : string.Empty;
+    }
+
+    /// <summary>
+    /// The item's icon and how many.
+    /// </summary>
     public void UpdateFrom(ItemGenBaseSpec spec, int count)
     {
         ShowContents(true);
@@ -90,12 +163,16 @@ public class StandardIconHandler : MonoBehaviour
         Fader.Hide();
     }
 
-    /// <summary>
-    /// Null: taps do nothing.
-    /// </summary>
-    public void SetClickHandler(Action<StandardIconHandler, bool> handler)
+    public void SetButtonColorForActive()
     {
-        clickHandler = handler;
+        IsButtonColorActive = true;
+        IconSprite.color = Color.white;
+    }
+
+    public void SetButtonColorForUnactive()
+    {
+        IsButtonColorActive = false;
+        IconSprite.color = Color.gray;
     }
 
     private void OnPress(bool isPressed)
@@ -112,10 +189,7 @@ public class StandardIconHandler : MonoBehaviour
 
     private void OnClick()
     {
-        if (clickHandler != null)
-        {
-            clickHandler(this, isLongPress);
-        }
+        OnButtonClicked(gameObject, isLongPress);
         isLongPress = false;
     }
 }

@@ -198,23 +198,52 @@ namespace UnityEngine.StandIn
 			return null;
 		}
 
-		/// <summary>A placeholder's "Field = PREFABPATH" line: the field holds that prefab (loaded as an asset); "Field = VALUE" for a field of another type.</summary>
+		/// <summary>
+		/// A placeholder's "Field = PREFABPATH" line: the field holds that prefab (loaded as an asset);
+		/// "Field = VALUE" for a field of another type. "Object.Field = VALUE", where the root has no
+		/// field of that name, sets the field on the script of the child object so named.
+		/// </summary>
 		static void SetReference(Component owner, string[] fieldPath, string prefabPath)
 		{
 			object current = owner;
 			for (int i = 0; i < fieldPath.Length - 1; ++i)
 			{
-				current = current is IList list ? list[int.Parse(fieldPath[i])] : current.GetType().GetField(fieldPath[i], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(current);
+				FieldInfo step = current is IList ? null : current.GetType().GetField(fieldPath[i], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+				if (current is IList list)
+				{
+					current = list[int.Parse(fieldPath[i])];
+				}
+				else if (step != null)
+				{
+					current = step.GetValue(current);
+				}
+				else
+				{
+					current = FindObject(owner.gameObject, fieldPath[i]).components.Find(component => component.GetType().GetField(fieldPath[fieldPath.Length - 1]) != null);
+				}
 			}
 			FieldInfo field = current.GetType().GetField(fieldPath[fieldPath.Length - 1], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 			if (field.FieldType != typeof(GameObject))
 			{
-				field.SetValue(current, Convert.ChangeType(prefabPath, field.FieldType, System.Globalization.CultureInfo.InvariantCulture));
+				field.SetValue(current, Engine.ConvertArgument(prefabPath, field.FieldType));
 				return;
 			}
 			// The field's empty child, made for it when the object was built, is dropped.
 			((GameObject)field.GetValue(current)).transform.parent = null;
 			field.SetValue(current, Resources.Load(prefabPath));
+		}
+
+		static GameObject FindObject(GameObject parent, string name)
+		{
+			foreach (Transform child in parent.transform.children)
+			{
+				GameObject found = child.gameObject.name == name ? child.gameObject : FindObject(child.gameObject, name);
+				if (found != null)
+				{
+					return found;
+				}
+			}
+			return null;
 		}
 
 		/// <summary>A placeholder's "Field: Name1, Name2" line: children of those names fill the array or list.</summary>

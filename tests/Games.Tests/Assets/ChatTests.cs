@@ -182,8 +182,8 @@ namespace Games.Tests.Assets
 
 				SendChatMessageOverGrade5.TrySendChatMessageOver5GradeHero(new HeroInfo { UniqueName = "Hero_Mage" }, false);
 				SendChatMessageOverGrade5.TrySendChatMessageOver5GradeHero(new HeroInfo { UniqueName = "Hero_Paladin" }, false);
-				SendChatMessageOverGrade5.TrySendChatMessageOver5GradeEquip(new ItemInstance { BaseItemIndex = 300002, Options = new int[0], OptionValues = new float[0] }, true);
-				SendChatMessageOverGrade5.TrySendChatMessageOver5GradeEquip(new ItemInstance { BaseItemIndex = 300001, Options = new[] { 7 }, OptionValues = new[] { 2f }, InnerGrade = ItemInnerGrade.Grade2 }, true);
+				SendChatMessageOverGrade5.TrySendChatMessageOver5GradeEquip(new ItemInstance { BaseItemIndex = 400002, Options = new int[0], OptionValues = new float[0] }, true);
+				SendChatMessageOverGrade5.TrySendChatMessageOver5GradeEquip(new ItemInstance { BaseItemIndex = 400001, Options = new[] { 7 }, OptionValues = new[] { 2f }, InnerGrade = ItemInnerGrade.Grade2 }, true);
 				Submit(window, "after");
 				harness.RunUntil(() => Lines(window).Length > 0);
 				Assert.Equal(new[] { Own("after") }, Lines(window));
@@ -194,7 +194,7 @@ namespace Games.Tests.Assets
 				Assert.Equal(new[]
 				{
 					Own("Got the 5-star hero Hero_Paladin from the cash_shop!"),
-					Own("Got a 5-star item 300001 (grade 2) from the honor_shop!"),
+					Own("Got a 5-star item 400001 (grade 2) from the honor_shop!"),
 					Own("after"),
 				}, Lines(window));
 			}
