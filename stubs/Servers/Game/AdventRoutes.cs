@@ -18,8 +18,7 @@ namespace Servers.Game
 		public static void Register(GameServer server)
 		{
 			List<AdventDungeonStageSpec> stageSpecs;
-			using (var reader = new StreamReader(typeof(GameServer).Assembly.GetManifestResourceStream("AdventSpec_DungeonStage.json")))
-				stageSpecs = JsonSerializer.Deserialize<List<AdventDungeonStageSpec>>(reader.ReadToEnd());
+			stageSpecs = GameServer.Embedded<List<AdventDungeonStageSpec>>("AdventSpec_DungeonStage.json");
 			// The stage each party entered, by party id.
 			var enteredStages = new Dictionary<long, string>();
 
@@ -27,7 +26,7 @@ namespace Servers.Game
 			// then belong to the new party.
 			server.Handlers["/adventdungeon/enter"] = (session, content) =>
 			{
-				var request = JsonSerializer.Deserialize<AdventDungeonEnterInfo>(content.ToString());
+				var request = GameServer.Read<AdventDungeonEnterInfo>(content);
 				AccountInfo account = session.Account;
 				AdventDungeonStageSpec stage = stageSpecs.FirstOrDefault(s => s.UniqueName == request.TargetStageSpec)
 					?? throw new GameServerException(ServerFailureType.AdventDungeon_NotOpenedDungeon);
@@ -62,7 +61,7 @@ namespace Servers.Game
 			// One quest at a time, and a cleared quest is not started again.
 			server.Handlers["/adventquest/start"] = (session, content) =>
 			{
-				var request = JsonSerializer.Deserialize<StartAdventQuestInfo>(content.ToString());
+				var request = GameServer.Read<StartAdventQuestInfo>(content);
 				AdventQuestInfo quests = session.Account.AdventQuestInfo ??= new AdventQuestInfo { ClearedQuests = new List<int>() };
 				if (quests.CurrentQuest != null && quests.CurrentQuest.CurrentQuestIndex >= 1)
 					throw new GameServerException(ServerFailureType.AlreadyStarted);

@@ -23,8 +23,8 @@ namespace Servers.Game
 		{
 			server.Handlers["/account/takedailyreceiptproduct"] = (session, content) =>
 			{
-				AccountInfo account = session?.Account ?? throw new GameServerException(ServerFailureType.SessionExpired);
-				int productIndex = JsonSerializer.Deserialize<TakeDailyReceiptProductRequestInfo>(content.ToString()).ProductIndex;
+				AccountInfo account = GameServer.AccountOf(session);
+				int productIndex = GameServer.Read<TakeDailyReceiptProductRequestInfo>(content).ProductIndex;
 				UTCDateTime now = UTCDateTime.Now;
 				DailyReceiptProductServiceInfo service;
 				if (!account.DailyReceiptProductServices.TryGetValue(productIndex, out service) || service.ServiceEndTime <= now)

@@ -30,7 +30,7 @@ namespace Servers.Game
 
 			server.Handlers["/datatransfer/issuecode"] = (session, content) =>
 			{
-				AccountInfo account = session?.Account ?? throw new GameServerException(ServerFailureType.SessionExpired);
+				AccountInfo account = GameServer.AccountOf(session);
 				foreach (string earlier in codes.Where(c => c.Value.Account == account).Select(c => c.Key).ToList())
 					codes.Remove(earlier);
 				string code;
@@ -48,7 +48,7 @@ namespace Servers.Game
 			};
 			server.Handlers["/datatransfer/transfer"] = (session, content) =>
 			{
-				var request = JsonSerializer.Deserialize<DataTransferRequestInfo>(content.ToString());
+				var request = GameServer.Read<DataTransferRequestInfo>(content);
 				(AccountInfo Account, UTCDateTime ExpiryDate) issued;
 				if (!codes.TryGetValue(request.Code, out issued))
 					throw new GameServerException(ServerFailureType.DataTransfer_Code_Not_Exist);

@@ -24,16 +24,15 @@ namespace Servers.Game
 		{
 			long lastInstanceID = 0;
 			Dictionary<int, EventQuestSpec> specs;
-			using (var reader = new StreamReader(typeof(EventQuestRoutes).Assembly.GetManifestResourceStream("PubRequestSpec_Event.json")))
-				specs = JsonSerializer.Deserialize<List<EventQuestSpec>>(reader.ReadToEnd()).ToDictionary(spec => spec.Id);
+			specs = GameServer.Embedded<List<EventQuestSpec>>("PubRequestSpec_Event.json").ToDictionary(spec => spec.Id);
 
 			server.Handlers["/eventquest/start"] = (session, content) =>
 			{
-				AccountInfo account = Account(session);
+				AccountInfo account = GameServer.AccountOf(session);
 				if (!EventOpen(account))
 					throw new GameServerException(ServerFailureType.EventQuestNotOpened);
 				EventQuestInfo quest = account.EventQuestInfo;
-				quest.CurrentQuestIndex = Read<StartEventQuestInfo>(content).QuestIndex;
+				quest.CurrentQuestIndex = GameServer.Read<StartEventQuestInfo>(content).QuestIndex;
 				quest.CurrentInstanceID = ++lastInstanceID;
 				quest.CurrentProgress = 0;
 				return new StartEventQuestResultInfo { InstanceID = quest.CurrentInstanceID };
@@ -45,7 +44,7 @@ namespace Servers.Game
 			};
 			server.Handlers["/eventquest/complete"] = (session, content) =>
 			{
-				EventQuestInfo quest = Running(session, Read<ClearEventQuestInfo>(content).InstanceID);
+				EventQuestInfo quest = Running(session, GameServer.Read<ClearEventQuestInfo>(content).InstanceID);
 				quest.ClearedQuests.Add(quest.CurrentQuestIndex);
 				quest.CurrentQuestIndex = specs[quest.CurrentQuestIndex].NextQuestId;
 				End(quest);
@@ -53,33 +52,28 @@ namespace Servers.Game
 			};
 			server.Handlers["/eventquest/cancel"] = (session, content) =>
 			{
-				End(Running(session, Read<ClearEventQuestInfo>(content).InstanceID));
+				End(Running(session, GameServer.Read<ClearEventQuestInfo>(content).InstanceID));
 				return new ClearEventQuestResultInfo();
 			};
 			server.Handlers["/eventquest/fail"] = (session, content) =>
 			{
-				End(Running(session, Read<ClearEventQuestInfo>(content).InstanceID));
+				End(Running(session, GameServer.Read<ClearEventQuestInfo>(content).InstanceID));
 				return null;
 			};
 			server.Handlers["/eventquest/getdialogstatus"] = (session, content) =>
-				new EventQuestDialogStatusInfo { DialogStatus = Account(session).EventQuestInfo.DialogShown };
+				new EventQuestDialogStatusInfo { DialogStatus = GameServer.AccountOf(session).EventQuestInfo.DialogShown };
 			server.Handlers["/eventquest/updatedialogstatus"] = (session, content) =>
 			{
-				EventQuestInfo quest = Account(session).EventQuestInfo;
-				quest.DialogShown = Read<EventQuestDialogStatusInfo>(content).DialogStatus;
+				EventQuestInfo quest = GameServer.AccountOf(session).EventQuestInfo;
+				quest.DialogShown = GameServer.Read<EventQuestDialogStatusInfo>(content).DialogStatus;
 				return new EventQuestDialogStatusInfo { DialogStatus = quest.DialogShown };
 			};
 			server.Handlers["/eventquest/cleardialogstatus"] = (session, content) =>
 			{
-				EventQuestInfo quest = Account(session).EventQuestInfo;
+				EventQuestInfo quest = GameServer.AccountOf(session).EventQuestInfo;
 				quest.DialogShown = new bool[5];
 				return new EventQuestDialogStatusInfo { DialogStatus = quest.DialogShown };
 			};
-		}
-
-		static AccountInfo Account(GameSession session)
-		{
-			return session?.Account ?? throw new GameServerException(ServerFailureType.SessionExpired);
 		}
 
 		static bool EventOpen(AccountInfo account)
@@ -91,7 +85,7 @@ namespace Servers.Game
 		/// <summary>The account's quest, when the instance is the one running.</summary>
 		static EventQuestInfo Running(GameSession session, long instanceID)
 		{
-			EventQuestInfo quest = Account(session).EventQuestInfo;
+			EventQuestInfo quest = GameServer.AccountOf(session).EventQuestInfo;
 			if (instanceID == 0 || quest.CurrentInstanceID != instanceID)
 				throw new GameServerException(ServerFailureType.EventQuestNotStarted);
 			return quest;
@@ -103,9 +97,5 @@ namespace Servers.Game
 			quest.CurrentProgress = 0;
 		}
 
-		static T Read<T>(JToken content)
-		{
-			return JsonSerializer.Deserialize<T>(content.ToString());
-		}
 	}
 }

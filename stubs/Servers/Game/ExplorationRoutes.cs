@@ -26,19 +26,19 @@ namespace Servers.Game
 		const int MaxPartyMemberCount = 5;
 		const int TutorialExplorationPoint = 9;
 
-		static readonly Dictionary<int, ExplorationSpec> specs = Load<ExplorationSpec>("ExplorationSpec_Data.json").ToDictionary(spec => spec.UniqueIndex);
-		static readonly Dictionary<int, ItemDropSetSpec> dropSets = Load<ItemDropSetSpec>("DropSetSpec_Data.json").ToDictionary(spec => spec.id);
+		static readonly Dictionary<int, ExplorationSpec> specs = GameServer.Embedded<List<ExplorationSpec>>("ExplorationSpec_Data.json").ToDictionary(spec => spec.UniqueIndex);
+		static readonly Dictionary<int, ItemDropSetSpec> dropSets = GameServer.Embedded<List<ItemDropSetSpec>>("DropSetSpec_Data.json").ToDictionary(spec => spec.id);
 		static readonly Random random = new Random();
 		static long lastInstanceId;
 
 		public static void Register(GameServer server)
 		{
-			server.Handlers["/exploration/start"] = (session, content) => Start(AccountOf(session), Read<StartExplorationRequestInfo>(content));
-			server.Handlers["/exploration/finish"] = (session, content) => Finish(AccountOf(session), Read<FinishExplorationRequestInfo>(content));
+			server.Handlers["/exploration/start"] = (session, content) => Start(GameServer.AccountOf(session), GameServer.Read<StartExplorationRequestInfo>(content));
+			server.Handlers["/exploration/finish"] = (session, content) => Finish(GameServer.AccountOf(session), GameServer.Read<FinishExplorationRequestInfo>(content));
 			server.Handlers["/exploration/cancel"] = (session, content) =>
 			{
-				AccountInfo account = AccountOf(session);
-				ExplorationInfo exploration = Running(account, Read<CancelExplorationRequestInfo>(content).ExplorationId);
+				AccountInfo account = GameServer.AccountOf(session);
+				ExplorationInfo exploration = Running(account, GameServer.Read<CancelExplorationRequestInfo>(content).ExplorationId);
 				Free(account, exploration);
 				return null;
 			};
@@ -158,20 +158,5 @@ namespace Servers.Game
 				?? throw new GameServerException(ServerFailureType.NoExplorationInfo);
 		}
 
-		static AccountInfo AccountOf(GameSession session)
-		{
-			return session?.Account ?? throw new GameServerException(ServerFailureType.SessionExpired);
-		}
-
-		static T Read<T>(JToken content)
-		{
-			return JsonSerializer.Deserialize<T>(content.ToString());
-		}
-
-		static List<T> Load<T>(string resource)
-		{
-			using (var reader = new StreamReader(typeof(ExplorationRoutes).Assembly.GetManifestResourceStream(resource)))
-				return JsonSerializer.Deserialize<List<T>>(reader.ReadToEnd());
-		}
 	}
 }

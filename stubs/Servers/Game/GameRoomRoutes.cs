@@ -19,14 +19,14 @@ namespace Servers.Game
 	/// </summary>
 	static class GameRoomRoutes
 	{
-		static readonly ArcadeGuestSpec[] guests = Spec<ArcadeGuestSpec>("ArcadeSpec_Guest.json");
-		static readonly ArcadeGuestConditionSpec[] conditions = Spec<ArcadeGuestConditionSpec>("ArcadeSpec_GuestCondition.json");
+		static readonly ArcadeGuestSpec[] guests = GameServer.Embedded<ArcadeGuestSpec[]>("ArcadeSpec_Guest.json");
+		static readonly ArcadeGuestConditionSpec[] conditions = GameServer.Embedded<ArcadeGuestConditionSpec[]>("ArcadeSpec_GuestCondition.json");
 
 		public static void Register(GameServer server)
 		{
 			server.Handlers["/gameroom/usegamemachine"] = (session, content) =>
 			{
-				var request = Read<GameMachineRequestInfo>(content);
+				var request = GameServer.Read<GameMachineRequestInfo>(content);
 				AccountInfo account = session.Account;
 				int index = request.GameMachineIndex;
 				int gameRoomLevel = account.LevelInventory.Values.First(l => l.SpecName == "GameRoom_01").Level;
@@ -50,13 +50,13 @@ namespace Servers.Game
 			};
 			server.Handlers["/gameroom/cancelusing"] = (session, content) =>
 			{
-				if (!session.Account.GameMachineInfo.Remove(Read<CancelUsingGameMachineRequestInfo>(content).GameMachineIndex))
+				if (!session.Account.GameMachineInfo.Remove(GameServer.Read<CancelUsingGameMachineRequestInfo>(content).GameMachineIndex))
 					throw new GameServerException(ServerFailureType.GameRoom_Guest_NotUsingGameMachine);
 				return null;
 			};
 			server.Handlers["/gameroom/completeusing"] = (session, content) =>
 			{
-				var request = Read<CompleteUsingGameMachineRequestInfo>(content);
+				var request = GameServer.Read<CompleteUsingGameMachineRequestInfo>(content);
 				AccountInfo account = session.Account;
 				int index = request.GameMachineIndex;
 				UsingGameMachineInfo info;
@@ -96,15 +96,5 @@ namespace Servers.Game
 			return index;
 		}
 
-		static T Read<T>(JToken content)
-		{
-			return JsonSerializer.Deserialize<T>(content.ToString());
-		}
-
-		static T[] Spec<T>(string name)
-		{
-			using (var reader = new StreamReader(typeof(GameRoomRoutes).Assembly.GetManifestResourceStream(name)))
-				return JsonSerializer.Deserialize<T[]>(reader.ReadToEnd());
-		}
 	}
 }

@@ -63,7 +63,7 @@ namespace Servers.Game
 				sessions.Add(created);
 				return new AuthLoginToClient { AccountID = account.accountId, SessionIndex = created.SessionIndex, apikey = created.ApiKey, apikey_timestamp = UTCDateTime.Now };
 			};
-			Handlers["/account/retrieve"] = (session, content) => session?.Account ?? throw new GameServerException(ServerFailureType.SessionExpired);
+			Handlers["/account/retrieve"] = (session, content) => AccountOf(session);
 			DataTransferRoutes.Register(this);
 			SettingRoutes.Register(this);
 			GuildRoutes.Register(this);
@@ -128,11 +128,24 @@ namespace Servers.Game
 
 		static AccountInfo NewAccount()
 		{
-			using (var reader = new StreamReader(typeof(GameServer).Assembly.GetManifestResourceStream("NewAccount.json")))
-				return JsonSerializer.Deserialize<AccountInfo>(reader.ReadToEnd());
+			return Embedded<AccountInfo>("NewAccount.json");
 		}
 
-		static T Read<T>(JToken content)
+		/// <summary>A JSON file embedded in this program (Servers.csproj: the client's spec tables and NewAccount.json), as T.</summary>
+		internal static T Embedded<T>(string name)
+		{
+			using (var reader = new StreamReader(typeof(GameServer).Assembly.GetManifestResourceStream(name)))
+				return JsonSerializer.Deserialize<T>(reader.ReadToEnd());
+		}
+
+		/// <summary>The session's account; a request without a session has expired.</summary>
+		internal static AccountInfo AccountOf(GameSession session)
+		{
+			return session?.Account ?? throw new GameServerException(ServerFailureType.SessionExpired);
+		}
+
+		/// <summary>A request's content as T.</summary>
+		internal static T Read<T>(JToken content)
 		{
 			return JsonSerializer.Deserialize<T>(content.ToString());
 		}

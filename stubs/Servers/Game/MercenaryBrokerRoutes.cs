@@ -27,12 +27,12 @@ namespace Servers.Game
 
 		public static void Register(GameServer server)
 		{
-			List<MercenaryBrokerSpec> requests = Table<MercenaryBrokerSpec>("MercenaryBrokerSpec_Data.json");
-			List<HeroSpec> heroSpecs = Table<HeroSpec>("HeroSpec_Data.json");
+			List<MercenaryBrokerSpec> requests = GameServer.Embedded<List<MercenaryBrokerSpec>>("MercenaryBrokerSpec_Data.json");
+			List<HeroSpec> heroSpecs = GameServer.Embedded<List<HeroSpec>>("HeroSpec_Data.json");
 
 			server.Handlers["/mercenarybroker/update"] = (session, content) =>
 			{
-				var request = Read<MercenaryBrokerUpdateInfo>(content);
+				var request = GameServer.Read<MercenaryBrokerUpdateInfo>(content);
 				MercenaryBrokerInfo broker = session.Account.MercenaryBroker;
 				if (request.UsedGem == 0 && UTCDateTime.Now < broker.NextUpdateTime)
 					throw new GameServerException(ServerFailureType.MercenaryBroker_WrongGemForUpdate);
@@ -51,7 +51,7 @@ namespace Servers.Game
 			};
 			server.Handlers["/mercenarybroker/trade"] = (session, content) =>
 			{
-				var request = Read<MercenaryTradeRequestInfo>(content);
+				var request = GameServer.Read<MercenaryTradeRequestInfo>(content);
 				AccountInfo account = session.Account;
 				MercenaryBrokerSpec trade = requests.FirstOrDefault(r => r.UniqueID == request.TradeId);
 				bool alwaysOn = trade != null && trade.Condition1 == MercenaryConditionType.All;
@@ -89,15 +89,5 @@ namespace Servers.Game
 			}
 		}
 
-		static List<T> Table<T>(string name)
-		{
-			using (var reader = new StreamReader(typeof(MercenaryBrokerRoutes).Assembly.GetManifestResourceStream(name)))
-				return JsonSerializer.Deserialize<List<T>>(reader.ReadToEnd());
-		}
-
-		static T Read<T>(JToken content)
-		{
-			return JsonSerializer.Deserialize<T>(content.ToString());
-		}
 	}
 }
