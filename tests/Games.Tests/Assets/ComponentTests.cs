@@ -288,5 +288,24 @@ namespace Games.Tests.Assets
 				Assert.Equal((2, false), (done, second.TutorialArrow.gameObject.activeSelf));
 			}
 		}
+
+		[Fact]
+		public void TheSuddenDeathBannerLoadsItsTexturesFromTheBundlesAndShowsAndHidesItsContents()
+		{
+			using (var harness = new GameHarness())
+			{
+				harness.StartGame();
+				var banner = Open<ArenaBattleSuddenDeathUIComponents>("UI2/Arena/ArenaBattleSuddenDeathUI");
+				banner.Init();
+				harness.Frames(0.1);
+				Assert.Equal(("ui_img_pvp_sudden1", "ui_img_pvp_sudden2", "ui_img_pvp_sudden_deco", "ui_img_pvp_sudden_deco"),
+					(banner.TextTextureBase.mainTexture.name, banner.TextTextureGlow.mainTexture.name, banner.DecoL.mainTexture.name, banner.DecoR.mainTexture.name));
+				Assert.Equal("Sudden death: from minute 50 every hit deals 200% damage.", banner.DescriptionLabel.text);
+				banner.Hide();
+				Assert.False(banner.Contents.activeSelf);
+				banner.Show();
+				Assert.True(banner.Contents.activeSelf);
+			}
+		}
 	}
 }

@@ -36,8 +36,9 @@ namespace Games.Tests.Assets
 				harness.StartGame();
 				var received = harness.PatchServer.Received;
 				Assert.Equal(new[] { (ListPath, "bytes=0-5"), (ListPath, null) }, received.Take(2));
-				Assert.Equal(6, received.Skip(2).Count(r => r.Path.EndsWith(".unity3d")));
-				Assert.Equal(8, received.Count);
+				int bundles = harness.PatchServer.Files.Keys.Count(path => path.EndsWith(".unity3d"));
+				Assert.Equal(bundles, received.Skip(2).Count(r => r.Path.EndsWith(".unity3d")));
+				Assert.Equal(2 + bundles, received.Count);
 				Assert.Equal(harness.PatchServer.Files[ListPath], DataFile("patchlist_client_fennerastage.txt"));
 				Assert.Equal(harness.PatchServer.Files[Bundles + "prefab.atlas_common.unity3d"], DataFile("prefab.atlas_common.unity3d"));
 				ResourceManager resourceManager = GameInstance.Instance.ResourceManager;

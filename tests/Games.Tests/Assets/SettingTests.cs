@@ -82,17 +82,17 @@ namespace Games.Tests.Assets
 		}
 
 		[Fact]
-		public void ALanguageChoiceIsStoredAndOnlyAnotherLanguageAsksToRestartIntoIt()
+		public void TheLanguagePopupMarksTheRunningLanguageAndAnotherChoiceIsStoredAndAsksToRestartIntoIt()
 		{
 			using (var harness = new GameHarness())
 			{
 				harness.StartGame();
-				UiLanguageSetting setting = new GameObject("LanguageController").AddComponent<UiLanguageSetting>();
-				setting.TitleLabel = new GameObject("TitleLabel").AddComponent<UILabel>();
-				setting.LanguageSprites = new UISprite[0];
+				UiWinLanguageSettingPopup popup = UiWinLanguageSettingPopup.Create();
+				UiLanguageSetting setting = popup.LanguageController;
 				// Init marks the running language (English): no restart is asked.
-				setting.Init();
-				Assert.Null(Stack.Peek());
+				Assert.Equal(("Settings", "Language", "ui_img_button_divide", "ui_img_button_divide_off"),
+					(popup.TitleLabel.text, setting.TitleLabel.text, setting.LanguageSprites[0].spriteName, setting.LanguageSprites[1].spriteName));
+				Assert.Same(popup, Stack.Peek());
 
 				setting.OnButtonClicked_Korean();
 				Assert.Equal((long)LanguageType.Korean, Holder.GetSettingValue(SettingDataLocalStorage.SettingTypes.Language));
