@@ -12,6 +12,7 @@ public class UiWinLanguageSettingPopup : UiWindow
 	public UILabel TitleLabel;
 	public UiLanguageSetting LanguageController;
 
+	private AccountAPIs accountAPIs;
 
 
 	public static UiWinLanguageSettingPopup Create()
@@ -29,6 +30,8 @@ public class UiWinLanguageSettingPopup : UiWindow
 	//! 초기화
 	public void Init()
 	{
+		accountAPIs = new AccountAPIs();
+
 		TitleLabel.text = ConstString.EnvironmentSetting;
 
 		LanguageController.Init();
