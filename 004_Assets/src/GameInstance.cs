@@ -23,10 +23,10 @@ public class GameInstance : MonoBehaviour
     /// </summary>
     private const string MercenaryBrokerLangSpecName = "MercenaryBrokerLang_Data";
 
-    public static GameInstance Instance { get; private set; }
-
     // The language tables have no name in SharedConstants.
     private const string GuildReinforceLangSpecName = "GuildReinforceLang_Data";
+
+    public static GameInstance Instance { get; private set; }
 
     public ClientSettings Settings { get; private set; }
     public InnAPI Network { get; private set; }

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using Inn.Base.Common.Spec;
 
 /// <summary>
@@ -6,14 +5,11 @@ using Inn.Base.Common.Spec;
 /// </summary>
 public class LangSpecManager
 {
-    private Dictionary<string, ConstStringDataSpec> specs = new Dictionary<string, ConstStringDataSpec>();
+    private ConstStringDataSpecManager texts;
 
     public LangSpecManager(ISpecLoader<ConstStringDataSpec> specLoader)
     {
-        foreach (ConstStringDataSpec spec in specLoader.GetAllSpecList())
-        {
-            specs[spec.Name] = spec;
-        }
+        this.texts = new ConstStringDataSpecManager(specLoader);
     }
 
     /// <summary>
@@ -21,14 +17,11 @@ public class LangSpecManager
     /// </summary>
     public string FindByName(string name)
     {
-        ConstStringDataSpec spec;
-        string text;
-        if (name != null && specs.TryGetValue(name, out spec)
-            && (spec.Text.TryGetValue(GameInstance.Instance.Language, out text) || spec.Text.TryGetValue(Inn.Network.API.Definitions.Types.LanguageType.English, out text)))
+        if (name == null)
         {
-            return text;
+            return null;
         }
-        return name;
+        return this.texts.GetValue(name, GameInstance.Instance.Language) ?? name;
     }
 
     /// <summary>

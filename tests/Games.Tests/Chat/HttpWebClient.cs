@@ -1,4 +1,4 @@
-// Test-owned IWebClient over HttpClient, handed to ChatAPI as the game hands its own web client.
+// Test-owned IWebClient over HttpClient, handed to ChatAPI and InnAPI as the game hands its own web client.
 using System;
 using System.Collections.Generic;
 using System.Linq;

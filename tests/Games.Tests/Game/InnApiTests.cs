@@ -32,7 +32,7 @@ namespace Games.Tests.Game
 
 		public void Dispose() => server.Stop();
 
-		InnAPI Api(int port) => new InnAPI("http://127.0.0.1:" + port, new VersionInfo { MajorVersion = 1 }, new HttpWebClient(),
+		InnAPI Api(int port) => new InnAPI("http://127.0.0.1:" + port, new VersionInfo { MajorVersion = 1 }, new Chat.HttpWebClient(""),
 			f => { lock (failures) failures.Add(f); return onFailure(f); });
 
 		static T Wait<T>(TaskCompletionSource<T> done, string what = "reply")
