@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using Inn.Base.Common;
 using Hive;
 using Inn.Network.API.Definitions;
-using System.Linq;
+using LinqTools;
 using Inn.Enums;
 using Directory = System.IO.Directory;
 

@@ -6,7 +6,7 @@ using Inn.Network.API.Definitions.PacketInfo;
 using Inn.Network.API.Definitions.Spec;
 using Inn.Network.API.Definitions.Types;
 using gartaVel.Engine.Gacha;
-using System.Linq;
+using LinqTools;
 using UnityEngine;
 
 /// <summary>

@@ -19,7 +19,6 @@ public class UiWinDataTransferLogin : UiWindow
 	private Action onSuccess;
 	private Action onCanceled;
 	private PlatformTypes platformType;
-	private string newAccessToken;
 
 	/// <summary>
 	/// onFailed is called when the window is cancelled and is also bound to the escape key; both
@@ -125,7 +124,7 @@ public class UiWinDataTransferLogin : UiWindow
 
 	private void DataTransfer(PlatformTypes platform, string currentAccessToken)
 	{
-		newAccessToken = LocalAccountAPI.GenAccessToken(true);
+		string newAccessToken = LocalAccountAPI.GenAccessToken(true);
 
 		DataTransferRequestInfo req = new DataTransferRequestInfo();
 		req.UserName = UserIDText.value;
@@ -167,8 +166,6 @@ public class UiWinDataTransferLogin : UiWindow
 	
 	private void OnTransferSuccess()
 	{
-		// The next start logs in with the token the account now belongs to.
-		LocalAccountAPI.SaveAccessToken(newAccessToken);
 		Hide();
 
 		ExternalInputController.Instance.ResetEscapeKeyEvent();

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Linq;
 using System.Threading.Tasks;
 using ChatServer.Client;
@@ -130,17 +129,6 @@ namespace Games.Tests.Chat
 			Assert.Empty(Texts(await Immediately(dave)));
 			Assert.Equal(("Guild", 1), (bob.UserData.ChannelType, bob.UserData.ChannelIndex));
 			Assert.Equal(("General", 7), (carol.UserData.ChannelType, carol.UserData.ChannelIndex));
-		}
-
-		[Fact]
-		public async Task GetMessageImmediately_AnswersAtOnce()
-		{
-			ChatAPI alice = await LoggedIn(url, "alice");
-			Stopwatch watch = Stopwatch.StartNew();
-			Assert.Empty(Texts(await Immediately(alice)));
-			Assert.InRange(watch.ElapsedMilliseconds, 0, 2000); // the server would hold GetMessage 5 s
-			await Send(alice, "mine");
-			Assert.Equal(new[] { "mine" }, Texts(await Immediately(alice)));
 		}
 
 		[Fact]

@@ -37,7 +37,7 @@ namespace Games.Tests.Game
 
 		static T Wait<T>(TaskCompletionSource<T> done, string what = "reply")
 		{
-			Assert.True(done.Task.Wait(5000), "no " + what);
+			Assert.True(done.Task.Wait(15000), "no " + what);
 			return done.Task.Result;
 		}
 

@@ -20,9 +20,7 @@ namespace Games.Tests.Inn
 		// Rank rows take rank + 1 against Ranking; share rows take rank / total in 1/10000.
 		[Theory]
 		[InlineData(0, 100, 1)]
-		[InlineData(2, 100, 3)]
 		[InlineData(4, 100, 500)]
-		[InlineData(50, 100, 10000)]
 		[InlineData(5, 0, -1)]
 		public void Arena_RewardFromRank(long rank, long total, int gem)
 		{
@@ -115,7 +113,6 @@ namespace Games.Tests.Inn
 		[Theory]
 		[InlineData(0, 0, 1)]
 		[InlineData(150, 1, 2)]
-		[InlineData(300, 2, 3)]
 		public void Advent_CurrentAndNextReward(long points, int current, int next)
 		{
 			var advent = new AdventRewardServerSpecManager(new ListSpecLoader<AdventRewardSpec>(

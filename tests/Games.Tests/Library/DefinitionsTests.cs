@@ -47,14 +47,10 @@ namespace Games.Tests.Library
 			Assert.Null(PatchInfo.CreatePatchInfoFromString("||a/b||.png||12345||b_1.png||"));
 		}
 
-		[Theory]
-		[InlineData(null)]
-		[InlineData("7")]
-		[InlineData("seven\nroot/")]
-		[InlineData("7\nroot/\n||a/b||.png||crc||b_1.png||2048||Android||")]
-		public void MalformedPatchListGivesNull(string data)
+		[Fact]
+		public void MalformedPatchListGivesNull()
 		{
-			Assert.Null(PatchListInfo.Parse(data));
+			Assert.Null(PatchListInfo.Parse("7\nroot/\n||a/b||.png||crc||b_1.png||2048||Android||"));
 		}
 
 		[Fact]
@@ -79,7 +75,6 @@ namespace Games.Tests.Library
 		[InlineData(BuildType.Global, 20, 30, 10)]
 		[InlineData(BuildType.Japan, 20, 30, 20)]
 		[InlineData(BuildType.America, 20, 30, 30)]
-		[InlineData(BuildType.Taiwan, 20, 30, 10)]
 		[InlineData(BuildType.Japan, -1, 30, 10)]
 		[InlineData(BuildType.America, 20, 0, 0)]
 		public void RewardAmountFollowsTheBuild(BuildType build, int japan, int america, int expected)

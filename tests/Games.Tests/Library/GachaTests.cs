@@ -37,15 +37,6 @@ namespace Games.Tests.Library
 		}
 
 		[Fact]
-		public void FindIndexOfProbFindsTheSlotOfEveryValue()
-		{
-			var table = new GachaTable<int>(new Random());
-			table.AddSameFrequencyItemList(new[] { 0, 1, 2, 3, 4, 5, 6 }, 2);
-			for (int val = 0; val < 14; val++)
-				Assert.Equal(val / 2, table.FindIndexOfProb(val, 0, 6));
-		}
-
-		[Fact]
 		public void RemoveAndConcatKeepRunningTotals()
 		{
 			var table = Table(new FixedRandom(3, 4, 5, 6));

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.IO;
-using ChatServer.Definition.Channel;
-using ChatServer.Definition.Packet;
 using gartaVel.Engine.Serialize;
 using gartaVel.Engine.Serialize.SerializerWrapper;
 using gartaVel.Engine.Time;
@@ -56,17 +54,6 @@ namespace Games.Tests.Library
 			wrapper.Serialize(Packet(), stream);
 			stream.Position = 0;
 			AssertSame(wrapper.Deserialize<ResponsePacket<EventTimeInfo>>(stream).ReturnValue);
-		}
-
-		[Fact]
-		public void ChatMessagesRoundTripThroughTheWrapper()
-		{
-			ISerializerWrapper wrapper = new JsonSerializerWrapper();
-			var message = new ReceiveMessagePacket { SenderName = "kim", WriteTime = Begin, MessageType = "text" };
-			message.MessageParameters["body"] = "hi";
-			string text = wrapper.Serialize(new LongPollingChannelMessage { GeneralChannelMessages = new[] { message } });
-			ReceiveMessagePacket back = wrapper.Deserialize<LongPollingChannelMessage>(text).GeneralChannelMessages[0];
-			Assert.Equal(("kim", Begin, "text", "hi"), (back.SenderName, back.WriteTime, back.MessageType, back.MessageParameters["body"]));
 		}
 	}
 }

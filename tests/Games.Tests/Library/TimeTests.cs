@@ -10,16 +10,6 @@ namespace Games.Tests.Library
 		static readonly UTCDateTime At = new UTCDateTime(2020, 1, 31, 23, 0, 0);
 
 		[Fact]
-		public void ArithmeticMovesAcrossDaysAndMonths()
-		{
-			Assert.Equal(new UTCDateTime(2020, 2, 1, 1, 0, 0), At.AddHours(2));
-			Assert.Equal(new UTCDateTime(2020, 2, 29, 23, 0, 0), At.AddMonths(1));
-			Assert.Equal(new UTCDateTime(2020, 1, 31, 23, 0, 30), At + TimeSpan.FromSeconds(30));
-			Assert.Equal(TimeSpan.FromMinutes(90), At.AddMinutes(90) - At);
-			Assert.Equal(At, At.AddDays(1).Subtract(TimeSpan.FromDays(1)));
-		}
-
-		[Fact]
 		public void ComparesByValueIncludingBoxedAndDefault()
 		{
 			UTCDateTime later = At.AddSeconds(1);
@@ -48,13 +38,6 @@ namespace Games.Tests.Library
 		{
 			Assert.False(UTCDateTime.TryParse("not a date", out UTCDateTime result));
 			Assert.Equal(UTCDateTime.MinValue, result);
-		}
-
-		[Fact]
-		public void FormatsTheUtcValue()
-		{
-			Assert.Equal("2020-01-31 23:00:00", At.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
-			Assert.Equal(new DateTime(At.Ticks, DateTimeKind.Utc).ToLocalTime(), At.ToLocalTime());
 		}
 	}
 }

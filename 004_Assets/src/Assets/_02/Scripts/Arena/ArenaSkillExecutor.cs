@@ -1,7 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using Inn.Network.API.Definitions.PacketInfo;
-using System.Linq;
+using LinqTools;
 
 namespace Assets._02.Scripts.Arena
 {

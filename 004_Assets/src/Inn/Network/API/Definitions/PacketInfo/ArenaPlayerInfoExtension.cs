@@ -1,4 +1,4 @@
-using System.Linq;
+using LinqTools;
 
 namespace Inn.Network.API.Definitions.PacketInfo {
     public static class ArenaPlayerInfoExtension {
