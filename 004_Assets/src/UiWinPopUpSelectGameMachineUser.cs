@@ -41,6 +41,12 @@ public class UiWinPopUpSelectGameMachineUser : UiWindow
     /// </summary>
     public void OnHeroSelected(long heroInstanceID)
     {
+        if (GameInstance.Instance.PlayerData.AccountData.GameMachinePlayCnt[OnTargetGameMachineIndex] >=
+              GameInstance.Instance.ArcadeGuestSpec.ArcadeGuestSpecArray[OnTargetGameMachineIndex].MaxPlayCount)
+        {
+            UiWinSimpleNotification.CreateA1(ConstString.UI_GameRoom_GuestSlot_DailyPlayCountOver);
+            return;
+        }
         GameInstance.Instance.GameMachineManager.RequestForUsingGameMachine(OnTargetGameMachineIndex, heroInstanceID, delegate
         {
             this.OnButtonClicked_Base_Close();

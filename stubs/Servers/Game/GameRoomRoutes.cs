@@ -6,6 +6,7 @@ using gartaVel.Engine.Serialize;
 using gartaVel.Engine.Time;
 using Inn.Network.API.Definitions.Exceptions;
 using Inn.Network.API.Definitions.PacketInfo;
+using Inn.Network.API.Definitions.Spec;
 using Inn.Network.API.Definitions.Spec.Arcade;
 using Inn.Network.API.Definitions.Types;
 using Newtonsoft.Json.Linq;
@@ -14,13 +15,14 @@ namespace Servers.Game
 {
 	/// <summary>
 	/// The guest tables are the client's own (ArcadeSpec_Guest: running time and medals per
-	/// machine; ArcadeSpec_GuestCondition: the recommended guests drawn at each reset). The stand-in
-	/// holds no hero specs, so it finds no hero meeting a machine's recommended condition.
+	/// machine; ArcadeSpec_GuestCondition: the recommended guests drawn at each reset, by their
+	/// UniqueIndex, 0 before the first reset) and HeroSpec_Data, by which a hero meets one.
 	/// </summary>
 	static class GameRoomRoutes
 	{
 		static readonly ArcadeGuestSpec[] guests = GameServer.Embedded<ArcadeGuestSpec[]>("ArcadeSpec_Guest.json");
 		static readonly ArcadeGuestConditionSpec[] conditions = GameServer.Embedded<ArcadeGuestConditionSpec[]>("ArcadeSpec_GuestCondition.json");
+		static readonly HeroSpec[] heroes = GameServer.Embedded<HeroSpec[]>("HeroSpec_Data.json");
 
 		public static void Register(GameServer server)
 		{
@@ -41,6 +43,16 @@ namespace Servers.Game
 
 				UTCDateTime now = UTCDateTime.Now;
 				var info = new UsingGameMachineInfo { GameMachineIndex = index, UsingHeroId = request.UsingHeroId, StartTime = now, FinishTime = now.AddSeconds(guests[index].RunningTime) };
+				ArcadeGuestConditionSpec condition = conditions.FirstOrDefault(c => c.UniqueIndex == account.GameMachineRecommendConditionIndexList[index]);
+				HeroSpec hero = heroes.First(h => h.UniqueName == account.HeroInventory.Values.First(i => i.InstanceID == request.UsingHeroId).UniqueName);
+				info.GameMachineRecommendConditionCheck = condition?.ConditionType switch
+				{
+					ConditionType.Personality => hero.Personality == condition.Personality,
+					ConditionType.Grade => hero.Grade == condition.HeroGrade,
+					ConditionType.Class => hero.HeroClassType == condition.ClassType,
+					ConditionType.Gender => hero.GenderType == condition.GenderType,
+					_ => false
+				};
 				account.GameMachineInfo[index] = info;
 				account.GameMachinePlayCnt[index]++;
 				account.GameMachineUseTime = now;
@@ -86,14 +98,14 @@ namespace Servers.Game
 			};
 		}
 
-		/// <summary>A condition's index, drawn by the conditions' frequencies.</summary>
+		/// <summary>A condition's UniqueIndex, drawn by the conditions' frequencies.</summary>
 		static int DrawCondition()
 		{
 			int roll = Random.Shared.Next(conditions.Sum(c => c.Frequency));
 			int index = 0;
 			while (roll >= conditions[index].Frequency)
 				roll -= conditions[index++].Frequency;
-			return index;
+			return conditions[index].UniqueIndex;
 		}
 
 	}

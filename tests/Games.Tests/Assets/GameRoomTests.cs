@@ -29,15 +29,16 @@ namespace Games.Tests.Assets
 		}
 
 		[Theory]
-		[InlineData(false, "0", 10)]
-		[InlineData(true, "5", 15)]
-		public void CompletionAfterThePlayShowsTheMedalsAndPaysThem(bool recommended, string bonusText, int medals)
+		[InlineData(3, "0", 10)]
+		[InlineData(1, "5", 15)]
+		public void CompletionAfterThePlayShowsTheMedalsAndPaysThemWithTheBonusIfTheHeroMeetsTheCondition(long heroId, string bonusText, int medals)
 		{
 			using (var harness = new GameHarness())
 			{
 				AccountInfo account = StartInGameRoom(harness);
-				ShortenPlays(harness, recommended);
-				UiGameMachineItem item = Use(harness, 0, 2);
+				account.GameMachineRecommendConditionIndexList[0] = 1;
+				ShortenPlays(harness);
+				UiGameMachineItem item = Use(harness, 0, heroId);
 				harness.RunUntil(() => item.OnDoneButtonGroup.activeSelf);
 
 				item.OnCompleteButtonClicked();
@@ -81,12 +82,12 @@ namespace Games.Tests.Assets
 		}
 
 		[Fact]
-		public void RetryPlaysAgainWithTheLastHeroUntilTheDailyCountIsOver()
+		public void RetryPlaysAgainWithTheLastHeroAndRetryAndPickAreRefusedOnceTheDailyCountIsOver()
 		{
 			using (var harness = new GameHarness())
 			{
 				AccountInfo account = StartInGameRoom(harness);
-				ShortenPlays(harness, false);
+				ShortenPlays(harness);
 				UiGameMachineItem item = Use(harness, 0, 2);
 				harness.RunUntil(() => item.OnDoneButtonGroup.activeSelf);
 				item.OnCompleteButtonClicked();
@@ -99,6 +100,9 @@ namespace Games.Tests.Assets
 				GameInstance.Instance.PlayerData.AccountData.GameMachinePlayCnt[0] = 3;
 				item.OnCompleteButtonClicked();
 				Top<UiWinPopUpGameMachineResult>(harness).OnRetryButtonClicked();
+				Assert.Equal(ConstString.UI_GameRoom_GuestSlot_DailyPlayCountOver, Top<UiWinSimpleNotification>(harness).MessageLabel.text);
+				item.OnUseBedButtonClicked();
+				Top<UiWinPopUpSelectGameMachineUser>(harness).OnHeroSelected(1);
 				Assert.Equal(ConstString.UI_GameRoom_GuestSlot_DailyPlayCountOver, Top<UiWinSimpleNotification>(harness).MessageLabel.text);
 				Assert.Equal(2, harness.GameServer.Received.Count(r => r.Route == "/gameroom/usegamemachine"));
 			}
@@ -152,15 +156,14 @@ namespace Games.Tests.Assets
 			return account;
 		}
 
-		/// <summary>Plays end half a second after they start; the server finds the recommended condition met or not.</summary>
-		static void ShortenPlays(GameHarness harness, bool recommended)
+		/// <summary>Plays end half a second after they start.</summary>
+		static void ShortenPlays(GameHarness harness)
 		{
 			var use = harness.GameServer.Handlers["/gameroom/usegamemachine"];
 			harness.GameServer.Handlers["/gameroom/usegamemachine"] = (session, content) =>
 			{
 				var info = (UsingGameMachineInfo)use(session, content);
 				info.FinishTime = info.StartTime.AddSeconds(0.5);
-				info.GameMachineRecommendConditionCheck = recommended;
 				return info;
 			};
 		}
