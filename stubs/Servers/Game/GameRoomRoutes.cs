@@ -16,7 +16,7 @@ namespace Servers.Game
 	/// <summary>
 	/// The guest tables are the client's own (ArcadeSpec_Guest: running time and medals per
 	/// machine; ArcadeSpec_GuestCondition: the recommended guests drawn at each reset, by their
-	/// UniqueIndex, 0 before the first reset) and HeroSpec_Data, by which a hero meets one.
+	/// position) and HeroSpec_Data, by which a hero meets one.
 	/// </summary>
 	static class GameRoomRoutes
 	{
@@ -43,9 +43,9 @@ namespace Servers.Game
 
 				UTCDateTime now = UTCDateTime.Now;
 				var info = new UsingGameMachineInfo { GameMachineIndex = index, UsingHeroId = request.UsingHeroId, StartTime = now, FinishTime = now.AddSeconds(guests[index].RunningTime) };
-				ArcadeGuestConditionSpec condition = conditions.FirstOrDefault(c => c.UniqueIndex == account.GameMachineRecommendConditionIndexList[index]);
+				ArcadeGuestConditionSpec condition = conditions[account.GameMachineRecommendConditionIndexList[index]];
 				HeroSpec hero = heroes.First(h => h.UniqueName == account.HeroInventory.Values.First(i => i.InstanceID == request.UsingHeroId).UniqueName);
-				info.GameMachineRecommendConditionCheck = condition?.ConditionType switch
+				info.GameMachineRecommendConditionCheck = condition.ConditionType switch
 				{
 					ConditionType.Personality => hero.Personality == condition.Personality,
 					ConditionType.Grade => hero.Grade == condition.HeroGrade,
@@ -98,14 +98,14 @@ namespace Servers.Game
 			};
 		}
 
-		/// <summary>A condition's UniqueIndex, drawn by the conditions' frequencies.</summary>
+		/// <summary>A condition's index, drawn by the conditions' frequencies.</summary>
 		static int DrawCondition()
 		{
 			int roll = Random.Shared.Next(conditions.Sum(c => c.Frequency));
 			int index = 0;
 			while (roll >= conditions[index].Frequency)
 				roll -= conditions[index++].Frequency;
-			return conditions[index].UniqueIndex;
+			return index;
 		}
 
 	}

@@ -36,7 +36,6 @@ namespace Games.Tests.Assets
 			using (var harness = new GameHarness())
 			{
 				AccountInfo account = StartInGameRoom(harness);
-				account.GameMachineRecommendConditionIndexList[0] = 1;
 				ShortenPlays(harness);
 				UiGameMachineItem item = Use(harness, 0, heroId);
 				harness.RunUntil(() => item.OnDoneButtonGroup.activeSelf);
