@@ -13,7 +13,7 @@ public class MercenaryCandidateListItem : BaseListItem
         base.OnSetItemData(index, obj);
 
         hero = (HeroData)obj;
-        NameLabel.text = hero.UniqueName;
+        NameLabel.text = GameInstance.Instance.HeroNameLangSpec.FindByName(GameInstance.Instance.HeroSpec.FindByName(hero.UniqueName).UiNameId);
         LevelLabel.text = string.Format(ConstString.UI_LevelFormat, hero.CurrentLevel);
     }
 

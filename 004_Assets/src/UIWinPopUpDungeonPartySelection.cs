@@ -45,7 +45,7 @@ public class UIWinPopUpDungeonPartySelection : UiWindow, IConditionCheckable
         }
 
         StaminaValueLabel.text = GameInstance.Instance.PlayerData.AccountData.Stamina.ToString();
-        PartyMembersLabel.text = string.Join(", ", this.partyMembers.ConvertAll(hero => hero.UniqueName));
+        PartyMembersLabel.text = string.Join(", ", this.partyMembers.ConvertAll(hero => GameInstance.Instance.HeroNameLangSpec.FindByName(GameInstance.Instance.HeroSpec.FindByName(hero.UniqueName).UiNameId)));
     }
 
     public bool IsConditionMet()

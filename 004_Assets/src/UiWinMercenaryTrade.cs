@@ -54,7 +54,7 @@ public class UiWinMercenaryTrade : UiWindow
     public void SelectHero(HeroData hero)
     {
         selectedHero = hero;
-        SelectedHeroLabel.text = hero != null ? hero.UniqueName : string.Empty;
+        SelectedHeroLabel.text = hero != null ? GameInstance.Instance.HeroNameLangSpec.FindByName(GameInstance.Instance.HeroSpec.FindByName(hero.UniqueName).UiNameId) : string.Empty;
     }
 
     public void OnTradeButtonClicked()

@@ -20,7 +20,9 @@ public class UiWinSimpleNotification : UiWindow
     public static UiWinSimpleNotification CreateA1(string message, Action onConfirm)
     {
         UiWinSimpleNotification window = MainUiConnector.Instance.WindowStack.PushWindow("UI2/Window/Common/WinSimpleNotificationA1") as UiWinSimpleNotification;
+        window.TitleLabel.text = ConstString.UI_Title_Notice;
         window.MessageLabel.text = message;
+        window.ButtonLabel.text = ConstString.Confirm;
         window.onConfirm = onConfirm;
         window.Show();
         return window;

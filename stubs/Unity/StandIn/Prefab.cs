@@ -19,6 +19,7 @@ namespace UnityEngine.StandIn
 	/// names. A line "Field = PREFABPATH" (or "Field.SubField = ...") points a GameObject field at
 	/// another prefab, as a prefab's reference to an item prefab; a field of another type is set to
 	/// the value written ("Flags.0.Index = 2": a number after a list or array field picks its element).
+	/// A line "Name > Parent" puts the object so named under the object named Parent.
 	/// </summary>
 	internal static class Prefab
 	{
@@ -74,6 +75,12 @@ namespace UnityEngine.StandIn
 				if (reference.Length == 2)
 				{
 					SetReference(root.components[1], reference[0].Trim().Split('.'), reference[1].Trim());
+					continue;
+				}
+				string[] move = lines[i].Split('>');
+				if (move.Length == 2)
+				{
+					FindObject(root, move[0].Trim()).transform.parent = FindObject(root, move[1].Trim()).transform;
 					continue;
 				}
 				string[] parts = lines[i].Split(new char[] { ':' }, 2);

@@ -102,13 +102,15 @@ namespace Games.Tests.Assets
 		}
 
 		[Fact]
-		public void ATypedChannelNumberMovesThePlayerSoTheOldChannelsLinesStopComing()
+		public void ATypedChannelNumberMovesThePlayerSoTheOldChannelsLinesGoAndStopComing()
 		{
 			using (var harness = new GameHarness())
 			{
 				harness.StartGame();
 				UIWinChat window = OpenWindow(harness);
 				ChatAPI other = OtherUser(harness, "Other", "900");
+				Say(harness, other, "Other", "before");
+				harness.RunUntil(() => Lines(window).Length > 0);
 
 				window.OnClickChangeChannelButton();
 				Submit(window, "5");
@@ -117,7 +119,7 @@ namespace Games.Tests.Assets
 				Call(harness, cb => other.GeneralChannel.ChangeChannel(5, cb));
 				Say(harness, other, "Other", "in five");
 
-				harness.RunUntil(() => Lines(window).Length > 0);
+				harness.RunUntil(() => Lines(window).Contains("Other: in five"));
 				Assert.Equal(new[] { "Other: in five" }, Lines(window));
 				Assert.Equal(5, GameInstance.Instance.Chat.UserData.ChannelIndex);
 			}
@@ -193,8 +195,8 @@ namespace Games.Tests.Assets
 				Assert.Equal(1, GameInstance.Instance.GlobalObjects.SettingHolder.GetSettingValue(SettingDataLocalStorage.SettingTypes.SystemMessage));
 				Assert.Equal(new[]
 				{
-					Own("Got the 5-star hero Hero_Paladin from the cash_shop!"),
-					Own("Got a 5-star item 400001 (grade 2) from the honor_shop!"),
+					Own("Got the 5-star hero Paladin from the cash shop!"),
+					Own("Got a 5-star item Dragon Sword (grade 2) from the honour shop!"),
 					Own("after"),
 				}, Lines(window));
 			}
@@ -209,11 +211,11 @@ namespace Games.Tests.Assets
 				UIWinChat window = OpenWindow(harness);
 				window.OnClick_SystemMessageControlButton();
 				ChatAPI other = OtherUser(harness, "Ann", "900");
-				SendMessagePacket item = global::Assets._02.Scripts.Chat.MessageSenders.GenerateTakeItemMessageHelper.GenerateTakeItemWithoutLocationLevelMessage(100001, new[] { 4 }, new[] { 1.5f }, Rarity.Grade5, ItemInnerGrade.Grade3, "cash_shop", "Ann");
+				SendMessagePacket item = global::Assets._02.Scripts.Chat.MessageSenders.GenerateTakeItemMessageHelper.GenerateTakeItemWithoutLocationLevelMessage(400001, new[] { 4 }, new[] { 1.5f }, Rarity.Grade5, ItemInnerGrade.Grade3, "cash_shop", "Ann");
 				var messages = new[]
 				{
 					("general_message", new Dictionary<string, string> { { "message", "Damn it" } }),
-					("take_hero", new Dictionary<string, string> { { "take_location_type", "honor_shop" }, { "hero_grade_number", "6" }, { "hero_unique_name", "Hero_X" } }),
+					("take_hero", new Dictionary<string, string> { { "take_location_type", "honor_shop" }, { "hero_grade_number", "5" }, { "hero_unique_name", "Hero_Paladin" } }),
 					(item.MessageType, item.MessageParameters),
 					("guildshop_productpurchased", new Dictionary<string, string> { { "guildshop_product_lang", "Gold Chest" } }),
 					("no_such_type", new Dictionary<string, string>()),
@@ -228,8 +230,8 @@ namespace Games.Tests.Assets
 				Assert.Equal(new[]
 				{
 					"Ann: **** it",
-					"Ann: Got the 6-star hero Hero_X from the honor_shop!",
-					"Ann: Got a 5-star item 100001 (grade 3) from the cash_shop!",
+					"Ann: Got the 5-star hero Paladin from the honour shop!",
+					"Ann: Got a 5-star item Dragon Sword (grade 3) from the cash shop!",
 					"Ann: Gold Chest was bought in the guild shop.",
 					"Ann: (This message cannot be shown.)",
 				}, Lines(window));

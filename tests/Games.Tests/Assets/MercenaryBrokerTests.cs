@@ -106,16 +106,16 @@ namespace Games.Tests.Assets
 				harness.RunUntil(() => trade.CurrentState == UiWindow.WindowState.Open);
 				HeroDataManager heroes = GameInstance.Instance.PlayerData.HeroManager;
 
-				Volunteer(harness, trade, "Hero_Archer");
+				Volunteer(harness, trade, "Archer");
 				Assert.Contains("MercenaryBroker_WrongHeroClass", ((UiWinSimpleNotification)Top()).MessageLabel.text);
 				Assert.Equal(3, heroes.Heroes.Count);
 				((UiWinSimpleNotification)Top()).OnButtonClicked_OK();
 
-				Volunteer(harness, trade, "Hero_Warrior");
+				Volunteer(harness, trade, "Warrior");
 				Assert.Contains("Gem x1", ((UiWinSimpleNotification)Top()).MessageLabel.text);
 				Assert.Contains("\"HeroListToTrade\":[1]", harness.GameServer.Received.Last().Content);
 				Assert.Null(heroes.FindById(1));
-				Assert.Equal(new[] { "Hero_Archer", "Hero_Mage" }, trade.CandidateList.gameObject.GetComponentsInChildren<MercenaryCandidateListItem>().Select(c => c.NameLabel.text));
+				Assert.Equal(new[] { "Archer", "Mage" }, trade.CandidateList.gameObject.GetComponentsInChildren<MercenaryCandidateListItem>().Select(c => c.NameLabel.text));
 			}
 		}
 

@@ -38,8 +38,9 @@ namespace Assets._02.Scripts.Chat
         }
 
         /// <summary>
-        /// Every message received since the first login. While the system message setting is off,
-        /// the game's event messages (all but the players' own lines and the notices) are left out.
+        /// Every message received since the first login, the general channel's since the last channel
+        /// change. While the system message setting is off, the game's event messages (all but the
+        /// players' own lines and the notices) are left out.
         /// </summary>
         public IEnumerable<ReceiveMessagePacket> MessageList
         {
@@ -139,6 +140,7 @@ namespace Assets._02.Scripts.Chat
 
         public void ChangeChannel(int channelIndex)
         {
+            this.messageList.RemoveAll(x => x.ChannelType == "General");
             this.chatAPI.GeneralChannel.ChangeChannel(channelIndex);
         }
 
