@@ -69,15 +69,28 @@ public class UIWinPopUpDungeonPartySelection : UiWindow, IConditionCheckable
     }
 
     /// <summary>
-    /// Enters an advent stage with the party, paying with tickets or stamina as chosen; the party's
-    /// heroes then belong to the party the server made.
+    /// Enters an advent stage with the party, paying with tickets or stamina as chosen, or a
+    /// scenario stage with stamina; the party's heroes then belong to the party the server made.
     /// </summary>
     public void ConditionCheckSuccessHandler()
     {
-        // Only advent stages are entered here; the other dungeons' entering is not in this build.
         AdventDungeonStageSpec adventStageSpec = this.targetStageSpec as AdventDungeonStageSpec;
         if (adventStageSpec == null)
         {
+            ScenarioDungeonEnterInfo scenarioRequestInfo = new ScenarioDungeonEnterInfo
+            {
+                TargetStageSpec = this.targetStageSpec.UniqueName,
+                PartyMembers = this.partyMembers.ConvertAll(hero => hero.InstanceID),
+            };
+            GameInstance.Instance.Network.ScenarioDungeon.Enter(scenarioRequestInfo, delegate (ScenarioDungeonEnterPermitInfo permitInfo)
+            {
+                GameInstance.Instance.PlayerData.AccountData.Stamina -= permitInfo.UsedAP;
+                foreach (HeroData hero in this.partyMembers)
+                {
+                    hero.OwnerPartyID = permitInfo.PartyID;
+                }
+                this.Hide();
+            });
             return;
         }
         bool useTicket = this.checkTicket;

@@ -21,6 +21,6 @@ public class UiExplorationRegionSpot : MonoBehaviour
     /// </summary>
     public void OnSpotClicked()
     {
-        // UiWinPopUpExplorationReady.Create(targetSpec, null); held until UiWinPopUpExplorationReady.cs (issue 11) is in the build.
+        UiWinPopUpExplorationReady.Create(targetSpec, null);
     }
 }

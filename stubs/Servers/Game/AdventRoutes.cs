@@ -1,10 +1,11 @@
-// Stand-in for the game server's advent dungeon and advent quest routes: entering a stage for stamina or tickets, starting a quest.
+// Stand-in for the game server's advent dungeon and advent quest routes and the scenario dungeon's entering: entering a stage for stamina or tickets, starting and completing a quest.
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using gartaVel.Engine.Serialize;
 using Inn.Network.API.Definitions.Exceptions;
 using Inn.Network.API.Definitions.PacketInfo;
+using Inn.Network.API.Definitions.Spec;
 using Inn.Network.API.Definitions.Spec.Battle.Stage;
 using Inn.Network.API.Definitions.Types;
 
@@ -19,6 +20,9 @@ namespace Servers.Game
 		{
 			List<AdventDungeonStageSpec> stageSpecs;
 			stageSpecs = GameServer.Embedded<List<AdventDungeonStageSpec>>("AdventSpec_DungeonStage.json");
+			var scenarioStageSpecs = GameServer.Embedded<List<ScenarioDungeonStageSpec>>("StageSpec_Scenario.json");
+			var questSpecs = GameServer.Embedded<List<AdventQuestSpec>>("AdventSpec_DungeonQuest.json");
+			var baseQuestSpecs = GameServer.Embedded<List<AdventBaseQuestSpec>>("AdventSpec_QuestTypeBase.json");
 			// The stage each party entered, by party id.
 			var enteredStages = new Dictionary<long, string>();
 
@@ -33,16 +37,9 @@ namespace Servers.Game
 				int usedAP = 0;
 				if (request.IsUseTicket)
 				{
-					List<ItemInfo> tickets = account.MiscItemInventory.Values.Where(i => i.BaseItemIndex == AdventTicketBaseIndex).ToList();
-					if (tickets.Sum(i => i.StackCount) < stage.RequireActingticket)
+					if (Held(account, AdventTicketBaseIndex) < stage.RequireActingticket)
 						throw new GameServerException(ServerFailureType.NotEnoughTicket);
-					int left = stage.RequireActingticket;
-					foreach (ItemInfo ticket in tickets)
-					{
-						int taken = System.Math.Min(left, ticket.StackCount);
-						ticket.StackCount -= taken;
-						left -= taken;
-					}
+					Take(account, AdventTicketBaseIndex, stage.RequireActingticket);
 				}
 				else
 				{
@@ -58,6 +55,23 @@ namespace Servers.Game
 				return new AdventDungeonEnterPermitInfo { PartyID = partyId, UsedAP = usedAP, AdventPoint = (int)account.adventpoint };
 			};
 
+			// An unlocked scenario stage costs its stamina; the party's heroes then belong to the new party.
+			server.Handlers["/scenariodungeon/enter"] = (session, content) =>
+			{
+				var request = GameServer.Read<ScenarioDungeonEnterInfo>(content);
+				AccountInfo account = session.Account;
+				ScenarioDungeonStageSpec stage = scenarioStageSpecs.FirstOrDefault(s => s.UniqueName == request.TargetStageSpec && account.UnlockedScenarioDungeonStageNames?.Contains(s.UniqueName) == true)
+					?? throw new GameServerException(ServerFailureType.ScenarioDungeon_NotOpenedDungeon);
+				if (account.stamina < stage.RequireActingpower)
+					throw new GameServerException(ServerFailureType.NotEnoughStamina);
+				account.stamina -= stage.RequireActingpower;
+				long partyId = enteredStages.Count + 1;
+				enteredStages[partyId] = stage.UniqueName;
+				foreach (long heroId in request.PartyMembers)
+					account.HeroInventory[heroId.ToString()].OwnerPartyID = partyId;
+				return new ScenarioDungeonEnterPermitInfo { PartyID = partyId, UsedAP = stage.RequireActingpower };
+			};
+
 			// One quest at a time, and a cleared quest is not started again.
 			server.Handlers["/adventquest/start"] = (session, content) =>
 			{
@@ -70,6 +84,41 @@ namespace Servers.Game
 				quests.CurrentQuest = new CurrentAdventQuestInfo { CurrentQuestIndex = request.QuestID };
 				return null;
 			};
+
+			// A quest takes its gathering materials, all or none, and is then cleared.
+			server.Handlers["/adventquest/complete"] = (session, content) =>
+			{
+				var request = GameServer.Read<CompleteAdventQuestInfo>(content);
+				AccountInfo account = session.Account;
+				AdventQuestSpec quest = questSpecs.FirstOrDefault(q => q.QuestID == request.QuestID)
+					?? throw new GameServerException(ServerFailureType.InvalidOperation);
+				AdventBaseQuestSpec b = baseQuestSpecs.FirstOrDefault(s => s.UniqueID == quest.RequestTypeBase) ?? new AdventBaseQuestSpec();
+				var materials = new[] { (b.ItemID_01, b.Num_01), (b.ItemID_02, b.Num_02), (b.ItemID_03, b.Num_03), (b.ItemID_04, b.Num_04), (b.ItemID_05, b.Num_05) };
+				if (materials.Any(m => Held(account, m.Item1) < m.Item2))
+					throw new GameServerException(ServerFailureType.NotEnoughMaterial);
+				foreach (var (item, count) in materials)
+					Take(account, item, count);
+				AdventQuestInfo quests = account.AdventQuestInfo ??= new AdventQuestInfo { ClearedQuests = new List<int>() };
+				quests.ClearedQuests.Add(request.QuestID);
+				quests.CurrentQuest = null;
+				return new CompleteAdventQuestResultInfo();
+			};
+		}
+
+		static int Held(AccountInfo account, int baseItemIndex)
+		{
+			return account.MiscItemInventory.Values.Where(i => i.BaseItemIndex == baseItemIndex).Sum(i => i.StackCount);
+		}
+
+		/// <summary>Takes count of the base item from its stacks in turn.</summary>
+		static void Take(AccountInfo account, int baseItemIndex, int count)
+		{
+			foreach (ItemInfo stack in account.MiscItemInventory.Values.Where(i => i.BaseItemIndex == baseItemIndex))
+			{
+				int taken = System.Math.Min(count, stack.StackCount);
+				stack.StackCount -= taken;
+				count -= taken;
+			}
 		}
 	}
 }

@@ -142,7 +142,7 @@ namespace Games.Tests.Assets
 		[Theory]
 		[InlineData(false, true)]
 		[InlineData(true, false)]
-		public void TheExplorationMissionsLinkRefusesOnlyAnAreaThatIsNotUnlocked(bool unlocked, bool refused)
+		public void TheExplorationMissionsLinkOpensTheAreasReadyWindowOrRefusesAnAreaThatIsNotUnlocked(bool unlocked, bool refused)
 		{
 			using (var harness = new GameHarness())
 			{
@@ -153,11 +153,65 @@ namespace Games.Tests.Assets
 					account.UnlockedExplorationRegions = unlocked ? new List<int> { 1 } : new List<int>();
 				});
 				UnityEngine.Object.Instantiate(Resources.Load("UI2/MainView"));
+				var spot = new GameObject("Spot1").AddComponent<UiExplorationRegionSpot>();
+				spot.targetSpec = GameInstance.Instance.ExplorationSpec.GetSpec(1);
+				spot.currentState = UiExplorationRegionSpot.State.Open;
+				var region = new GameObject("Region").AddComponent<UiExplorationRegionItem>();
+				region.SpotList = new List<UiExplorationRegionSpot> { spot };
+				MainViewTargetGroupController.Instance.ExplorationView.Map.RegionItems.Add(region);
 				UiWinPopUpAdventPrepare window = UiWinPopUpAdventPrepare.Create();
 				Assert.StartsWith("Explore Whispering Forest (Old Trail)", window.ClearConditionLabel.text);
 
 				window.OnClickLinkButton();
 				Assert.Equal(refused, Top<UiWinSimpleNotification>() != null);
+				Assert.Equal(refused ? null : "Whispering Forest : Old Trail", Top<UiWinPopUpExplorationReady>()?.RegionName.text);
+			}
+		}
+
+		[Fact]
+		public void TheBossRescueLinkEntersItsScenarioStageForStamina()
+		{
+			using (var harness = new GameHarness())
+			{
+				PreparationNow();
+				StartGame(harness, account => account.AdventQuestInfo = new AdventQuestInfo { ClearedQuests = new List<int> { 1, 2 }, CurrentQuest = new CurrentAdventQuestInfo { CurrentQuestIndex = 3 } });
+				UnityEngine.Object.Instantiate(Resources.Load("UI2/MainView"));
+				UiWinPopUpAdventPrepare.Create().OnClickLinkButton();
+				var selection = Top<UIWinPopUpDungeonPartySelection>();
+				harness.RunUntil(() => selection.CurrentState == UiWindow.WindowState.Open);
+				selection.ConditionCheckSuccessHandler();
+				harness.RunUntil(() => selection.CurrentState == UiWindow.WindowState.Closed);
+
+				Assert.StartsWith("{\"TargetStageSpec\":\"Scenario_1_1\",\"PartyMembers\":[1,2,3]", harness.GameServer.Received.Single(r => r.Route == "/scenariodungeon/enter").Content);
+				Assert.Equal(40, GameInstance.Instance.PlayerData.AccountData.Stamina);
+				Assert.All(GameInstance.Instance.PlayerData.HeroManager.Heroes, hero => Assert.Equal(1, hero.OwnerPartyID));
+				harness.StartGame();
+				Assert.Equal(40, GameInstance.Instance.PlayerData.AccountData.Stamina);
+			}
+		}
+
+		[Theory]
+		[InlineData(1, false)]
+		[InlineData(3, true)]
+		public void TheGatheringQuestClearsOnlyWhenTheAccountHoldsItsMaterialsAndTakesThem(int ore, bool clears)
+		{
+			using (var harness = new GameHarness())
+			{
+				PreparationNow();
+				StartGame(harness, account =>
+				{
+					account.MiscItemInventory["103"].StackCount = ore;
+					account.AdventQuestInfo = new AdventQuestInfo { ClearedQuests = new List<int>(), CurrentQuest = new CurrentAdventQuestInfo { CurrentQuestIndex = 1 } };
+				});
+				UiWinPopUpAdventPrepare.Create().OnClickRewardButton();
+				harness.Frames(1);
+				Assert.Equal(!clears, Top<UiWinSimpleNotification>()?.MessageLabel.text.EndsWith("NotEnoughMaterial") == true);
+
+				// The server keeps the quest's state and the materials.
+				harness.StartGame();
+				AdventQuestDataManager quests = GameInstance.Instance.PlayerData.AdventQuestDataManager;
+				Assert.Equal(clears ? new[] { 0, 1 } : new[] { 1, 0 }, new[] { quests.CurrentQuestIndex, quests.ClearedQuestCount });
+				Assert.Equal(clears ? 2 : 7, GameInstance.Instance.PlayerData.InventoryData.GetMiscItemTotalCount(200001));
 			}
 		}
 	}

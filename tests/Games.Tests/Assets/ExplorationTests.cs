@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using gartaVel.Engine.Time;
 using Inn.Network.API.Definitions.PacketInfo;
+using UnityEngine;
 using Xunit;
 
 namespace Games.Tests.Assets
@@ -117,6 +118,23 @@ namespace Games.Tests.Assets
 				Assert.Equal(required, window.RequiredPartyPower.text);
 				Assert.Equal("ui_img_button_divideh", guerrilla.GuerrillaDifficultyButtonSprites[selected].spriteName);
 				Assert.Equal(1, guerrilla.GuerrillaDifficultyButtonSprites.Count(sprite => sprite.spriteName == "ui_img_button_divideh"));
+			}
+		}
+
+		[Fact]
+		public void TheCavesSpotOpensItsReadyWindowWhereNormalAndHardShowTheirPowerAndCost()
+		{
+			using (var harness = new GameHarness())
+			{
+				harness.StartGame();
+				var spot = new GameObject("Spot2").AddComponent<UiExplorationRegionSpot>();
+				spot.targetSpec = GameInstance.Instance.ExplorationSpec.GetSpec(2);
+				spot.gameObject.SendMessage("OnSpotClicked");
+				var window = MainUiConnector.Instance.WindowStack.FindWindow<UiWinPopUpExplorationReady>();
+				window.GuerrillaInfo.OnNormalButtonClicked();
+				Assert.Equal("130 250", window.RequiredPartyPower.text + " " + window.Cost.AmountLabel.text);
+				window.GuerrillaInfo.OnHardButtonClicked();
+				Assert.Equal("160 350", window.RequiredPartyPower.text + " " + window.Cost.AmountLabel.text);
 			}
 		}
 
