@@ -1,16 +1,15 @@
 using System;
-using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// The device's back (escape) key: each window that handles it sets its action while it is open
-/// and resets it when it closes, so the window below gets the key again.
+/// The device's back (escape) key: one action, by default closing the top window; a window that
+/// handles the key itself sets its action while it is open and resets it to the default.
 /// </summary>
 public class ExternalInputController : MonoBehaviour
 {
     public static ExternalInputController Instance { get; private set; }
 
-    private Stack<Action> escapeKeyEvents = new Stack<Action>();
+    private Action escapeKeyEvent = GameInstance.OnEscapeKeyPressed;
 
     private void Awake()
     {
@@ -19,25 +18,19 @@ public class ExternalInputController : MonoBehaviour
 
     public void SetEscapeKeyEvent(Action action)
     {
-        this.escapeKeyEvents.Push(action);
+        this.escapeKeyEvent = action;
     }
 
     public void ResetEscapeKeyEvent()
     {
-        if (this.escapeKeyEvents.Count > 0)
-        {
-            this.escapeKeyEvents.Pop();
-        }
+        this.escapeKeyEvent = GameInstance.OnEscapeKeyPressed;
     }
 
     /// <summary>
-    /// The key was pressed: runs the action of the window that set it last.
+    /// The key was pressed: runs the action set last, or the default.
     /// </summary>
     public void OnEscapeKeyPressed()
     {
-        if (this.escapeKeyEvents.Count > 0)
-        {
-            this.escapeKeyEvents.Peek()();
-        }
+        this.escapeKeyEvent();
     }
 }

@@ -116,6 +116,8 @@ public class GameInitializer : MonoBehaviour
         {
             this.OnLoadingScreenClosed();
         }
+        // The event quest's dialog and icon, now that the account and assets are loaded.
+        GameInstance.Instance.EventQuestManager.RefreshState();
     }
 
     private FailoverActions OnLoginFailed(ServerFailureType failureType)

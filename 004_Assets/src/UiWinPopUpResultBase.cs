@@ -47,8 +47,8 @@ public class UiWinPopUpResultBase : UiWindow
     }
 
     /// <summary>
-    /// Main quests are not part of this client (no main quest data is loaded), so no new main
-    /// quest can have opened.
+    /// Nothing to refresh: no window or manager of this client starts or offers a main quest, and
+    /// the current one's marks are read as their windows open (a retry's ready window is new).
     /// </summary>
     protected void CheckNewMainQuest()
     {

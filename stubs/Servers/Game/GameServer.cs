@@ -72,6 +72,7 @@ namespace Servers.Game
 			MercenaryBrokerRoutes.Register(this);
 			AdventRoutes.Register(this);
 			EventQuestRoutes.Register(this);
+			MainQuestRoutes.Register(this);
 			DailyReceiptRoutes.Register(this);
 		}
 

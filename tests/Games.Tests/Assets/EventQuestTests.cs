@@ -14,21 +14,19 @@ namespace Games.Tests.Assets
 	public class EventQuestTests
 	{
 		[Fact]
-		public void TheEventQuestGoesFromItsNewQuestDialogThroughStartAndCompletionToTheNextQuest()
+		public void TheEventQuestGoesFromItsNewQuestDialogAtTheStartThroughStartAndCompletionToTheNextQuest()
 		{
 			using (var harness = new GameHarness())
 			{
 				Func<AccountInfo> server = ServerAccount(harness, null);
 				harness.StartGame();
 				EventQuestDataManager quests = GameInstance.Instance.PlayerData.EventQuestDataManager;
-				GameInstance.Instance.EventQuestManager.RefreshState();
 				Story(harness, "EventQuest_1_Appear").OnButtonClicked_Skip();
 				harness.RunUntil(() => server().EventQuestInfo.DialogShown[0]);
 
 				harness.StartGame();
 				quests = GameInstance.Instance.PlayerData.EventQuestDataManager;
 				Assert.True(quests.CheckDialogShown(1));
-				GameInstance.Instance.EventQuestManager.RefreshState();
 				Icon(harness, EventQuestManager.NewQuestIconSpriteName).OnClick();
 				Story(harness, "EventQuest_1_Start").OnButtonClicked_Skip();
 				Assert.Equal(server().EventQuestInfo.CurrentInstanceID, quests.CurrentInstanceID);
@@ -55,7 +53,6 @@ namespace Games.Tests.Assets
 				ServerAccount(harness, account => account.EventInfo.EventQuestEventInfo.EventEndTime = UTCDateTime.Now.AddDays(-1));
 				harness.StartGame();
 				Assert.Null(GameInstance.Instance.PlayerData.EventQuestDataManager.CurrentQuestSpec);
-				GameInstance.Instance.EventQuestManager.RefreshState();
 				harness.Frames(0.5);
 				Assert.Null(MainUiConnector.Instance.WindowStack.Peek());
 				Assert.Null(harness.Find<MainQuestNotifyIcon>("MainQuestNotifyIcon(Clone)"));

@@ -23,10 +23,19 @@ namespace Games.Tests.Assets
 		}
 
 		[Fact]
-		public void TheReadyWindowShowsTheAreaAndPartyAndStartsWithTheModifiedPartyAndHelpItem()
+		public void TheReadyWindowShowsTheAreaAndPartyAndStartsWithTheModifiedPartyAndHelpItemWhichCountsForTheMainQuest()
 		{
 			using (var harness = new GameHarness())
 			{
+				// The account is on the main quest that counts explorations started with a help item whose passive finds (the Lantern).
+				AccountInfo account = null;
+				var retrieve = harness.GameServer.Handlers["/account/retrieve"];
+				harness.GameServer.Handlers["/account/retrieve"] = (session, content) =>
+				{
+					account = (AccountInfo)retrieve(session, content);
+					account.MainQuestInfo.CurrentQuestIndex = 3;
+					return account;
+				};
 				harness.StartGame();
 				var window = OpenReady(harness, 1, 1, 2);
 				Assert.Equal("Whispering Forest : Old Trail", window.RegionName.text);
@@ -51,6 +60,9 @@ namespace Games.Tests.Assets
 				Assert.Equal("{\"ExplorationId\":1,\"PartyMembers\":[1,2,3],\"HelpItemIndex\":2001}", sent);
 				Assert.Equal(1, GameInstance.Instance.PlayerData.InventoryData.GetMiscItemTotalCount(2001));
 				Assert.Equal(10000 - 100, GameInstance.Instance.PlayerData.AccountData.GoldCount);
+				Assert.Equal(1, GameInstance.Instance.PlayerData.MainQuestInfo.CurrentProgress);
+				harness.RunUntil(() => account.MainQuestInfo.CurrentProgress == 1);
+				Assert.Equal("1", harness.GameServer.Received.Single(r => r.Route == "/mainquest/updatecount").Content);
 			}
 		}
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Inn.Network.API.Definitions.PacketInfo;
 using UnityEngine;
@@ -42,6 +43,18 @@ namespace Games.Tests.Assets
 
 				harness.Frames(1.5);
 				Assert.Single(harness.GameServer.Received, r => r.Route == "/mercenarybroker/update");
+			}
+		}
+
+		[Fact]
+		public void TheNewAccountsMainQuestMarksTheBrokersRequestsAndNotTheExplorationHelpItems()
+		{
+			using (var harness = new GameHarness())
+			{
+				UiWinMercenaryBroker broker = OpenBroker(harness);
+				Assert.All(broker.gameObject.GetComponentsInChildren<MercenaryRequestControl>(), request => Assert.True(request.MainQuestNotiIcon.gameObject.activeSelf));
+				var ready = UiWinPopUpExplorationReady.Create(GameInstance.Instance.ExplorationSpec.GetSpec(1), null, new List<long>());
+				Assert.False(ready.HelpItemSelectMainQuestNotiIcon.gameObject.activeSelf);
 			}
 		}
 
@@ -91,7 +104,7 @@ namespace Games.Tests.Assets
 				detail.OnReturnButtonClicked();
 				harness.RunUntil(() => Top() == broker && broker.gameObject.activeSelf);
 				broker.OnClickedCloseButton();
-				Assert.Null(Top());
+				Assert.Null(MainUiConnector.Instance.WindowStack.FindWindow<UiWinMercenaryBroker>());
 			}
 		}
 

@@ -159,7 +159,7 @@ namespace Games.Tests.Assets
 				((UiWinSimpleNotification)Stack.Peek()).OnButtonClicked_OK();
 				RunUntilRestarted(harness, old);
 				Assert.NotEqual(privateId, GameInstance.Instance.PlayerData.AccountData.PrivateID);
-				Assert.Null(Stack.Peek());
+				Assert.Null(Stack.FindWindow<UiWinSettingPopup>());
 			}
 		}
 

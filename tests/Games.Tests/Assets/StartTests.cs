@@ -19,7 +19,8 @@ namespace Games.Tests.Assets
 			{
 				harness.StartGame();
 				string accountId = GameInstance.Instance.PlayerData.AccountData.PrivateID;
-				Assert.Equal(new[] { "/account/create", "/auth/login", "/account/retrieve" }, harness.GameServer.Received.Select(r => r.Route));
+				harness.RunUntil(() => harness.GameServer.Received.Count == 4);
+				Assert.Equal(new[] { "/account/create", "/auth/login", "/account/retrieve", "/eventquest/updatedialogstatus" }, harness.GameServer.Received.Select(r => r.Route));
 				Assert.True(File.Exists(GameInstance.Instance.LocalAccountAccessTokenSavePath));
 				Assert.StartsWith("Guest", GameInstance.Instance.PlayerData.AccountData.UserName);
 
@@ -69,6 +70,31 @@ namespace Games.Tests.Assets
 
 				stack.CloseAllWindowStack();
 				Assert.Null(stack.Peek());
+			}
+		}
+
+		/// <summary>Once the top window is open, presses the back key as the Player's "send GameInstance OnEscapeKeyPressed" does; that window comes on top.</summary>
+		static void BackKey(GameHarness harness, UiWindow top)
+		{
+			harness.RunUntil(() => MainUiConnector.Instance.WindowStack.Peek().CurrentState == UiWindow.WindowState.Open);
+			GameInstance.Instance.gameObject.SendMessage("OnEscapeKeyPressed");
+			harness.RunUntil(() => MainUiConnector.Instance.WindowStack.Peek() == top);
+		}
+
+		[Fact]
+		public void TheBackKeyClosesTheTopWindowOneAtATime()
+		{
+			using (var harness = new GameHarness())
+			{
+				harness.StartGame();
+				UiWindow below = MainUiConnector.Instance.WindowStack.Peek();
+				UiWinSettingPopup.Create();
+				BackKey(harness, below);
+
+				UiWinMercenaryBroker broker = UiWinMercenaryBroker.Create();
+				UiWinPopUpExplorationReady.Create(GameInstance.Instance.ExplorationSpec.GetSpec(1), null, new List<long>());
+				BackKey(harness, broker);
+				BackKey(harness, below);
 			}
 		}
 
