@@ -185,6 +185,15 @@ public class GameInstance : MonoBehaviour
         MainUiConnector.Instance.WindowStack.CloseTopWindow();
     }
 
+    /// <summary>
+    /// A hero's name in the player's language, by its unique name; a hero the table lacks keeps
+    /// its unique name.
+    /// </summary>
+    public string HeroName(string uniqueName)
+    {
+        return this.HeroNameLangSpec.FindByName(this.HeroSpec.FindByName(uniqueName)?.UiNameId ?? uniqueName);
+    }
+
     public static void TerminateApplication()
     {
         Application.Quit();

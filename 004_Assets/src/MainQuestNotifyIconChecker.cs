@@ -1,6 +1,3 @@
-using System.Collections.Generic;
-using Assets._10.Shared.Scripts.Spec.SpecLoader;
-using Inn.Base.Common.Constant;
 using Inn.Network.API.Definitions.PacketInfo;
 using Inn.Network.API.Definitions.Spec;
 
@@ -9,8 +6,6 @@ using Inn.Network.API.Definitions.Spec;
 /// </summary>
 public static class MainQuestNotifyIconChecker
 {
-    private static List<MainQuestSpec> mainQuestSpecs;
-
     /// <summary>
     /// True while the current main quest asks, with a notification icon, for this play type,
     /// mission type and target and is not done yet.
@@ -18,16 +13,7 @@ public static class MainQuestNotifyIconChecker
     public static bool NeedMainQuestNotification(PubRareRequestPlayType playType, PubRareRequestMissionType missionType, string missionTarget)
     {
         MainQuestInfo questInfo = GameInstance.Instance.PlayerData.MainQuestInfo;
-        if (questInfo == null)
-        {
-            return false;
-        }
-
-        if (mainQuestSpecs == null)
-        {
-            mainQuestSpecs = new SpecLoader<MainQuestSpec>(SharedConstants.SpecName_MainQuestSpec).GetAllSpecList();
-        }
-        MainQuestSpec questSpec = mainQuestSpecs.Find(spec => spec.Id == questInfo.CurrentQuestIndex);
+        MainQuestSpec questSpec = MainQuestProcedure.CurrentQuestSpec();
         if (questSpec == null || questSpec.ActingSpec == null)
         {
             return false;

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Assets._10.Shared.Scripts.Spec.SpecLoader;
 using Inn.Base.Common.Constant;
 using Inn.Network.API.Definitions.PacketInfo;
@@ -8,6 +9,26 @@ using Inn.Network.API.Definitions.Spec;
 /// </summary>
 public static class MainQuestProcedure
 {
+    private static List<MainQuestSpec> mainQuestSpecs;
+
+    /// <summary>
+    /// The spec of the player's current main quest; null without one.
+    /// </summary>
+    public static MainQuestSpec CurrentQuestSpec()
+    {
+        MainQuestInfo questInfo = GameInstance.Instance.PlayerData.MainQuestInfo;
+        if (questInfo == null)
+        {
+            return null;
+        }
+
+        if (mainQuestSpecs == null)
+        {
+            mainQuestSpecs = new SpecLoader<MainQuestSpec>(SharedConstants.SpecName_MainQuestSpec).GetAllSpecList();
+        }
+        return mainQuestSpecs.Find(spec => spec.Id == questInfo.CurrentQuestIndex);
+    }
+
     /// <summary>
     /// Counts one toward the current main quest when it is an acting quest for this mission, and
     /// tells the server.
@@ -15,8 +36,7 @@ public static class MainQuestProcedure
     public static void UpdateQuestProgress(PubRareRequestMissionType missionType, string missionTarget)
     {
         MainQuestInfo questInfo = GameInstance.Instance.PlayerData.MainQuestInfo;
-        MainQuestSpec questSpec = questInfo == null ? null : new SpecLoader<MainQuestSpec>(SharedConstants.SpecName_MainQuestSpec)
-            .GetAllSpecList().Find(spec => spec.Id == questInfo.CurrentQuestIndex);
+        MainQuestSpec questSpec = CurrentQuestSpec();
         if (questSpec == null || questSpec.RequestType != PubRequestType.Acting
             || questSpec.ActingSpec.MissionType != missionType || questSpec.ActingSpec.MissionTarget != missionTarget)
         {

@@ -13,7 +13,7 @@ public class MercenaryCandidateListItem : BaseListItem
         base.OnSetItemData(index, obj);
 
         hero = (HeroData)obj;
-        NameLabel.text = GameInstance.Instance.HeroNameLangSpec.FindByName(GameInstance.Instance.HeroSpec.FindByName(hero.UniqueName).UiNameId);
+        NameLabel.text = GameInstance.Instance.HeroName(hero.UniqueName);
         LevelLabel.text = string.Format(ConstString.UI_LevelFormat, hero.CurrentLevel);
     }
 

@@ -45,7 +45,7 @@ public class UIWinPopUpDungeonPartySelection : UiWindow, IConditionCheckable
         }
 
         StaminaValueLabel.text = GameInstance.Instance.PlayerData.AccountData.Stamina.ToString();
-        PartyMembersLabel.text = string.Join(", ", this.partyMembers.ConvertAll(hero => GameInstance.Instance.HeroNameLangSpec.FindByName(GameInstance.Instance.HeroSpec.FindByName(hero.UniqueName).UiNameId)));
+        PartyMembersLabel.text = string.Join(", ", this.partyMembers.ConvertAll(hero => GameInstance.Instance.HeroName(hero.UniqueName)));
     }
 
     public bool IsConditionMet()
@@ -82,15 +82,8 @@ public class UIWinPopUpDungeonPartySelection : UiWindow, IConditionCheckable
                 TargetStageSpec = this.targetStageSpec.UniqueName,
                 PartyMembers = this.partyMembers.ConvertAll(hero => hero.InstanceID),
             };
-            GameInstance.Instance.Network.ScenarioDungeon.Enter(scenarioRequestInfo, delegate (ScenarioDungeonEnterPermitInfo permitInfo)
-            {
-                GameInstance.Instance.PlayerData.AccountData.Stamina -= permitInfo.UsedAP;
-                foreach (HeroData hero in this.partyMembers)
-                {
-                    hero.OwnerPartyID = permitInfo.PartyID;
-                }
-                this.Hide();
-            });
+            GameInstance.Instance.Network.ScenarioDungeon.Enter(scenarioRequestInfo,
+                permitInfo => this.OnEntered(permitInfo.UsedAP, permitInfo.PartyID));
             return;
         }
         bool useTicket = this.checkTicket;
@@ -102,16 +95,24 @@ public class UIWinPopUpDungeonPartySelection : UiWindow, IConditionCheckable
         };
         GameInstance.Instance.Network.AdventDungeon.Enter(requestInfo, delegate (AdventDungeonEnterPermitInfo permitInfo)
         {
-            GameInstance.Instance.PlayerData.AccountData.Stamina -= permitInfo.UsedAP;
             if (useTicket)
             {
                 GameInstance.Instance.PlayerData.InventoryData.RemoveMiscItem(SharedConstants.AdventTicketBaseIndex, adventStageSpec.RequireActingticket);
             }
-            foreach (HeroData hero in this.partyMembers)
-            {
-                hero.OwnerPartyID = permitInfo.PartyID;
-            }
-            this.Hide();
+            this.OnEntered(permitInfo.UsedAP, permitInfo.PartyID);
         });
+    }
+
+    /// <summary>
+    /// The server let the party in: its stamina is paid, its heroes belong to the new party.
+    /// </summary>
+    private void OnEntered(int usedAP, long partyID)
+    {
+        GameInstance.Instance.PlayerData.AccountData.Stamina -= usedAP;
+        foreach (HeroData hero in this.partyMembers)
+        {
+            hero.OwnerPartyID = partyID;
+        }
+        this.Hide();
     }
 }

@@ -54,7 +54,7 @@ public class UiWinMercenaryTrade : UiWindow
     public void SelectHero(HeroData hero)
     {
         selectedHero = hero;
-        SelectedHeroLabel.text = hero != null ? GameInstance.Instance.HeroNameLangSpec.FindByName(GameInstance.Instance.HeroSpec.FindByName(hero.UniqueName).UiNameId) : string.Empty;
+        SelectedHeroLabel.text = hero != null ? GameInstance.Instance.HeroName(hero.UniqueName) : string.Empty;
     }
 
     public void OnTradeButtonClicked()

@@ -31,7 +31,7 @@ public class UiWinPopUpSelectGameMachineUser : UiWindow
         {
             if (hero.UsingGameMachine == null)
             {
-                this.HeroList.Add(hero.InstanceID + " " + GameInstance.Instance.HeroNameLangSpec.FindByName(GameInstance.Instance.HeroSpec.FindByName(hero.UniqueName).UiNameId) + " Lv." + hero.CurrentLevel);
+                this.HeroList.Add(hero.InstanceID + " " + GameInstance.Instance.HeroName(hero.UniqueName) + " Lv." + hero.CurrentLevel);
             }
         }
     }

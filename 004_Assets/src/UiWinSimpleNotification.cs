@@ -19,13 +19,7 @@ public class UiWinSimpleNotification : UiWindow
 
     public static UiWinSimpleNotification CreateA1(string message, Action onConfirm)
     {
-        UiWinSimpleNotification window = MainUiConnector.Instance.WindowStack.PushWindow("UI2/Window/Common/WinSimpleNotificationA1") as UiWinSimpleNotification;
-        window.TitleLabel.text = ConstString.UI_Title_Notice;
-        window.MessageLabel.text = message;
-        window.ButtonLabel.text = ConstString.Confirm;
-        window.onConfirm = onConfirm;
-        window.Show();
-        return window;
+        return CreateA1(ConstString.UI_Title_Notice, message, ConstString.Confirm, onConfirm, true);
     }
 
     /// <summary>

@@ -23,8 +23,15 @@ namespace Servers.Game
 			var scenarioStageSpecs = GameServer.Embedded<List<ScenarioDungeonStageSpec>>("StageSpec_Scenario.json");
 			var questSpecs = GameServer.Embedded<List<AdventQuestSpec>>("AdventSpec_DungeonQuest.json");
 			var baseQuestSpecs = GameServer.Embedded<List<AdventBaseQuestSpec>>("AdventSpec_QuestTypeBase.json");
-			// The stage each party entered, by party id.
-			var enteredStages = new Dictionary<long, string>();
+			// Each entry makes a new party, numbered from 1; its heroes then belong to it.
+			long partyCount = 0;
+			long NewParty(AccountInfo account, List<long> heroIds)
+			{
+				long partyId = ++partyCount;
+				foreach (long heroId in heroIds)
+					account.HeroInventory[heroId.ToString()].OwnerPartyID = partyId;
+				return partyId;
+			}
 
 			// A stage costs its tickets (taken from the ticket stacks) or its stamina; the party's heroes
 			// then belong to the new party.
@@ -48,11 +55,7 @@ namespace Servers.Game
 					usedAP = stage.RequireActingpower;
 					account.stamina -= usedAP;
 				}
-				long partyId = enteredStages.Count + 1;
-				enteredStages[partyId] = stage.UniqueName;
-				foreach (long heroId in request.PartyMembers)
-					account.HeroInventory[heroId.ToString()].OwnerPartyID = partyId;
-				return new AdventDungeonEnterPermitInfo { PartyID = partyId, UsedAP = usedAP, AdventPoint = (int)account.adventpoint };
+				return new AdventDungeonEnterPermitInfo { PartyID = NewParty(account, request.PartyMembers), UsedAP = usedAP, AdventPoint = (int)account.adventpoint };
 			};
 
 			// An unlocked scenario stage costs its stamina; the party's heroes then belong to the new party.
@@ -65,11 +68,7 @@ namespace Servers.Game
 				if (account.stamina < stage.RequireActingpower)
 					throw new GameServerException(ServerFailureType.NotEnoughStamina);
 				account.stamina -= stage.RequireActingpower;
-				long partyId = enteredStages.Count + 1;
-				enteredStages[partyId] = stage.UniqueName;
-				foreach (long heroId in request.PartyMembers)
-					account.HeroInventory[heroId.ToString()].OwnerPartyID = partyId;
-				return new ScenarioDungeonEnterPermitInfo { PartyID = partyId, UsedAP = stage.RequireActingpower };
+				return new ScenarioDungeonEnterPermitInfo { PartyID = NewParty(account, request.PartyMembers), UsedAP = stage.RequireActingpower };
 			};
 
 			// One quest at a time, and a cleared quest is not started again.

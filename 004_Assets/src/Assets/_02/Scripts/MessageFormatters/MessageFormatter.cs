@@ -17,7 +17,7 @@ namespace Assets._02.Scripts.MessageFormatters
             {
                 string value = parameter.Key switch
                 {
-                    "hero_unique_name" => GameInstance.Instance.HeroNameLangSpec.FindByName(GameInstance.Instance.HeroSpec.FindByName(parameter.Value)?.UiNameId ?? parameter.Value),
+                    "hero_unique_name" => GameInstance.Instance.HeroName(parameter.Value),
                     "base_item_index" => GameInstance.Instance.ItemNameLangSpec.FindByName(GameInstance.Instance.ItemGenSpec.FindBaseSpec(int.Parse(parameter.Value))?.UiNameId ?? parameter.Value),
                     "take_location_type" => GameInstance.Instance.LocationNameLangSpec.FindByName(parameter.Value),
                     _ => parameter.Value,
