@@ -70,13 +70,21 @@ namespace Servers
 			context.Response.Close();
 		}
 
+		static readonly System.Collections.Generic.HashSet<int> givenPorts = new System.Collections.Generic.HashSet<int>();
+
+		/// <summary>A port free now that this process has not been given before: the system may offer a just-freed port again.</summary>
 		public static int FreePort()
 		{
-			var l = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
-			l.Start();
-			int port = ((IPEndPoint)l.LocalEndpoint).Port;
-			l.Stop();
-			return port;
+			while (true)
+			{
+				var l = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+				l.Start();
+				int port = ((IPEndPoint)l.LocalEndpoint).Port;
+				l.Stop();
+				lock (givenPorts)
+					if (givenPorts.Add(port))
+						return port;
+			}
 		}
 	}
 }
