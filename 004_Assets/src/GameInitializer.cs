@@ -118,6 +118,10 @@ public class GameInitializer : MonoBehaviour
         }
         // The event quest's dialog and icon, now that the account and assets are loaded.
         GameInstance.Instance.EventQuestManager.RefreshState();
+        // The game room's daily reset, which then registers itself for the next day.
+        GameInstance.Instance.RealTimeEventManager.RegisterInstantEvent(
+            GameInstance.Instance.PlayerData.AccountData.GameRoomGuestInitTime,
+            UiGameRoomGuest.GameMachinePlaycntAndRecommendConditionInitialization);
     }
 
     private FailoverActions OnLoginFailed(ServerFailureType failureType)

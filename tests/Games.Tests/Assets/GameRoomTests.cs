@@ -36,6 +36,7 @@ namespace Games.Tests.Assets
 			using (var harness = new GameHarness())
 			{
 				AccountInfo account = StartInGameRoom(harness);
+				account.GameMachineRecommendConditionIndexList[0] = 0;
 				ShortenPlays(harness);
 				UiGameMachineItem item = Use(harness, 0, heroId);
 				harness.RunUntil(() => item.OnDoneButtonGroup.activeSelf);
@@ -108,25 +109,24 @@ namespace Games.Tests.Assets
 		}
 
 		[Fact]
-		public void TheGuestResetSetsThePlayCountsBackOncePerDayAndARestartLoadsTheMachinesInUse()
+		public void TheStartResetsThePlayCountsOnceTheInitTimeHasPassedAndARestartLoadsTheMachinesInUse()
 		{
 			using (var harness = new GameHarness())
 			{
 				AccountInfo account = StartInGameRoom(harness);
 				UiGameMachineItem item = Use(harness, 1, 3);
-				UiGameRoomGuest.GameMachinePlaycntAndRecommendConditionInitialization();
-				harness.RunUntil(() => item.UseCntLabel.text == "0 / 3");
-				Assert.Equal(0, account.GameMachinePlayCnt[1]);
-				Assert.True(GameInstance.Instance.PlayerData.AccountData.GameRoomGuestInitTime > TimeManager.Now);
-
-				UiGameRoomGuest.GameMachinePlaycntAndRecommendConditionInitialization();
-				Assert.Contains("GameRoom_Guest_NotInitTime", Top<UiWinSimpleNotification>(harness).MessageLabel.text);
+				Assert.Equal("1 / 3", item.UseCntLabel.text);
 
 				harness.StartGame();
 				var machine = GameInstance.Instance.GameMachineManager.GetGameMachinesInFloor()[1];
 				Assert.Equal(3, machine.User.InstanceID);
 				Assert.Same(machine, machine.User.UsingGameMachine);
 				Assert.Equal(account.GameMachineInfo[1].FinishTime, machine.FinishTime);
+				Assert.Equal(1, GameInstance.Instance.PlayerData.AccountData.GameMachinePlayCnt[1]);
+
+				account.GameRoomGuestInitTime = TimeManager.Now;
+				StartInGameRoom(harness);
+				harness.RunUntil(() => GameObject.Find("GameMachineItem1").GetComponent<UiGameMachineItem>().UseCntLabel.text == "0 / 3");
 			}
 		}
 
@@ -144,12 +144,14 @@ namespace Games.Tests.Assets
 			Object.Destroy(manager.gameObject);
 		}
 
+		/// <summary>Starts the game, waits for the start's daily reset and opens the game room.</summary>
 		static AccountInfo StartInGameRoom(GameHarness harness)
 		{
 			AccountInfo account = null;
 			var retrieve = harness.GameServer.Handlers["/account/retrieve"];
 			harness.GameServer.Handlers["/account/retrieve"] = (session, content) => account = (AccountInfo)retrieve(session, content);
 			harness.StartGame();
+			harness.RunUntil(() => GameInstance.Instance.PlayerData.AccountData.GameRoomGuestInitTime > TimeManager.Now);
 			UiWinGameRoom.Create();
 			Top<UiWinGameRoom>(harness);
 			return account;

@@ -13,19 +13,20 @@ namespace Games.Tests.Assets
 	public class StartTests
 	{
 		[Fact]
-		public void FirstStartCreatesTheAccountAndTheNextLogsInWithTheSavedToken()
+		public void FirstStartCreatesTheAccountAndResetsTheGameRoomAndTheNextLogsInWithTheSavedTokenTheSameDay()
 		{
 			using (var harness = new GameHarness())
 			{
 				harness.StartGame();
 				string accountId = GameInstance.Instance.PlayerData.AccountData.PrivateID;
-				harness.RunUntil(() => harness.GameServer.Received.Count == 4);
-				Assert.Equal(new[] { "/account/create", "/auth/login", "/account/retrieve", "/eventquest/updatedialogstatus" }, harness.GameServer.Received.Select(r => r.Route));
+				harness.RunUntil(() => harness.GameServer.Received.Count == 5);
+				Assert.Equal(new[] { "/account/create", "/auth/login", "/account/retrieve", "/eventquest/updatedialogstatus", "/gameroom/gamemachineplaycntandrecommendconditioninitialization" }, harness.GameServer.Received.Select(r => r.Route));
 				Assert.True(File.Exists(GameInstance.Instance.LocalAccountAccessTokenSavePath));
 				Assert.StartsWith("Guest", GameInstance.Instance.PlayerData.AccountData.UserName);
 
 				harness.GameServer.Received.Clear();
 				harness.StartGame();
+				harness.Frames(1);
 				Assert.Equal(new[] { "/auth/login", "/account/retrieve" }, harness.GameServer.Received.Select(r => r.Route));
 				Assert.Equal(accountId, GameInstance.Instance.PlayerData.AccountData.PrivateID);
 			}
