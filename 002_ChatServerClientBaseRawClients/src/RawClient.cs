@@ -155,7 +155,17 @@ namespace ChatServer.Client.Base.RawClients
                                 }
                                 catch (Exception e)
                                 {
-                                    OnFailOver(failOver, status, e.ToString(), false);
+                                    // Once the reply was taken the slot is free or holds the next
+                                    // request: the failover hears of the callback's exception, but
+                                    // what it answers acts on no request.
+                                    if (currentRequest != null && currentRequest.Packet == packet)
+                                    {
+                                        OnFailOver(failOver, status, e.ToString(), false);
+                                    }
+                                    else
+                                    {
+                                        (failOver ?? defaultFailover)(status, e.ToString());
+                                    }
                                 }
                             }
                         });

@@ -123,6 +123,11 @@ public class AtlasLoader
     
     IEnumerator LoadAtlasMaterialThroughAssetBundle(UIAtlas atlas, string name)
     {
+        // An atlas whose prefab did not load has nothing to take the material.
+        if (atlas == null)
+        {
+            yield break;
+        }
         MaterialContainer matContainer = new MaterialContainer();
         string atlasName = GameInstance.Instance.AtlasSpec.GetAtlasName(name);
         string matPathForEditor = "Assets/03.Prefabs/Atlas/" + name + "/" + atlasName + ".mat";

@@ -18,11 +18,31 @@ public class CharacterSkillCameraControl : MonoBehaviour
     {
         for (int i = 0; i < Cameras.Length; ++i)
         {
+            // A texture made by an earlier call is freed before the camera gets a new one.
+            if (Cameras[i].targetTexture != null)
+            {
+                Destroy(Cameras[i].targetTexture);
+            }
+
             var texture = new RenderTexture(720, 1280, 24);
             texture.name = string.Format("{0}_{1}", 720, 1280);
 
             Cameras[i].targetTexture = texture;
             Textures[i].mainTexture = texture;
+        }
+    }
+
+    /// <summary>
+    /// The render textures are not freed with the object, so they go here.
+    /// </summary>
+    void OnDestroy()
+    {
+        for (int i = 0; i < Cameras.Length; ++i)
+        {
+            if (Cameras[i].targetTexture != null)
+            {
+                Destroy(Cameras[i].targetTexture);
+            }
         }
     }
 }

@@ -142,7 +142,7 @@ public class GameMachineManager : MonoBehaviour
 
             for (int count = 0; count < addCnt; ++count)
             {
-                GameMachine gameMachine = new GameMachine(Gameroom, count);
+                GameMachine gameMachine = new GameMachine(Gameroom, gameMachinesInFloor.Count);
 
                 gameMachinesInFloor.Add(gameMachine);
             }

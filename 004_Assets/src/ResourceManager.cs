@@ -217,6 +217,11 @@ public class ResourceManager : MonoBehaviour
                     UiWinErrorNotification.Create("Error:" + errorString, "Download PatchList Failed, Please Restart the game");
                     break;
                 case HTTPRequestStates.Finished:
+                    // An error page (e.g. 404) is no patch list: it fails as a lost connection does.
+                    if (response.StatusCode < 200 || response.StatusCode >= 300)
+                    {
+                        goto case HTTPRequestStates.Error;
+                    }
                     lines.AddRange(response.DataAsText.Split(new char[] { '\n' }));
                     this.patchDataInServer = response.Data;
                     break;
@@ -293,7 +298,7 @@ public class ResourceManager : MonoBehaviour
 
             if (localFiles.ContainsKey(kv.Key) == false || localFiles[kv.Key].Crc != kv.Value.Crc)
             {
-                if (kv.Key.Contains("Android"))
+                if (kv.Key.Contains(GameInstance.Instance.buildTargetName))
                 {
                     unity3dCount++;
                 }
@@ -338,7 +343,7 @@ public class ResourceManager : MonoBehaviour
 
     void RemoveFilesNotInServerPatchList(Dictionary<string, PatchInfo> localFiles)
     {
-        string keyOS = "Android";
+        string keyOS = GameInstance.Instance.buildTargetName;
 
         var removeTargets = localFiles.Where(x => PatchTargets.ContainsKey(x.Key) == false
                                                 && x.Key.EndsWith(".unity3d")
@@ -443,6 +448,17 @@ public class ResourceManager : MonoBehaviour
             if ((uint)map.Value.Crc != PatchCRC32.Instance.ComputeChecksum(data))
             {
                 DebugLath.LogError("Downloaded File CRC Error : " + map.Key);
+
+                // As with a failed transfer, the file is fetched again once the player asks to.
+                bool isRetryPressed = false;
+                UiWinSimpleNotification.CreateA1("Data Transfer Error : CRC", string.Format("Failed to get a data file ({0})\n\rRetry to transfer.", map.Value.Path), "Retry", () =>
+                {
+                    isRetryPressed = true;
+                }, true);
+
+                while (isRetryPressed == false)
+                    yield return 0;
+
                 --i;
             }
             else // no problem
@@ -511,6 +527,10 @@ public class ResourceManager : MonoBehaviour
                     catch (Exception e)
                     {
                         DebugLath.LogError(e);
+                        // The file is passed over so that patching ends; it stays in the folder and
+                        // the next start unzips it again.
+                        ++curFileIndex;
+                        isUnzipping = false;
                     }
                 };
                 worker.RunWorkerAsync();
@@ -657,7 +677,7 @@ public class ResourceManager : MonoBehaviour
 
 
         string unity3d = ".unity3d";
-        string os = "Android";
+        string os = GameInstance.Instance.buildTargetName;
 
         string fileName = assetName.ToLower();
         if (fileName.Contains(unity3d) == false)
@@ -673,8 +693,10 @@ public class ResourceManager : MonoBehaviour
             var info = infoMapInLocal[foundKey];
 
             string url = FtpPath + info.FileNameInServer;
-            System.Net.WebClient wc = new System.Net.WebClient();
-            return wc.DownloadData(url);
+            using (System.Net.WebClient wc = new System.Net.WebClient())
+            {
+                return wc.DownloadData(url);
+            }
         }
         else
         {

@@ -61,7 +61,8 @@ public static class SkillRangeDebugDrawer
         float maxDegree = Mathf.PI;
         float minDegree = -Mathf.PI;
 
-        Vector3 lastPoint = GetPosOfDegree(center, radius, maxDegree);
+        // The stepped arc's last point, one whole number of 0.05 steps past minus pi.
+        Vector3 lastPoint = GetPosOfDegree(center, radius, minDegree + (int)((maxDegree - minDegree) / 0.05f) * 0.05f);
         Vector3 endPoint = GetPosOfDegree(center, radius, minDegree);
 
         // Closes the small gap the stepped arc leaves before pi.

@@ -447,9 +447,9 @@ public class UIWinChat : UiWindow
                                 return;
                             }
 
-                            // Numbers from 200 up would spill into the next language's block.
-                            // Negative numbers are not rejected here.
-                            if (channelNumber >= 200)
+                            // Numbers from 200 up would spill into the next language's block,
+                            // and negative ones into the one before.
+                            if (channelNumber >= 200 || channelNumber < 0)
                             {
                                 UiWinSimpleNotification.CreateA1(ConstString.UI_AvailableChannelsMsg);
                                 return;

@@ -10,8 +10,14 @@ public class UiExpEarningTweener : MonoBehaviour
 
     private const string LabelFormat = "+{0} EXP";
 
+    /// <summary>
+    /// Where the label starts each animation from.
+    /// </summary>
+    private Vector3 startPosition;
+
     private void Awake()
     {
+        startPosition = ExpLabel.transform.localPosition;
         Hide();
     }
 
@@ -37,6 +43,9 @@ public class UiExpEarningTweener : MonoBehaviour
 
     private void BeginTween()
     {
+        // An earlier animation left the label raised and faded out.
+        ExpLabel.transform.localPosition = startPosition;
+        ExpLabel.alpha = 1f;
         ExpLabel.transform.localScale = new Vector3(4f, 4f, 1);
 
         HOTween.To(
@@ -56,8 +65,7 @@ public class UiExpEarningTweener : MonoBehaviour
     {
         var position = ExpLabel.transform.localPosition;
 
-        // Each call moves up 36 units from wherever the label already is, so repeated calls keep
-        // stacking upward.
+        // Moves up 36 units from the start position that BeginTween set.
         position.y += 36;
 
         HOTween.To(

@@ -55,6 +55,8 @@ public class UiPointEarningAnimator : MonoBehaviour
         // instead.
         if (gameObject.activeInHierarchy)
         {
+            // A count still running stops, so it cannot write over the new one.
+            StopAllCoroutines();
             StartCoroutine(PointUpdatingCoroutine(pointGained));
         }
         else
@@ -170,6 +172,7 @@ public class UiPointEarningAnimator : MonoBehaviour
 
         if (gameObject.activeInHierarchy)
         {
+            StopAllCoroutines();
             StartCoroutine(PointUpdatingCoroutine(originalPoint, pointGained));
         }
     }
@@ -221,7 +224,7 @@ public class UiPointEarningAnimator : MonoBehaviour
 
             lastUpdatedValue += increments;
             TargetLabel.text = string.Format("{0}", lastUpdatedValue);
-            yield return new WaitForSeconds(0.08f);
+            yield return new WaitForSeconds(Duration);
         }
         // Writes the exact final total once the loop ends.
         TargetLabel.text = (originalPoint+pointGained).ToString();

@@ -21,8 +21,8 @@ public class UiWinDataTransferLogin : UiWindow
 	private PlatformTypes platformType;
 
 	/// <summary>
-	/// onFailed is called when the window is cancelled and is also bound to the escape key; both
-	/// bindings are reset when the window closes.
+	/// onFailed is called when the window is cancelled; when it is given, the escape key cancels the
+	/// window as the cancel button does, and the key's binding is reset when the window closes.
 	/// </summary>
 	public static UiWinDataTransferLogin Create(PlatformTypes platformType, Action onSuccess, Action onFailed)
 	{
@@ -32,7 +32,7 @@ public class UiWinDataTransferLogin : UiWindow
 		dataTransferPage.onCanceled = onFailed;
 		if (onFailed != null)
 		{
-			ExternalInputController.Instance.SetEscapeKeyEvent(dataTransferPage.onCanceled);
+			ExternalInputController.Instance.SetEscapeKeyEvent(dataTransferPage.OnClicked_Cancle);
 		}
 		dataTransferPage.Init();
 		dataTransferPage.Show();

@@ -62,9 +62,9 @@ public class UiWinMercenaryBroker : UiWindow
             SetSpecialRequests();
 
         }
-        catch (NullReferenceException)
+        catch (NullReferenceException e)
         {
-
+            DebugLath.LogError(e);
         }
     }
 
@@ -116,7 +116,7 @@ public class UiWinMercenaryBroker : UiWindow
         if (remainTime.TotalSeconds <= 0)
         {
             RefreshSpecialRequests( 0);
-            brokerInfo.NextUpdateTime.AddDays(1);
+            brokerInfo.NextUpdateTime = brokerInfo.NextUpdateTime.AddDays(1);
         }
         else
         {

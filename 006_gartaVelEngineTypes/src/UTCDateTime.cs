@@ -37,10 +37,9 @@ namespace gartaVel.Engine.Time
         {
             get
             {
-                // Returns the whole value, time of day included; it does not truncate to midnight
-                // like DateTime.Date.
+                // Midnight of the value's day, like DateTime.Date.
                 this.tryInitialize();
-                return this;
+                return new UTCDateTime(datetime.Date);
             }
         }
         public DateTime ToDateTime()
@@ -153,10 +152,8 @@ namespace gartaVel.Engine.Time
         {
             get
             {
-                // DateTime.Today is local midnight with Kind Local, so the constructor shifts it
-                // to UTC; east of UTC the result falls on the previous UTC day, e.g. midnight at
-                // UTC+9 becomes 15:00 the day before.
-                return new UTCDateTime(DateTime.Today);
+                // Midnight of the current UTC day, whatever the machine's time zone.
+                return new UTCDateTime(DateTime.UtcNow.Date);
             }
         }
 
@@ -310,9 +307,9 @@ namespace gartaVel.Engine.Time
 
         public static UTCDateTime FromOADate(double d)
         {
-            // OLE dates come back with Kind Unspecified and are therefore read as local time
-            // before conversion.
-            return new UTCDateTime(DateTime.FromOADate(d).ToUniversalTime());
+            // OLE dates come back with Kind Unspecified; ToOADate writes the UTC value, so one is
+            // read back as UTC.
+            return new UTCDateTime(DateTime.SpecifyKind(DateTime.FromOADate(d), DateTimeKind.Utc));
         }
 
         public string[] GetDateTimeFormats()
@@ -363,10 +360,9 @@ namespace gartaVel.Engine.Time
         }
 
         /// <summary>
-        /// DateTime.MaxValue has Kind Unspecified, so ToUniversalTime may shift it by the local
-        /// offset; east of UTC this lands earlier than DateTime.MaxValue.
+        /// DateTime.MaxValue taken as UTC, so no local offset shifts it.
         /// </summary>
-        public static readonly UTCDateTime MaxValue = new UTCDateTime(DateTime.MaxValue.ToUniversalTime());
+        public static readonly UTCDateTime MaxValue = new UTCDateTime(DateTime.SpecifyKind(DateTime.MaxValue, DateTimeKind.Utc));
         /// <summary>
         /// Tick 0 in UTC, the same value a default-constructed UTCDateTime reads as.
         /// </summary>
@@ -606,9 +602,10 @@ namespace gartaVel.Engine.Time
         }
 
         /// <summary>
-        /// These operators read datetime directly without tryInitialize; a default instance holds
-        /// default(DateTime), which has the same tick count 0, so results still agree with
-        /// MinValue.
+        /// The differences and comparisons read datetime directly without tryInitialize; a default
+        /// instance holds default(DateTime), which has the same tick count 0, so results still
+        /// agree with MinValue. Adding or taking a TimeSpan goes through Add and Subtract, which
+        /// read a default instance as MinValue first.
         /// </summary>
         public static TimeSpan operator -(UTCDateTime d1, UTCDateTime d2)
         {
@@ -617,7 +614,7 @@ namespace gartaVel.Engine.Time
 
         public static UTCDateTime operator -(UTCDateTime d, TimeSpan t)
         {
-            return new UTCDateTime(d.datetime - t);
+            return d.Subtract(t);
         }
 
         public static bool operator !=(UTCDateTime d1, DateTime d2)
@@ -634,7 +631,7 @@ namespace gartaVel.Engine.Time
 
         public static UTCDateTime operator +(UTCDateTime d, TimeSpan t)
         {
-            return new UTCDateTime(d.datetime + t);
+            return d.Add(t);
         }
 
         public static bool operator <(UTCDateTime t1, DateTime t2)

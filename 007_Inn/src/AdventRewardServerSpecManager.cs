@@ -34,11 +34,11 @@ public class AdventRewardServerSpecManager
 	{
 		
 
-        // Defaults to the group's first reward; when no entry needs more points than held, this is
-        // what comes back instead of null.
-        var nextRewardSpec = AllSpecs.Find(x => x.RewardGroupID == adventGroupID && x.RewardID == 1);
         // RewardGroupID가 같은 AdventRewardSpec을 모두 가져와서 List에 저장
         List<AdventRewardSpec> sameGroupIdList = AllSpecs.FindAll(x => x.RewardGroupID == adventGroupID);
+        // When no entry needs more points than held, a placeholder one ID past the group's last
+        // milestone comes back instead of null, so the current reward is that last milestone.
+        var nextRewardSpec = new AdventRewardSpec { RewardGroupID = adventGroupID, RewardID = sameGroupIdList.Count + 1 };
 
         // Relies on the loader listing a group's entries in rising AchievePoint order; the first
         // entry above the points held is the next milestone.

@@ -41,8 +41,8 @@ namespace LitJson
         public static int DictionaryCountForTest { get { return creatorDictionary.Count; } }
 
         /// <summary>
-        /// Registers the creator, then calls it once through CreateInstance so a mismatched result
-        /// is reported right away.
+        /// Registers the creator, then calls it once so a mismatched result is reported right away,
+        /// whether the switch is on or off.
         /// </summary>
         public static T Add<T>(Func<object> action) where T: class
         {
@@ -55,9 +55,7 @@ namespace LitJson
             // Dictionary.Add throws if the type is already registered, so each type can be added
             // only once.
             creatorDictionary.Add(type, action);
-            // The check goes through the switch above, so while it is off this returns null and
-            // the mismatch error is always logged.
-            var ret = CreateInstance(type) as T;
+            var ret = action() as T;
             if(ret == null)
             {
                 LoggerLT.Error("CustomTypeCreateHelper: 생성 결과가 입력한 타입과 다릅니다.");

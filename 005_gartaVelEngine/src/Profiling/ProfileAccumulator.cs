@@ -49,16 +49,22 @@ namespace gartaVel.Engine.Profiling
         }
 
         /// <summary>
-        /// Clear and GetResult do not take the lock that Accumulate uses.
+        /// Clear and GetResult take the lock that Accumulate uses.
         /// </summary>
         public void Clear()
         {
-            this.accumulateTableDictionary.Clear();
+            lock (accumulateTableDictionary)
+            {
+                this.accumulateTableDictionary.Clear();
+            }
         }
 
         public AccumulateTable[] GetResult()
         {
-            return this.accumulateTableDictionary.Select(r => r.Value).ToArray();
+            lock (accumulateTableDictionary)
+            {
+                return this.accumulateTableDictionary.Select(r => r.Value).ToArray();
+            }
         }
     }
 

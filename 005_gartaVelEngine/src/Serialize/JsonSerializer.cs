@@ -31,7 +31,7 @@ namespace gartaVel.Engine.Serialize
 		}
 
 		/// <summary>
-		/// UTCDateTime's Date returns the value itself, so it is written as ticks, not walked.
+		/// UTCDateTime's Date is a UTCDateTime again, so it is written as ticks, not walked.
 		/// </summary>
 		class UTCDateTimeTicksConverter : JsonConverter<UTCDateTime>
 		{

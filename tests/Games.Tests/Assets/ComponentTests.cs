@@ -191,6 +191,11 @@ namespace Games.Tests.Assets
 				Assert.Equal(("+40 EXP", 4f), (tweener.ExpLabel.text, tweener.ExpLabel.transform.localScale.x));
 				harness.Frames(1.2);
 				Assert.Equal((1f, 36f, 0f), (tweener.ExpLabel.transform.localScale.x, tweener.ExpLabel.transform.localPosition.y, tweener.ExpLabel.alpha));
+				// A second animation starts from the same place, visible again.
+				tweener.StartAnimation(50);
+				Assert.Equal((0f, 1f), (tweener.ExpLabel.transform.localPosition.y, tweener.ExpLabel.alpha));
+				harness.Frames(1.2);
+				Assert.Equal((36f, 0f), (tweener.ExpLabel.transform.localPosition.y, tweener.ExpLabel.alpha));
 
 				var levelUp = Open<UiLevelUpSpriteAnimator>("UI2/Common/LevelUpSpriteAnimator");
 				Assert.False(levelUp.LevelUpSprite.gameObject.activeSelf);

@@ -75,6 +75,25 @@ namespace Games.Tests.Assets
 			}
 		}
 
+		[Fact]
+		public void TheBackKeyCancelsTheLoginAsItsCancelButtonDoesAndThenClosesTheWindowBelow()
+		{
+			using (var harness = new GameHarness())
+			{
+				harness.StartGame();
+				UiWindowStack stack = MainUiConnector.Instance.WindowStack;
+				UiWindow below = stack.Peek();
+				bool canceled = false;
+				UiWinDataTransferLogin login = UiWinDataTransferLogin.Create(PlatformTypes.DEV, null, () => canceled = true);
+				harness.RunUntil(() => login.CurrentState == UiWindow.WindowState.Open);
+				GameInstance.Instance.gameObject.SendMessage("OnEscapeKeyPressed");
+				harness.RunUntil(() => stack.Peek() == below);
+				Assert.True(canceled);
+				GameInstance.Instance.gameObject.SendMessage("OnEscapeKeyPressed");
+				harness.RunUntil(() => stack.Peek() != below);
+			}
+		}
+
 		static UiWinDataTransferCodeIssue IssueCode(GameHarness harness)
 		{
 			UiWinDataTransferCodeIssue issue = UiWinDataTransferCodeIssue.Create();

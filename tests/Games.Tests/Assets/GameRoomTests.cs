@@ -138,9 +138,14 @@ namespace Games.Tests.Assets
 		public void TheRoomLevelGivesTheMachinesAndTheMedalBonusPercent(int level, float percent, int machines)
 		{
 			GameMachineManager manager = new GameObject("manager").AddComponent<GameMachineManager>();
-			manager.FirstAddGameMachine(new GameRoom_01_Actor(new LevelInfo { Level = level }));
+			LevelInfo room = new LevelInfo { Level = level };
+			manager.FirstAddGameMachine(new GameRoom_01_Actor(room));
 			Assert.Equal(percent, manager.BasicRewardMedalPlusPercentValue);
 			Assert.Equal(machines, manager.GetGameMachinesInFloor().Count);
+			// A level up adds its machine with the next index.
+			room.Level++;
+			manager.AddGameMachine();
+			Assert.Equal(Enumerable.Range(0, manager.GameMachineCnt), manager.GetGameMachinesInFloor().Select(machine => machine.Index));
 			Object.Destroy(manager.gameObject);
 		}
 

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using Inn.Network.API.Definitions.PacketInfo;
 using UnityEngine;
@@ -15,9 +16,9 @@ namespace Games.Tests.Assets
 
 		static byte[] DataFile(string name) => File.ReadAllBytes(Path.Combine(Application.persistentDataPath, name));
 
-		static void AddBundle(GameHarness harness, string bundle, string entry, byte[] data)
+		static void AddBundle(GameHarness harness, string bundle, string entry, byte[] data, string target = "Android")
 		{
-			string folder = Path.Combine(harness.PatchFolder, "LTPatchFiles", "STAGE", "Android", bundle);
+			string folder = Path.Combine(harness.PatchFolder, "LTPatchFiles", "STAGE", target, bundle);
 			Directory.CreateDirectory(folder);
 			File.WriteAllBytes(Path.Combine(folder, entry), data);
 		}
@@ -71,7 +72,7 @@ namespace Games.Tests.Assets
 		}
 
 		[Fact]
-		public void ABundleWhoseCrcDoesNotMatchTheListIsDownloadedAgain()
+		public void ABundleWhoseCrcDoesNotMatchTheListIsDownloadedAgainWhenThePlayerAsks()
 		{
 			using (var harness = new GameHarness())
 			{
@@ -81,9 +82,12 @@ namespace Games.Tests.Assets
 					harness.PatchServer.Files[path] = new byte[] { 1, 2, 3 };
 				StartUntilPatchQuestion(harness);
 				harness.PatchQuestion().OnButtonClicked_OK();
-				harness.RunUntil(() => harness.PatchServer.Received.Any(r => r.Path == path));
+				harness.RunUntil(() => MainUiConnector.Instance.WindowStack.Peek() is UiWinSimpleNotification);
+				harness.Frames(0.5);
+				Assert.Equal(1, harness.PatchServer.Received.Count(r => r.Path == path));
 				lock (harness.PatchServer.Files)
 					harness.PatchServer.Files[path] = good;
+				((UiWinSimpleNotification)MainUiConnector.Instance.WindowStack.Peek()).OnButtonClicked_OK();
 				harness.RunUntil(() => GameInitializer.IsInitialized);
 
 				Assert.Equal(2, harness.PatchServer.Received.Count(r => r.Path == path));
@@ -120,11 +124,15 @@ namespace Games.Tests.Assets
 			}
 		}
 
-		[Fact]
-		public void AnUnreachablePatchServerShowsTheErrorPopupAndTheStartStopsThere()
+		[Theory]
+		[InlineData(false)]
+		[InlineData(true)]
+		public void AnUnreachablePatchServerOrAMissingListShowsTheErrorPopupAndTheStartStopsThere(bool listMissing)
 		{
-			using (var harness = new GameHarness(patchServerRunning: false))
+			using (var harness = new GameHarness(patchServerRunning: listMissing))
 			{
+				lock (harness.PatchServer.Files)
+					harness.PatchServer.Files.Remove(ListPath);
 				new GameObject("GameInitializer").AddComponent<GameInitializer>();
 				harness.RunUntil(() => MainUiConnector.Instance != null && MainUiConnector.Instance.WindowStack.Peek() is UiWinErrorNotification);
 				var popup = (UiWinErrorNotification)MainUiConnector.Instance.WindowStack.Peek();
@@ -132,6 +140,33 @@ namespace Games.Tests.Assets
 				harness.Frames(0.5);
 				Assert.False(GameInitializer.IsInitialized);
 				Assert.False(File.Exists(Path.Combine(Application.persistentDataPath, "patchlist_client_fennerastage.txt")));
+			}
+		}
+
+		[Fact]
+		public void AZipThatCannotBeUnpackedIsPassedOverAndKeptForTheNextStart()
+		{
+			using (var harness = new GameHarness())
+			{
+				// A folder stands where the zip's file would go.
+				Directory.CreateDirectory(Path.Combine(Application.persistentDataPath, "texture.blocked.unity3d"));
+				using (ZipArchive zip = ZipFile.Open(Path.Combine(Application.persistentDataPath, "bundles.zip"), ZipArchiveMode.Create))
+					zip.CreateEntry("texture.blocked.unity3d");
+				harness.StartGame();
+				Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, "bundles.zip")));
+			}
+		}
+
+		[Fact]
+		public void AnAssetIsDownloadedForTheGamesBuildTarget()
+		{
+			using (var harness = new GameHarness())
+			{
+				AddBundle(harness, "prefab.atlas_common.unity3d", "Atlas_Common.prefab.txt", new byte[] { 7 }, "iOS");
+				harness.PatchServer.Load();
+				harness.StartGame();
+				GameInstance.Instance.buildTargetName = "iOS";
+				Assert.Equal(harness.PatchServer.Files["/LTPatchFiles/STAGE/iOS/prefab.atlas_common.unity3d"], GameInstance.Instance.ResourceManager.DownloadAssetFile("prefab.atlas_common"));
 			}
 		}
 
@@ -164,6 +199,17 @@ namespace Games.Tests.Assets
 
 				reloadWithEventEndingInHours(1);
 				Assert.Equal("Atlas_Summer", loader.GetAtlas("Summer").spriteMaterial.name);
+
+				// A prefab that does not load gives no atlas, and nothing throws for its material.
+				reloadWithEventEndingInHours(-1);
+				File.Delete(Path.Combine(Application.persistentDataPath, "prefab.atlas_summer.unity3d"));
+				var log = new StringWriter();
+				TextWriter console = Console.Error;
+				Console.SetError(log);
+				try { reloadWithEventEndingInHours(1); }
+				finally { Console.SetError(console); }
+				Assert.Null(loader.GetAtlas("Summer"));
+				Assert.DoesNotContain("[Exception]", log.ToString());
 			}
 		}
 

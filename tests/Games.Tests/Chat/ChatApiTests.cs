@@ -191,6 +191,22 @@ namespace Games.Tests.Chat
 		}
 
 		[Fact]
+		public async Task ACallbackThatThrowsIsReportedAndLeavesTheNextRequestAlone()
+		{
+			HttpWebClient web = new HttpWebClient(url);
+			List<int> failures = new List<int>();
+			ChatAPI api = new ChatAPI(web, new HttpWebClient(url), new JsonSerializerWrapper(), (status, content) =>
+			{
+				failures.Add(status);
+				return FailoverActions.Retry;
+			});
+			api.Test.NoAuthSessionEcho("a", (ret, haltReason) => throw new InvalidOperationException("callback"));
+			Assert.Equal("b", await Call<string>(cb => api.Test.NoAuthSessionEcho("b", cb)));
+			Assert.Equal(new[] { 200 }, failures);
+			Assert.Single(web.Sent, sent => sent.Contains("\"b\""));
+		}
+
+		[Fact]
 		public async Task CallWithoutLogin_GetsHaltReason()
 		{
 			ChatAPI api = NewApi(url);

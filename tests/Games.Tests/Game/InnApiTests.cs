@@ -8,6 +8,7 @@ using Inn.Client.Network;
 using Inn.Client.Network.RawClients;
 using Inn.Network.API.Definitions;
 using Inn.Network.API.Definitions.Exceptions;
+using Inn.Network.API.Definitions.Network;
 using Inn.Network.API.Definitions.PacketInfo;
 using Inn.Network.API.Definitions.Types;
 using Servers;
@@ -191,6 +192,40 @@ namespace Games.Tests.Game
 			Assert.False(trash.Task.IsCompleted);
 			// The index advances only after a decoded 200, so the next request reuses 0.
 			Assert.Equal(new[] { ("/touchevent/gettrash", 0), ("/touchevent/getgold", 0) }, server.Received.Select(r => (r.Route, r.PacketIndex)));
+		}
+
+		class Looped { public Looped Self; }
+
+		[Fact]
+		public void AReplyOrARequestThatCannotBeReadFreesTheQueueForTheNext()
+		{
+			server.Handlers["/touchevent/getgold"] = (s, c) => "not a number";
+			Looped looped = new Looped();
+			looped.Self = looped;
+			var trash = new TaskCompletionSource<int>();
+			api.TouchEvent.GetGold(gold => { });
+			api.RawClient.RequestHelper.Request<Looped, int>("/touchevent/gettrash", looped, null);
+			api.TouchEvent.GetTrash(trash.SetResult);
+			Assert.Equal(0, Wait(trash));
+			Assert.Equal(new[] { "/touchevent/getgold", "/touchevent/gettrash" }, server.Received.Select(r => r.Route));
+		}
+
+		/// <summary>Answers each request at once with a failure type that this client's enum does not name.</summary>
+		class NewFailureTypeWebClient : IWebClient
+		{
+			public void Request(string path, string content, Dictionary<string, string> header, WebCallback callback)
+			{
+				callback(400, "", new Dictionary<string, string> { { "failuretype", "SomeLaterFailure" } });
+			}
+		}
+
+		[Fact]
+		public void AFailureTypeThatIsNotKnownReachesTheFailoverAsNotExist()
+		{
+			var failed = new TaskCompletionSource<ServerFailureType>();
+			new InnAPI("", new VersionInfo(), new NewFailureTypeWebClient(), f => FailoverActions.NONE).RawClient.RequestHelper
+				.Request<int>("/touchevent/getgold", null, f => { failed.SetResult(f); return FailoverActions.NONE; });
+			Assert.Equal(ServerFailureType.NotExist, Wait(failed));
 		}
 
 		[Theory]

@@ -113,6 +113,7 @@ namespace Games.Tests.Inn
 		[Theory]
 		[InlineData(0, 0, 1)]
 		[InlineData(150, 1, 2)]
+		[InlineData(400, 3, 4)]
 		public void Advent_CurrentAndNextReward(long points, int current, int next)
 		{
 			var advent = new AdventRewardServerSpecManager(new ListSpecLoader<AdventRewardSpec>(

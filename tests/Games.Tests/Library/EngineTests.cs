@@ -57,6 +57,21 @@ namespace Games.Tests.Library
 			Assert.Empty(accumulator.GetResult());
 		}
 
+		[Fact]
+		public void ProfilingResultsAreReadWhileAnotherThreadAddsKeys()
+		{
+			ProfileAccumulator accumulator = ProfileAccumulator.Accumulators.GetProfileAccumulator("concurrent");
+			var writer = System.Threading.Tasks.Task.Run(() =>
+			{
+				for (int i = 0; i < 200000; i++)
+					accumulator.Accumulate("key" + i, 1);
+			});
+			while (!writer.IsCompleted)
+				accumulator.GetResult();
+			writer.Wait();
+			Assert.Equal(200000, accumulator.GetResult().Length);
+		}
+
 		[Theory]
 		[InlineData(typeof(string), true, "String")]
 		[InlineData(typeof(Dictionary<string, List<int>>), true, "Dictionary<String, List<Int32>>")]
@@ -87,7 +102,7 @@ namespace Games.Tests.Library
 		[Fact]
 		public void JitHelperCreatesRegisteredTypesOnlyWhenSwitchedOn()
 		{
-			Assert.Null(CustomTypeCreateHelperForJIT.Add<Made>(() => new Made()));
+			Assert.IsType<Made>(CustomTypeCreateHelperForJIT.Add<Made>(() => new Made()));
 			CustomTypeCreateHelperForJIT.UseCustomTypeCreateHelperForJIT = true;
 			try
 			{

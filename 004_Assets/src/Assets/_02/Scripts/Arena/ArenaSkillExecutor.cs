@@ -68,11 +68,11 @@ namespace Assets._02.Scripts.Arena
 
         private IEnumerator ExecuteSkill(HeroData hero, ManaGauge manaGauge)
         {
-            // The busy flag is set only after this frame, so two calls in the same frame can both
-            // get past the check in TryExecuteSkill.
-            yield return null;
-
+            // The busy flag is set before waiting for the next frame, so a second call in the same
+            // frame is dropped at the check in TryExecuteSkill.
             isSkillUsing = true;
+
+            yield return null;
 
             // If the skill is not usable by now, no mana is spent and the flag is cleared again.
             if (hero.Actor.Status.IsActiveSkillUsable)

@@ -207,12 +207,13 @@ namespace Inn.Client.Network.RawClients
                                 }
                                 catch (Exception e)
                                 {
-                                    // With status 200, an exception here calls neither the
-                                    // failover nor TryNextRequest. If it is thrown before
-                                    // currentRequest is cleared, the queue stays blocked.
+                                    // With status 200 an exception here calls no failover. One
+                                    // thrown before the slot was freed (a bad signature or body)
+                                    // frees it; one from the callback leaves the next request be.
                                     if (status == 200)
                                     {
                                         OnClientProcessFailed(e);
+                                        ReleaseRequest(requestPacket);
                                     }
                                     else
                                     {
@@ -223,9 +224,10 @@ namespace Inn.Client.Network.RawClients
                         }
                         catch (Exception e)
                         {
-                            // A failure while building or sending the request leaves
-                            // currentRequest set, so later queued requests never start.
+                            // A failure while building or sending the request frees the slot
+                            // for the next queued request.
                             OnClientProcessFailed(e);
+                            ReleaseRequest(requestPacket);
                         }
                     });
 
@@ -269,12 +271,11 @@ namespace Inn.Client.Network.RawClients
             string failureString;
             if (header.TryGetValue("failuretype", out failureString))
             {
-                // Enum.Parse throws on an unknown name. In the response callback, that exception
-                // goes to the non-200 catch branch.
-                object parsedValue = Enum.Parse(typeof(ServerFailureType), failureString);
-                if (parsedValue != null)
+                // A name this client does not know leaves NotExist.
+                ServerFailureType parsedValue;
+                if (Enum.TryParse(failureString, out parsedValue))
                 {
-                    failureType = (ServerFailureType)parsedValue;
+                    failureType = parsedValue;
                 }
             }
             else if (status == 408)
@@ -315,6 +316,18 @@ namespace Inn.Client.Network.RawClients
                 // This runs again with the default failover. If the default also returns
                 // RunDefaultFailover, the recursion never ends.
                 OnFailOver(failOver, status, content, header, true);
+            }
+        }
+
+        /// <summary>
+        /// Frees the slot if the request of this packet still holds it, and starts the next one.
+        /// </summary>
+        private void ReleaseRequest(object packet)
+        {
+            if (currentRequest != null && currentRequest.Packet == packet)
+            {
+                currentRequest = null;
+                TryNextRequest();
             }
         }
 

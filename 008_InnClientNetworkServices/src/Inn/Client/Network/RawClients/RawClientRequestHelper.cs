@@ -142,24 +142,29 @@ namespace Inn.Client.Network.RawClients
         }
 
         /// <summary>
-        /// Release fires on every failover call. A Retry result followed by another failure
-        /// releases again, so a single Need can get several Releases.
+        /// Release fires when the failover gives the request up; a Retry keeps the indicator for the
+        /// retried request, whose own end releases it, so each Need gets one Release.
         /// </summary>
         private FailoverDelegate GenerateReleaseLoadingFailover(FailoverDelegate failover)
         {
             return (failureType) =>
             {
-                ExecuteReleaseLoadingIndicatorEvent();
+                FailoverActions action;
                 if (failover != null)
                 {
-                    return failover(failureType);
+                    action = failover(failureType);
                 }
                 else
                 {
                     // With no caller failover, the default decides. The returned action is never
                     // RunDefaultFailover-driven by this wrapper itself.
-                    return defaultFailover(failureType);
+                    action = defaultFailover(failureType);
                 }
+                if (action != FailoverActions.Retry)
+                {
+                    ExecuteReleaseLoadingIndicatorEvent();
+                }
+                return action;
             };
         }
 
